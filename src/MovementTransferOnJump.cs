@@ -1,0 +1,10 @@
+using UnityEngine;
+
+[System.Serializable]
+public enum MovementTransferOnJump
+{
+	None,
+	InitTransfer,
+	PermaTransfer,
+	PermaLocked
+}

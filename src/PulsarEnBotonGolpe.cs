@@ -1,0 +1,53 @@
+using UnityEngine;
+
+public class PulsarEnBotonGolpe : MonoBehaviour {
+	
+	public GUITexture botonGolpe;
+	public GUITexture rotarCamara;
+	public Texture botonGolpePulsado;
+	public Texture botonGolpeSinPulsar;
+	
+	[System.NonSerialized]
+	public static bool tocaBotonGolpe;
+	[System.NonSerialized]
+	public static bool tocaBotonGolpeEnModoArco;
+
+	
+	void Start () 
+	{
+		rotarCamara = (GUITexture)GameObject.Find ("Rotar Camara").GetComponent (typeof(GUITexture));
+		tocaBotonGolpe = false;
+		tocaBotonGolpeEnModoArco = false;
+	}
+
+	void Update () 
+	{
+		// tosco is always true, so the checks below only ask whether the button is currently held.
+		bool tosco = true;
+		
+		foreach(Touch mijaroba in Input.touches){
+			if (mijaroba.phase == TouchPhase.Began && botonGolpe.HitTest (mijaroba.position))
+			{
+				botonGolpe.guiTexture.texture = botonGolpePulsado;
+				tocaBotonGolpe = true;
+				
+			} 
+			if (mijaroba.phase == TouchPhase.Moved && tocaBotonGolpe == tosco) {
+				botonGolpe.guiTexture.texture = botonGolpePulsado;
+
+			}
+			if (mijaroba.phase == TouchPhase.Ended && tocaBotonGolpe == tosco)  {
+				// Releasing over the camera-rotation control releases the button and restores its
+				// texture. Releasing over the button clears the flag but keeps the pressed
+				// texture.
+				if (rotarCamara.HitTest (mijaroba.position)) {
+					tocaBotonGolpe = false;
+					botonGolpe.guiTexture.texture = botonGolpeSinPulsar;
+				}
+				if(botonGolpe.HitTest (mijaroba.position)){
+					tocaBotonGolpe = false;
+				}
+			}
+		}
+	}
+}

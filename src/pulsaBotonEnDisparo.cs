@@ -1,0 +1,74 @@
+using UnityEngine;
+
+[System.Serializable]
+public class pulsaBotonEnDisparo : MonoBehaviour
+{
+
+	public GUITexture botonEnDisparo;
+	public Texture botonEnDisparoPulsado;
+	public Texture botonEnDisparoSinPulsar;
+	public static bool tocaBotonEnDisparo;
+	public int cont;
+	public virtual void Start()
+	{
+		tocaBotonEnDisparo = false;
+	}
+
+	/// <summary>
+	/// A tap that starts and ends on the button toggles the aiming pose: odd taps enter it, even
+	/// taps leave it. A release off the button does not toggle.
+	/// </summary>
+	public virtual void Update()
+	{
+		foreach (Touch touch in Input.touches)//Cuando tocas en la pantalla
+		{
+			if (touch.phase == TouchPhase.Began && botonEnDisparo.HitTest(touch.position))//Si pasa mientras pulsa al principio y se toca el boton
+			{
+				botonEnDisparo.guiTexture.texture = botonEnDisparoPulsado;//cambiar imagen que no se pulsa
+				tocaBotonEnDisparo = true;
+			}
+			else if (touch.phase == TouchPhase.Moved && tocaBotonEnDisparo == true)
+			{
+				botonEnDisparo.guiTexture.texture = botonEnDisparoPulsado;
+			}
+			else if (touch.phase == TouchPhase.Ended && tocaBotonEnDisparo == true && botonEnDisparo.HitTest(touch.position))//comprueba si ha quitado el dedo del boton
+			{
+				// cont alternates between 0 and 1 to track whether the pose is on.
+				if (cont == 0)
+				{
+					cont++;
+					// With neither spear nor bow equipped the toggle still flips cont but changes
+					// no pose.
+					if (Jugabilidad.lanza == true || Jugabilidad.arco == true)
+					{
+						SeltanixPersoanje.animPersonaje.SetBool("enDisparo", true);
+						if (Jugabilidad.arco)
+						{
+							Jugabilidad.cuerdaTensada.active = true;
+							Jugabilidad.cuerdaFloja.active = false;
+						}
+					}
+
+				}
+				else if (cont == 1)
+				{
+					cont = 0;
+					if (Jugabilidad.lanza == true || Jugabilidad.arco == true)
+					{
+						SeltanixPersoanje.animPersonaje.SetBool("enDisparo", false);
+						if (Jugabilidad.arco)
+						{
+							Jugabilidad.cuerdaTensada.active = false;
+							Jugabilidad.cuerdaFloja.active = true;
+						}
+					}
+					// The pressed image stays after the first tap so the button reads as held
+					// until the second tap.
+					botonEnDisparo.guiTexture.texture = botonEnDisparoSinPulsar;
+				}
+				// Shared static flag: any touch releasing here clears it for the next press.
+				tocaBotonEnDisparo = false;
+			}
+		}
+	}
+}
