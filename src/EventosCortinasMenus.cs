@@ -52,9 +52,9 @@ public class EventosCortinasMenus : MonoBehaviour
 	public virtual void ActivarMenus()
 	{
 		bool flag = true;
-		if (b.estaEnEstadisticas) {
-			b.conjuntoEstadisticas.SetActive(true);
-			b.conjuntoEstadisticas.animation.Play("Mostrar Pergamino Estadisticas");
+		if (ControlTablaEstadisticas.estaEnEstadisticas) {
+			ControlTablaEstadisticas.conjuntoEstadisticas.SetActive(true);
+			ControlTablaEstadisticas.conjuntoEstadisticas.animation.Play("Mostrar Pergamino Estadisticas");
 		}
 		else if (((menuPausa.enPausa && flag) ? 1 : 0) != 0) {
 			menuPausa.aao.SetActive(true);

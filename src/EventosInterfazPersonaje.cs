@@ -42,7 +42,7 @@ public class EventosInterfazPersonaje : MonoBehaviour
 			!CollCama.estaEnCama &&
 			!entrarEnColliderGuardar.enCollGuardar && 
 			!collRecompensa.enCollRecompensa &&
-			!b.estaEnEstadisticas &&
+			!ControlTablaEstadisticas.estaEnEstadisticas &&
 			!SeleccionColiseo.estaDentroMenuSeleccionColiseo &&
 			!tuneles.permitirExplicacionTuneles) {
 			// Setting the time scale to zero also stops Time.deltaTime-driven movement until
@@ -84,17 +84,17 @@ public class EventosInterfazPersonaje : MonoBehaviour
 	public virtual void EventoRecogerPergaminoEstadisticas()
 	{
 		float num = -136.5625f;
-		Vector3 vector = b.tablaEstadisticas.transform.localPosition;
+		Vector3 vector = ControlTablaEstadisticas.tablaEstadisticas.transform.localPosition;
 		float num2;
 		vector.y = num2 = num;
 		Vector3 vector2;
-		b.tablaEstadisticas.transform.localPosition = vector2 = vector;
+		ControlTablaEstadisticas.tablaEstadisticas.transform.localPosition = vector2 = vector;
 		Jugabilidad.canvasInterfazPersonaje.animation.Play("Desplegar Interfaz");
 		// In Tutorial Final the controls stay off and the tutorial is marked finished. In every
 		// other scene the joysticks, hit pad and camera rotation come back.
 		if (Application.loadedLevelName == "Tutorial Final") {
 			sincronizarEquipo.tutorialFinalFinalizado = true;
-			b.puedePulsarBotonNivelPersonaje = false;
+			ControlTablaEstadisticas.puedePulsarBotonNivelPersonaje = false;
 		}
 		else {
 			Jugabilidad.palancaJoystick.enabled = true;
@@ -110,11 +110,11 @@ public class EventosInterfazPersonaje : MonoBehaviour
 			else {
 				Jugabilidad.botonAccion.gameObject.SetActive(true);
 			}
-			b.rotarCamara.active = true;
+			ControlTablaEstadisticas.rotarCamara.active = true;
 		}
-		b.conjuntoEstadisticas.SetActive(false);
-		b.enrrollarTablaEstadisticas = false;
-		b.estaEnEstadisticas = false;
+		ControlTablaEstadisticas.conjuntoEstadisticas.SetActive(false);
+		ControlTablaEstadisticas.enrrollarTablaEstadisticas = false;
+		ControlTablaEstadisticas.estaEnEstadisticas = false;
 	}
 
 	public virtual void DesactivarFlechaEquipoArmas()

@@ -117,7 +117,7 @@ public  class OperacionCompraPociones : MonoBehaviour{
 					pulsaEnBotonPocion.PonerObjetoBolsa(arrayObjetosCompra[contObjetos].name);
 					// The price is looked up again for each use; all three lookups must give the
 					// same value for money and spending to stay consistent.
-					b.dineroGastado+=DamePrecioCompraVentaElementoBolsa(arrayObjetosCompra[contObjetos].name,"Compra");
+					ControlTablaEstadisticas.dineroGastado+=DamePrecioCompraVentaElementoBolsa(arrayObjetosCompra[contObjetos].name,"Compra");
 
 					dineroActualEnCompraVenta-=DamePrecioCompraVentaElementoBolsa(arrayObjetosCompra[contObjetos].name,"Compra");
 					// The counter animates from aux, which holds the value shown before this

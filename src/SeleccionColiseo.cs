@@ -146,12 +146,12 @@ public class SeleccionColiseo : MonoBehaviour
 		                     	"&vidaMaximaPersonaje=" + Jugabilidad.barraDuracionVidaPersonaje.maxValue + 
 		
 		 						//Valores de datos de partida juvada
-		 						"&dineroGastado=" + b.dineroGastado +
-		 						"&distanciaRecorrida=" + b.distanciaRecorrida +
-		 						"&pocionesTomadas=" + b.pocionesTomadas +
-		 						"&recompensasAdquiridas=" + b.recompensasAdquiridas +
-		 						"&vecesMuerto=" + b.vecesMuerto +
-		 						"&zombiesMatados=" + b.zombiesMatados +
+		 						"&dineroGastado=" + ControlTablaEstadisticas.dineroGastado +
+		 						"&distanciaRecorrida=" + ControlTablaEstadisticas.distanciaRecorrida +
+		 						"&pocionesTomadas=" + ControlTablaEstadisticas.pocionesTomadas +
+		 						"&recompensasAdquiridas=" + ControlTablaEstadisticas.recompensasAdquiridas +
+		 						"&vecesMuerto=" + ControlTablaEstadisticas.vecesMuerto +
+		 						"&zombiesMatados=" + ControlTablaEstadisticas.zombiesMatados +
 		            
 		 						//Valores de puntos de habilidad obtenidos
 		 						"&valorPuntosHabilidadObtenidos=" + CollPergaminoHabilidades.valorPuntosHabilidadObtenidos + 

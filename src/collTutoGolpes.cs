@@ -94,7 +94,7 @@ public class collTutoGolpes : MonoBehaviour
                 // text.
                 collSalida.contadorDeToques = 0;
                 quitarTexto = false;
-                ((Animator)(object)((Component)cargarTutorial.canvasTutoGolpe1).GetComponent(typeof(Animator))).Play("Animacion Posicionar Elementos");
+                ((Animator)(object)cargarTutorial.canvasTutoGolpe1.GetComponent(typeof(Animator))).Play("Animacion Posicionar Elementos");
                 Color colorMano = ((Graphic)cargarTutorial.ManoIndicadora1).color;
                 // Hidden by alpha as well as deactivation, so the "Posicionar Elementos" animation
                 // starts from transparent.
@@ -204,7 +204,7 @@ public class collTutoGolpes : MonoBehaviour
             collSalida.contadorDeToques = 0;
             quitarTexto = false;
             cargarTutorial.joystickBaseTutorial.sprite = texturaBotonGolpe;
-            ((Animator)(object)((Component)cargarTutorial.canvasTutoGolpe1).GetComponent(typeof(Animator))).Play("Animacion Posicionar Elementos");
+            ((Animator)(object)cargarTutorial.canvasTutoGolpe1.GetComponent(typeof(Animator))).Play("Animacion Posicionar Elementos");
             Color colorMano = ((Graphic)cargarTutorial.ManoIndicadora1).color;
             colorMano.a = 0;
             ((Graphic)cargarTutorial.ManoIndicadora1).color = colorMano;
@@ -355,7 +355,7 @@ public class collTutoGolpes : MonoBehaviour
         collSalida.contadorDeToques = 0;
         int indice = 0;
         char[] caracteres = message.ToCharArray();
-        for (int longitud = ((Array)caracteres).Length; indice < longitud; indice++)
+        for (int longitud = ((System.Array)caracteres).Length; indice < longitud; indice++)
             if (!quitarTexto)
             {
                 Objecto.text = RuntimeServices.op_Addition(Objecto.text, (object)caracteres[indice]);

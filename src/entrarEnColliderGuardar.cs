@@ -152,12 +152,12 @@ public class entrarEnColliderGuardar : MonoBehaviour {
 
 //Variables para los datos del jugador de la parte derecha de la pantalla
 
-			+"&dineroGastado="+b.dineroGastado		
-			+"&distanciaRecorrida="+b.distanciaRecorrida
-			+"&pocionesTomadas="+b.pocionesTomadas
-			+"&recompensasAdquiridas="+b.recompensasAdquiridas
-			+"&vecesMuerto="+b.vecesMuerto
-			+"&zombiesMatados="+b.zombiesMatados
+			+"&dineroGastado="+ControlTablaEstadisticas.dineroGastado		
+			+"&distanciaRecorrida="+ControlTablaEstadisticas.distanciaRecorrida
+			+"&pocionesTomadas="+ControlTablaEstadisticas.pocionesTomadas
+			+"&recompensasAdquiridas="+ControlTablaEstadisticas.recompensasAdquiridas
+			+"&vecesMuerto="+ControlTablaEstadisticas.vecesMuerto
+			+"&zombiesMatados="+ControlTablaEstadisticas.zombiesMatados
 
 //Variables para el pergamino de habilidades
 

@@ -220,12 +220,12 @@ public class gestionarPartida : MonoBehaviour {
 		// The life bar values are floats; the cast drops any fraction, so 37.8 is saved as 37.
 		PlayerPrefs.SetInt("vidaActualPersonaje", (int)Jugabilidad.barraDuracionVidaPersonaje.value);
 		PlayerPrefs.SetInt("vidaMaximaPersonaje", (int)Jugabilidad.barraDuracionVidaPersonaje.maxValue);
-		PlayerPrefs.SetInt("dineroGastado", b.dineroGastado);
-		PlayerPrefs.SetInt("distanciaRecorrida", b.distanciaRecorrida);
-		PlayerPrefs.SetInt("pocionesTomadas", b.pocionesTomadas);
-		PlayerPrefs.SetInt("recompensasAdquiridas", b.recompensasAdquiridas);
-		PlayerPrefs.SetInt("vecesMuerto", b.vecesMuerto);
-		PlayerPrefs.SetInt("zombiesMatados", b.zombiesMatados);
+		PlayerPrefs.SetInt("dineroGastado", ControlTablaEstadisticas.dineroGastado);
+		PlayerPrefs.SetInt("distanciaRecorrida", ControlTablaEstadisticas.distanciaRecorrida);
+		PlayerPrefs.SetInt("pocionesTomadas", ControlTablaEstadisticas.pocionesTomadas);
+		PlayerPrefs.SetInt("recompensasAdquiridas", ControlTablaEstadisticas.recompensasAdquiridas);
+		PlayerPrefs.SetInt("vecesMuerto", ControlTablaEstadisticas.vecesMuerto);
+		PlayerPrefs.SetInt("zombiesMatados", ControlTablaEstadisticas.zombiesMatados);
 		PlayerPrefs.SetInt("porcentajeColiseoPequeno", Jugabilidad.porcentajeColiseoPequeno);
 		PlayerPrefs.SetInt("porcentajeColiseoMediano", Jugabilidad.porcentajeColiseoMediano);
 		PlayerPrefs.SetInt("porcentajeColiseoGrande", Jugabilidad.porcentajeColiseoGrande);
@@ -263,12 +263,12 @@ public class gestionarPartida : MonoBehaviour {
 		// show the value as clamped.
 		sincronizarEquipo.numeroVidaActualPersonaje.text = "" + Jugabilidad.barraDuracionVidaPersonaje.value;
 		CollCama.vidaQueSube = Jugabilidad.barraDuracionVidaPersonaje.value;
-		b.dineroGastado = PlayerPrefs.GetInt("dineroGastado");
-		b.distanciaRecorrida = PlayerPrefs.GetInt("distanciaRecorrida");
-		b.pocionesTomadas = PlayerPrefs.GetInt("pocionesTomadas");
-		b.recompensasAdquiridas = PlayerPrefs.GetInt("recompensasAdquiridas");
-		b.vecesMuerto = PlayerPrefs.GetInt("vecesMuerto");
-		b.zombiesMatados = PlayerPrefs.GetInt("zombiesMatados");
+		ControlTablaEstadisticas.dineroGastado = PlayerPrefs.GetInt("dineroGastado");
+		ControlTablaEstadisticas.distanciaRecorrida = PlayerPrefs.GetInt("distanciaRecorrida");
+		ControlTablaEstadisticas.pocionesTomadas = PlayerPrefs.GetInt("pocionesTomadas");
+		ControlTablaEstadisticas.recompensasAdquiridas = PlayerPrefs.GetInt("recompensasAdquiridas");
+		ControlTablaEstadisticas.vecesMuerto = PlayerPrefs.GetInt("vecesMuerto");
+		ControlTablaEstadisticas.zombiesMatados = PlayerPrefs.GetInt("zombiesMatados");
 		Jugabilidad.porcentajeColiseoPequeno = PlayerPrefs.GetInt("porcentajeColiseoPequeno");
 		Jugabilidad.porcentajeColiseoMediano = PlayerPrefs.GetInt("porcentajeColiseoMediano");
 		Jugabilidad.porcentajeColiseoGrande = PlayerPrefs.GetInt("porcentajeColiseoGrande");
@@ -284,12 +284,12 @@ public class gestionarPartida : MonoBehaviour {
 		Jugabilidad.barraDuracionVidaPersonaje.maxValue = PlayerPrefs.GetInt("vidaMaximaPersonaje");
 		sincronizarEquipo.numeroVidaActualPersonaje.text = "" + Jugabilidad.barraDuracionVidaPersonaje.value;
 		CollCama.vidaQueSube = Jugabilidad.barraDuracionVidaPersonaje.value;
-		b.dineroGastado = PlayerPrefs.GetInt("dineroGastado");
-		b.distanciaRecorrida = PlayerPrefs.GetInt("distanciaRecorrida");
-		b.pocionesTomadas = PlayerPrefs.GetInt("pocionesTomadas");
-		b.recompensasAdquiridas = PlayerPrefs.GetInt("recompensasAdquiridas");
-		b.vecesMuerto = PlayerPrefs.GetInt("vecesMuerto");
-		b.zombiesMatados = PlayerPrefs.GetInt("zombiesMatados");
+		ControlTablaEstadisticas.dineroGastado = PlayerPrefs.GetInt("dineroGastado");
+		ControlTablaEstadisticas.distanciaRecorrida = PlayerPrefs.GetInt("distanciaRecorrida");
+		ControlTablaEstadisticas.pocionesTomadas = PlayerPrefs.GetInt("pocionesTomadas");
+		ControlTablaEstadisticas.recompensasAdquiridas = PlayerPrefs.GetInt("recompensasAdquiridas");
+		ControlTablaEstadisticas.vecesMuerto = PlayerPrefs.GetInt("vecesMuerto");
+		ControlTablaEstadisticas.zombiesMatados = PlayerPrefs.GetInt("zombiesMatados");
 	}
 	
 	/// <summary>

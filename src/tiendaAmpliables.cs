@@ -340,7 +340,7 @@ public class tiendaAmpliables : MonoBehaviour
 		// The price is recorded as spent and taken from the working money before the purchase is
 		// applied. Update then sees the new balance on the next frame and turns the buy button off
 		// if the next item is no longer affordable.
-		b.dineroGastado += DamePrecioCompraAmpliables(arrayAmpliables[contAmpliables]);
+		ControlTablaEstadisticas.dineroGastado += DamePrecioCompraAmpliables(arrayAmpliables[contAmpliables]);
 		dineroActualEnCompraVenta -= DamePrecioCompraAmpliables(arrayAmpliables[contAmpliables]);
 		ComprarAmpliableSegunNombre(arrayAmpliables[contAmpliables]);
 		StartCoroutine_Auto(SubirOBajarProgresivoDineroDisponible("Restar", dineroActual, dineroActualEnCompraVenta));

@@ -357,9 +357,9 @@ public class tiendaArmas : MonoBehaviour {
 			if (estaEnComprarArmasLigeras == verdadero) 
 			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture).name, "Compra")) {
 				sincronizarEquipo.PonerArmaBolsa(((Object) arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture).name);
-				// b.dineroGastado is only updated in the light-weapon branch. The other two
+				// ControlTablaEstadisticas.dineroGastado is only updated in the light-weapon branch. The other two
 				// categories deduct money without adding to it.
-				b.dineroGastado += DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
+				ControlTablaEstadisticas.dineroGastado += DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
 				// Money is taken from the working total right away. The on-screen figure only
 				// catches up through the coroutine below, which counts down from aux.
 				dineroActualEnCompraVenta -= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
