@@ -658,11 +658,11 @@ public class Conexion : MonoBehaviour
                 }
                 else
                 {
+                    PlayerPrefs.SetInt("cod_usuario", int.Parse(DatosComprobados[0]));
                     if (DatosComprobados[1] == "1")//1 Existen datos en la BD
                     {
                         textoInformativo.text = LibreriaTextos.DameTextosInformativosIdioma("Datos Guardados", SeleccionDeIdiomas.indiceIdioma);
                         textoInformativo.animation.Play("Pop Texto Informacion Inicio Sesion");
-                        PlayerPrefs.SetInt("cod_usuario", int.Parse(DatosComprobados[0]));
                         StartCoroutine_Auto(CargarDatosGuardados(usuario));
                         PlayerPrefs.SetInt("juego_iniciado", 1);
                         virus.SetActive(false);
@@ -672,7 +672,7 @@ public class Conexion : MonoBehaviour
                     }
                     else
                     {
-                        textoInformativo.text = LibreriaTextos.DameTextosInformativosIdioma("No Internet", SeleccionDeIdiomas.indiceIdioma);
+                        textoInformativo.text = LibreriaTextos.DameTextosInformativosIdioma("No Datos Guardados", SeleccionDeIdiomas.indiceIdioma);
                         textoInformativo.animation.Play("Pop Texto Informacion Inicio Sesion");
                         virus.SetActive(false);
                         PlayerPrefs.SetInt("juego_iniciado", 0);
