@@ -1,0 +1,389 @@
+// T4 intro and title, T5 main menu, T6 character choice: the scenes "Menu" and "Seleccion de
+// personaje" built as their files would, played with touches and the handlers buttons are wired to.
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class MenuTests : Juego
+{
+    const string Menu = "Menu", Seleccion = "Seleccion de personaje";
+
+    // The camera's stops (aparicionMenu and accionesMenu ease it there); each face or board sits in
+    // front of its stop.
+    static readonly Quaternion giroCaras = Quaternion.Euler(5.377116f, 152.203f, 0f);
+    static readonly Vector3 paradaNuevoJuego = new Vector3(-130.02f, 15.76f, -62f);
+    static readonly Vector3 paradaQueEs = new Vector3(-130.02f, 15.26f, -62f);
+    static readonly Vector3 paradaOpciones = new Vector3(-130.02f, 14.64f, -62f);
+    static readonly Vector3 paradaSalir = new Vector3(-130.02f, 14.18f, -62f);
+    static readonly Vector3 paradaPergamino = new Vector3(-119.307f, 13.65f, -70.074f);
+    static readonly Quaternion giroPergamino = Quaternion.Euler(0, 54, 0);
+    static readonly Vector3 paradaTablon = new Vector3(-129.294f, 13.601f, -75.15f);
+    static readonly Quaternion giroTablon = Quaternion.Euler(0, 200.2f, 0);
+
+    GameObject camara;
+    Intro intro;
+    aparicionMenu aparicion;
+    accionesMenu acciones;
+    seleccionPersonajes seleccion;
+
+    protected override void Construir(string escena)
+    {
+        if (escena == Menu) ConstruirMenu();
+        else if (escena == Seleccion) ConstruirSeleccion();
+    }
+
+    /// <summary>A 3D piece with a renderer; with a box and a body when a tap is to hit it.</summary>
+    static GameObject Pieza(string nombre, GameObject padre = null, Vector3? donde = null, float lado = 0f)
+    {
+        GameObject go = Motor.Objeto(nombre, padre);
+        go.AddComponent<MeshRenderer>();
+        go.AddComponent<Animation>();
+        go.AddComponent<AudioSource>();
+        if (donde.HasValue) go.transform.position = donde.Value;
+        if (lado > 0)
+        {
+            Motor.Limites(go.AddComponent<BoxCollider>(), Vector3.zero, new Vector3(lado, lado, lado));
+            go.AddComponent<Rigidbody>();
+        }
+        return go;
+    }
+
+    static Vector3 Delante(Vector3 parada, Quaternion giro, float distancia, float derecha = 0f)
+    {
+        return parada + giro * new Vector3(derecha, 0, distancia);
+    }
+
+    void ConstruirMenu()
+    {
+        camara = Motor.Objeto("Main camera");
+        camara.tag = "MainCamera";
+        camara.transform.position = new Vector3(-60, 30, -20);
+        camara.AddComponent<Camera>();
+        camara.AddComponent<Animator>();
+        camara.AddComponent<AudioSource>();
+        intro = camara.AddComponent<Intro>();
+        aparicion = camara.AddComponent<aparicionMenu>();
+        acciones = camara.AddComponent<accionesMenu>();
+
+        // The faces of the menu's roller, hidden until the spear has flown.
+        GameObject menu = Motor.Objeto("Menu Principal");
+        GameObject nuevo = Pieza("Cara Nuevo Juego", menu, Delante(paradaNuevoJuego, giroCaras, 3), 0.4f);
+        GameObject queEs = Pieza("Cara Que Es", menu, Delante(paradaQueEs, giroCaras, 3), 0.4f);
+        GameObject opciones = Pieza("Cara Opciones", menu, Delante(paradaOpciones, giroCaras, 3), 0.4f);
+        GameObject salir = Pieza("Cara Salir", menu, Delante(paradaSalir, giroCaras, 3), 0.4f);
+        menu.SetActive(false);
+
+        GameObject titulo = Escena.Objeto("Titulo");
+        GameObject lanza = Escena.Objeto("Lanza");
+        Motor.DuracionClip(lanza.animation, "Animacion Lanza", 4.5f);
+        GameObject posicionTitulo = Motor.Objeto("Posicion Titulo");
+        posicionTitulo.transform.position = new Vector3(-126, 16, -66);
+        GameObject melodiaMenu = Escena.Objeto("Melodia Menu", null, false);
+
+        intro.camaraPrincipal = camara.GetComponent<Camera>();
+        intro.posicionTitulo = posicionTitulo.transform;
+        intro.titulo = titulo.GetComponent<Image>();
+        intro.menuOpciones = menu;
+        intro.lanza = lanza;
+        intro.melodiaMenu = melodiaMenu;
+        Escena.Rellenar(intro);
+
+        aparicion.caraNuevoJuego = nuevo;
+        aparicion.caraTutorial = queEs;
+        aparicion.caraOpciones = opciones;
+        aparicion.caraSalir = salir;
+        aparicion.camaraprincipal = camara;
+        aparicion.camaraPrincipal = camara;
+        aparicion.lanza = lanza;
+        aparicion.titulo = titulo;
+        aparicion.menuPrincipal = menu;
+        Escena.Rellenar(aparicion);
+
+        GameObject atras = Escena.Objeto("Boton Atras");
+        atras.AddComponent<botonAtras>();
+        acciones.pulsaAtras = atras.GetComponent<Button>();
+        acciones.botonNuevoJuego = nuevo;
+        acciones.botonQueEs = queEs;
+        acciones.botonOpciones = opciones;
+        acciones.botonSalir = salir;
+        acciones.pergamino = Pieza("Pergamino", null, Delante(paradaPergamino, giroPergamino, 0.5f), 0.3f);
+        acciones.letrasPergamino = Pieza("Letras Pergamino", null, new Vector3(-119.222f, 13.589f, -70.006f));
+        // The letters lie flat against the scroll: a finger dragging up moves them up.
+        acciones.letrasPergamino.transform.rotation = Quaternion.Euler(90, 0, 0);
+        acciones.fuerzaDesplazamientoPergamino = 0.002f;
+        acciones.suavidadMoverPergamnino = 0.1f;
+        acciones.letrasTablon = Pieza("Letras tablon", null, Delante(paradaTablon, giroTablon, 2, -0.5f), 0.4f).GetComponent<Renderer>();
+        acciones.cilindro = Pieza("Rodillo_Eje", null, Delante(paradaTablon, giroTablon, 2, 0.6f), 0.4f);
+        acciones.velocidadRotacionRodillo = 1f;
+        acciones.suavidadRotacionRodillo = 0.1f;
+        acciones.caraAudio = Pieza("Cara Audio");
+        acciones.caraIdioma = Pieza("Cara Idioma");
+        acciones.itemsOpciones = new[] { Pieza("Opcion Audio").renderer, Pieza("Opcion Idioma").renderer, Pieza("Opcion Nula").renderer };
+        acciones.valoresAudio = new[] { Motor.Recurso<Texture>("Sonido Si"), Motor.Recurso<Texture>("Sonido No") };
+        acciones.valoresIdioma = new Texture[3];
+        Escena.Rellenar(acciones);
+    }
+
+    void ConstruirSeleccion()
+    {
+        Escena.Objetos("Cortina", "Melodia Seleccion de Personaje");
+        GameObject go = Escena.Objeto("Seleccion Personajes");
+        seleccion = go.AddComponent<seleccionPersonajes>();
+        seleccion.mecanico = Motor.Objeto("Mecanico Seleccion");
+        seleccion.policia = Motor.Objeto("Policia Seleccion");
+        seleccion.modelo = Motor.Objeto("Modelo Seleccion");
+        seleccion.personajes = new[] { seleccion.mecanico, seleccion.policia, seleccion.modelo };
+        seleccion.mostrar_nombre = Pieza("Nombre Personaje");
+        seleccion.numeroPersonajeSeleccionado = Escena.Objeto("Numero Personaje").GetComponent<Text>();
+        Escena.Rellenar(seleccion, 3);
+    }
+
+    // ---- the player's finger ----
+
+    /// <summary>The screen point where the main camera shows a point of the world.</summary>
+    static Vector2 EnPantalla(Vector3 punto)
+    {
+        Camera cam = Camera.main;
+        Vector3 l = cam.transform.InverseTransformPoint(punto);
+        float t = (float)Math.Tan(cam.fieldOfView * Math.PI / 360.0), aspecto = (float)Screen.width / Screen.height;
+        return new Vector2((l.x / l.z / (t * aspecto) + 1) * Screen.width / 2, (l.y / l.z / t + 1) * Screen.height / 2);
+    }
+
+    static void Tocar(Vector2 p)
+    {
+        Motor.Toques(Motor.Toque(0, p, TouchPhase.Began));
+        Motor.Fotograma();
+        Motor.Toques(Motor.Toque(0, p, TouchPhase.Ended));
+        Motor.Fotograma();
+    }
+
+    static void Tocar(string objeto) { Tocar(EnPantalla(GameObject.Find(objeto).transform.position)); }
+
+    /// <summary>A finger put on an object, moved by a step each frame, and lifted.</summary>
+    static void Arrastrar(string objeto, Vector2 paso, int fotogramas)
+    {
+        Vector2 p = EnPantalla(GameObject.Find(objeto).transform.position);
+        Motor.Toques(Motor.Toque(0, p, TouchPhase.Began));
+        Motor.Fotograma();
+        for (int i = 0; i < fotogramas; i++)
+        {
+            p = p + paso;
+            Motor.Toques(Motor.Toque(0, p, TouchPhase.Moved, paso));
+            Motor.Fotograma();
+        }
+        Motor.Toques(Motor.Toque(0, p, TouchPhase.Ended));
+        Motor.Fotograma();
+    }
+
+    static readonly Vector2 centro = new Vector2(640, 360);
+
+    /// <summary>Plays the intro to the title (skipping it when allowed), throws the spear and waits
+    /// for the camera to settle on the first face.</summary>
+    void AlMenu()
+    {
+        Motor.Cargar(Menu);
+        Motor.Fotograma();
+        if (Intro.juego_iniciado == 1) Tocar(centro);
+        else Motor.Mensaje(camara, "EnTitulo");   // the event at the end of "Ojos Camara"
+        Motor.Segundos(1.6f);
+        Tocar(centro);
+        Motor.Segundos(9f);
+    }
+
+    static void Partida(int iniciada, string ultimoTutorial = "")
+    {
+        PlayerPrefs.SetInt("juego_iniciado_demo", iniciada);
+        PlayerPrefs.SetInt("primeraVezIntro", iniciada);
+        PlayerPrefs.SetString("nombreUltimoTutoFinalizado", ultimoTutorial);
+    }
+
+    // ---- T4 ----
+
+    [Theory]
+    [InlineData(1, true)]    // a tutorial finished before: a tap skips the intro
+    [InlineData(0, false)]   // the first time: the intro plays to its end
+    public void T4_un_toque_en_el_titulo_lanza_la_lanza_y_da_paso_al_menu(int iniciada, bool salta)
+    {
+        Partida(iniciada);
+        Motor.Cargar(Menu);
+        Motor.Fotograma();
+        Tocar(centro);
+
+        Assert.Equal(salta, intro.enTitulo);
+        Assert.Equal(salta, GameObject.Find("Melodia Menu") != null);
+        if (salta) Assert.Equal(new Vector3(-126, 16, -66), camara.transform.position);
+        else
+        {
+            Assert.True(intro.intro);
+            Motor.Mensaje(camara, "EnTitulo");
+        }
+
+        Motor.Segundos(1.6f);
+        Assert.True(intro.tocaAqui.enabled);
+        Tocar(centro);
+        Assert.True(intro.lanza.animation.IsPlaying("Animacion Lanza"));
+
+        Motor.Segundos(4.4f);
+        Assert.False(aparicion.menuActivado);
+        Assert.Null(GameObject.Find("Cara Nuevo Juego"));
+        Motor.Segundos(0.3f);
+        Assert.True(aparicion.menuActivado);
+        Assert.True(aparicion.nuevoJuegoEstaSeleccionado);
+        Assert.NotNull(GameObject.Find("Cara Nuevo Juego"));
+        Assert.Null(camara.transform.parent);
+        Assert.Null(GameObject.Find("tocaAqui"));
+    }
+
+    // ---- T5 ----
+
+    [Theory]
+    [InlineData(0, "", "texturaEspBotonNuevoJuego", "Seleccion de personaje")]
+    [InlineData(1, "Tutorial Golpes 1", "texturaEspBotonContinuar", "Tutorial Golpes 1")]
+    public void T5_la_cara_nuevo_juego_empieza_o_sigue_en_el_ultimo_tutorial(int iniciada, string ultimo, string rotulo, string escena)
+    {
+        Partida(iniciada, ultimo);
+        AlMenu();
+        Assert.Equal(rotulo, acciones.botonNuevoJuego.renderer.material.mainTexture.name);
+
+        Tocar("Cara Nuevo Juego");
+        Assert.True(aparicion.haPulsadoEnNuevoJuego);
+        Assert.True(Motor.Hasta(() => Application.loadedLevelName != Menu, 400));
+        Assert.Equal(escena, Application.loadedLevelName);
+        Assert.Equal(new[] { Menu, escena }, Motor.EscenasCargadas);
+    }
+
+    [Fact]
+    public void T5_que_es_abre_el_pergamino_que_se_desplaza_y_atras_vuelve_al_menu()
+    {
+        AlMenu();
+        Tocar("Cara Que Es");
+        Assert.True(aparicion.tutorialEstaSeleccionado);
+        Assert.False(acciones.enTutorial);
+        Motor.Segundos(4f);
+        Tocar("Cara Que Es");
+        Assert.True(acciones.enTutorial);
+        Assert.False(aparicion.menuActivado);
+
+        Assert.True(Motor.Hasta(() => acciones.pulsaAtras.gameObject.activeSelf, 300));
+        Arrastrar("Pergamino", new Vector2(0, 20), 15);
+        Assert.True(acciones.letrasPergamino.activeSelf);
+        Assert.Equal("texturaLetrasPergaminoEsp", acciones.letrasPergamino.renderer.material.mainTexture.name);
+        Assert.Equal(13.71f, acciones.letrasPergamino.transform.localPosition.y, 3);
+
+        Motor.Mensaje(acciones.pulsaAtras.gameObject, "HaTocadoEnBotonAtras");
+        Motor.Segundos(0.1f);
+        Assert.True(aparicion.menuActivado);
+        Assert.False(acciones.enTutorial);
+        Assert.False(acciones.letrasPergamino.activeSelf);
+        Assert.Equal(13.589f, acciones.letrasPergamino.transform.localPosition.y, 3);
+    }
+
+    [Fact]
+    public void T5_las_opciones_apagan_el_sonido_y_cambian_el_idioma_con_el_rodillo()
+    {
+        AlMenu();
+        Tocar("Cara Opciones");
+        Motor.Segundos(4f);
+        Tocar("Cara Opciones");
+        Assert.True(acciones.enOpciones);
+        Assert.True(Motor.Hasta(() => acciones.pulsaAtras.gameObject.activeSelf, 300));
+        Assert.Equal(0, acciones.indiceOpc);
+        Assert.Equal("Sonido Si", acciones.letrasTablon.material.mainTexture.name);
+
+        // A swipe on the board steps the value: sound off, then on again.
+        Arrastrar("Letras tablon", new Vector2(-4, 0), 10);
+        Assert.Equal(0f, AudioListener.volume);
+        Assert.Equal("Sonido No", acciones.letrasTablon.material.mainTexture.name);
+        Arrastrar("Letras tablon", new Vector2(-4, 0), 10);
+        Assert.Equal(1f, AudioListener.volume);
+
+        // Turning the roller up brings the language board; a swipe to the right picks English.
+        Arrastrar("Rodillo_Eje", new Vector2(0, 1), 50);
+        Motor.Segundos(1f);
+        Assert.Equal(1, acciones.indiceOpc);
+        Assert.Equal("texturaIdiomaEsp_Esp", acciones.letrasTablon.material.mainTexture.name);
+        Arrastrar("Letras tablon", new Vector2(4, 0), 10);
+        Assert.Equal(1, SeleccionDeIdiomas.indiceIdioma);
+        Assert.Equal("texturaIdiomaIng_Ing", acciones.letrasTablon.material.mainTexture.name);
+        Assert.Equal("texturaIngBotonNuevoJuego", acciones.botonNuevoJuego.renderer.material.mainTexture.name);
+        Assert.Equal("texturaLetrasPergaminoIng", acciones.letrasPergamino.renderer.material.mainTexture.name);
+
+        Motor.Mensaje(acciones.pulsaAtras.gameObject, "HaTocadoEnBotonAtras");
+        Motor.Segundos(0.1f);
+        Assert.True(aparicion.menuActivado);
+        Assert.False(acciones.enOpciones);
+        Assert.Null(GameObject.Find("Letras tablon"));
+    }
+
+    [Fact]
+    public void T5_salir_cierra_el_juego_tras_la_cortina()
+    {
+        AlMenu();
+        Tocar("Cara Salir");
+        Assert.True(aparicion.salirEstaSeleccionado);
+        Assert.False(Motor.Terminado);
+        Motor.Segundos(4f);
+        Tocar("Cara Salir");
+        Motor.Segundos(1.5f);
+        Assert.False(Motor.Terminado);
+        Assert.True(Motor.Hasta(() => Motor.Terminado, 30));
+    }
+
+    // ---- T6 ----
+
+    [Fact]
+    public void T6_las_flechas_muestran_el_personaje_y_listo_lo_guarda_y_carga_el_tutorial()
+    {
+        SeleccionDeIdiomas.indiceIdioma = 2;
+        Motor.Cargar(Seleccion);
+        Motor.Fotograma();
+        Assert.Equal("1/3", seleccion.numeroPersonajeSeleccionado.text);
+        Assert.Equal("pergaminoSeleccionPersonajeFra", seleccion.pergaminoSeleccionPersonaje.sprite.name);
+        Motor.Mensaje(seleccion.gameObject, "ActivarBotonListo");   // event at the end of the camera's entry
+
+        Motor.Mensaje(seleccion.gameObject, "PulsaEnFlechaflechaDerechaDown");
+        Motor.Mensaje(seleccion.gameObject, "PulsaEnFlechaflechaDerechaUp");
+        Motor.Fotograma();
+        Assert.Equal("2/3", seleccion.numeroPersonajeSeleccionado.text);
+        Assert.Equal("nombre_policia", seleccion.mostrar_nombre.renderer.material.mainTexture.name);
+        Assert.Equal("tablaPersonajeFra 1", seleccion.tablaCaracteristicas.sprite.name);
+        Assert.NotNull(GameObject.Find("Policia Seleccion"));
+        Assert.Null(GameObject.Find("Mecanico Seleccion"));
+
+        Assert.True(seleccion.botonListo.gameObject.activeSelf);
+        Motor.Mensaje(seleccion.gameObject, "PulsarEnConfirmar");
+        Assert.True(Motor.Hasta(() => Application.loadedLevelName != Seleccion, 200));
+        Assert.Equal("Tutorial Movimientos 1", Application.loadedLevelName);
+        Assert.Equal(1, PlayerPrefs.GetInt("indicePersonaje"));
+    }
+
+    [Fact]
+    public void T6_las_flechas_se_ocultan_en_los_extremos_y_la_izquierda_vuelve_atras()
+    {
+        Motor.Cargar(Seleccion);
+        Motor.Fotograma();
+        Motor.Mensaje(seleccion.gameObject, "ActivarBotonListo");
+        Motor.Fotograma();
+        Assert.False(seleccion.flechaIzquierda.gameObject.activeSelf);
+        Assert.True(seleccion.flechaDerecha.gameObject.activeSelf);
+
+        for (int i = 0; i < 2; i++)
+        {
+            Motor.Mensaje(seleccion.gameObject, "PulsaEnFlechaflechaDerechaDown");
+            Motor.Mensaje(seleccion.gameObject, "PulsaEnFlechaflechaDerechaUp");
+            Motor.Fotograma();
+        }
+        Assert.Equal("3/3", seleccion.numeroPersonajeSeleccionado.text);
+        Assert.False(seleccion.flechaDerecha.gameObject.activeSelf);
+        Assert.True(seleccion.flechaIzquierda.gameObject.activeSelf);
+
+        Motor.Mensaje(seleccion.gameObject, "PulsaEnFlechaflechaIzquierdaDown");
+        Motor.Mensaje(seleccion.gameObject, "PulsaEnFlechaflechaIzquierdaUp");
+        Motor.Fotograma();
+        Assert.Equal("2/3", seleccion.numeroPersonajeSeleccionado.text);
+        Assert.Equal("tablaPersonajeEsp 1", seleccion.tablaCaracteristicas.sprite.name);
+        Assert.NotNull(GameObject.Find("Policia Seleccion"));
+        Assert.Null(GameObject.Find("Modelo Seleccion"));
+    }
+}
