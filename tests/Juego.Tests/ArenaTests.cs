@@ -1,0 +1,516 @@
+// T29-T33: the arenas, the fight with the fat zombie, thrown weapons, the demo's end and the scene
+// helpers, through the arena scenes as EscenasArena builds them.
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class ArenaTests : Juego
+{
+    protected override void Construir(string escena) { EscenasArena.Construir(escena); }
+
+    static GameObject Jugador { get { return GameObject.FindWithTag("Player"); } }
+    static Animator AnimJugador { get { return Jugador.GetComponent<Animator>(); } }
+    static GameObject ZombieVivo { get { return GameObject.Find(EscenasArena.Zombie + "(Clone)"); } }
+    static float VidaZombie { get { return ZombieVivo.GetComponent<Animator>().GetFloat("VidaActualZombie"); } }
+    static Slider BarraVida { get { return GameObject.Find("Barra Vida Personaje").GetComponent<Slider>(); } }
+    static Image Ranura(int i) { return GameObject.Find("Arma " + i).GetComponent<Image>(); }
+    static Image BarraArma(int i) { return GameObject.Find("Vida Arma " + i).GetComponent<Image>(); }
+    static int Estado(Animator a, int capa) { return a.GetCurrentAnimatorStateInfo(capa).nameHash; }
+    static int Hash(string estado) { return Animator.StringToHash(estado); }
+
+    static void Cargar(string escena, int personaje)
+    {
+        PlayerPrefs.SetInt("indicePersonaje", personaje);
+        Motor.Cargar(escena);
+        Motor.Fotograma();
+    }
+
+    /// <summary>A saved game as the hub leaves it before a fight: the bag, the life and no items.</summary>
+    static void PartidaGuardada(int seleccionada, params (string arma, int vida)[] bolsa)
+    {
+        PlayerPrefs.SetInt("juego_iniciado", 1);
+        PlayerPrefs.SetInt("CargarPartida", 1);
+        PlayerPrefs.SetInt("tamanoMaximoArmasEquipo", bolsa.Length);
+        for (int i = 0; i < bolsa.Length; i++)
+        {
+            PlayerPrefs.SetString("armasEquipo" + i, bolsa[i].arma);
+            PlayerPrefs.SetInt("vidaArmasEquipo" + i, bolsa[i].vida);
+        }
+        PlayerPrefs.SetInt("armaSeleccionado", seleccionada);
+        PlayerPrefs.SetFloat("tamanoMaximoBolsaArmas", 250);
+        PlayerPrefs.SetInt("tamanoMaximoObjetosEquipo", 3);
+        for (int i = 0; i < 3; i++) PlayerPrefs.SetString("objetosEquipo" + i, "Vacio Bolsa");
+        PlayerPrefs.SetInt("vidaActualPersonaje", 300);
+        PlayerPrefs.SetInt("vidaMaximaPersonaje", 300);
+    }
+
+    /// <summary>The arena's intro ends (the camera animation's event) and the fighter, on the sand,
+    /// takes the action mode with the Action button.</summary>
+    static void EmpezarCombateEnAccion()
+    {
+        Motor.Mensaje(GameObject.Find("Main Camera"), "ActivarBotones");
+        Motor.Fotograma();
+        GameObject accion = GameObject.Find("Boton Accion");
+        Assert.NotNull(accion);
+        Motor.Mensaje(accion, "HaPulsadoEnBotonAccion");
+        Motor.Fotograma();
+        Assert.True(Jugabilidad.enAccion);
+    }
+
+    static void Caminar(Vector3 destino)
+    {
+        Transform t = Jugador.transform;
+        while (Vector3.Distance(t.position, destino) > 0.01f)
+        {
+            t.position = Vector3.MoveTowards(t.position, destino, 0.3f);
+            Motor.Fotograma();
+        }
+    }
+
+    /// <summary>Tutorial arena: the fighter walks to the main door, opens it with Action (the
+    /// zombie leaves its cage) and walks out onto the sand; the camera's intro runs its events.</summary>
+    static void AbrirPuertaYSalirALaArena()
+    {
+        Caminar(new Vector3(0, 0, -2.5f));
+        Motor.Mensaje(GameObject.Find("Boton Accion"), "HaPulsadoEnBotonAccion");
+        Motor.Fotograma();
+        Caminar(new Vector3(0, 0, 1));
+        Motor.Segundos(2);
+        GameObject camara = GameObject.Find("Main Camera");
+        Motor.Mensaje(camara, "AbrirJaula");
+        Motor.Mensaje(camara, "ActivarBotones");
+        Motor.Fotograma();
+    }
+
+    /// <summary>A strike as the player lands it: the strike state plays on the arm layer, its
+    /// animation event opens the hit window, and the zombie's part meets the weapon in the hand.</summary>
+    static void Golpe(string golpe, Vector3 parte)
+    {
+        AnimJugador.Play(golpe + Jugabilidad.estadoArmaSeleccionada, 1);
+        Motor.Fotograma();
+        Motor.Mensaje(Jugador, "ActivarEncajarGolpe");
+        GameObject zombie = ZombieVivo;
+        Vector3 sitio = zombie.transform.position;
+        Quaternion giro = zombie.transform.rotation = Quaternion.Euler(0, 180, 0);
+        zombie.transform.position = GameObject.FindWithTag("Arma").transform.position - giro * parte;
+        Motor.Fotograma();
+        if (ZombieVivo != null) ZombieVivo.transform.position = sitio;
+        AnimJugador.Play("En Golpe" + Jugabilidad.estadoArmaSeleccionada, 1);
+        Motor.Mensaje(Jugador, "DesactivarEncajarGolpe");
+        Motor.Fotograma();
+    }
+
+    /// <summary>The zombie's attack: its attack state and animation event, then one of its hands
+    /// meets the fighter's spine.</summary>
+    static void GolpeDelZombie(Vector3 mano)
+    {
+        GameObject zombie = ZombieVivo;
+        zombie.GetComponent<Animator>().Play("Ataque 1 Zombie Andando", 0);
+        Motor.Mensaje(zombie, "ActivarEncajarGolpeZombie");
+        Motor.Fotograma();
+        Vector3 sitio = zombie.transform.position;
+        Quaternion giro = zombie.transform.rotation = Quaternion.Euler(0, 180, 0);
+        zombie.transform.position = GameObject.FindWithTag("espina dorsal").transform.position - giro * mano;
+        Motor.Fotograma();
+        zombie.transform.position = sitio;
+        Motor.Segundos(0.6f);
+    }
+
+    // ---- T29 ----
+
+    [Fact]
+    public void T29_el_coliseo_saca_al_luchador_elegido_y_un_zombie_nuevo()
+    {
+        Cargar(EscenasArena.Pequeno, 2);
+
+        GameObject modelo = GameObject.Find("Modelo(Clone)");
+        Assert.NotNull(modelo);
+        Assert.Null(GameObject.Find("Mecanico(Clone)"));
+        Assert.Null(GameObject.Find("Policia(Clone)"));
+        Assert.Equal(GameObject.Find("Posicion Personaje").transform.position, modelo.transform.position);
+        Assert.Equal(1, PlayerPrefs.GetInt("instanciateIsTrue"));
+        // The zombie standing in the scene is swapped for a fresh copy of the prefab.
+        Assert.Null(GameObject.Find(EscenasArena.Zombie));
+        Assert.NotNull(ZombieVivo);
+        Assert.Equal(Hash("Inicio Escena Cortina"), Estado(GameObject.Find("Cortina").GetComponent<Animator>(), 0));
+        // The model fights with her own weapon, in her right hand.
+        Assert.Equal("Tacon", Ranura(0).sprite.name);
+        Assert.Same(Jugabilidad.manoDerecha, GameObject.Find("Tacon(Clone)").transform.parent);
+
+        EmpezarCombateEnAccion();
+        Assert.True(CamaraPersonaje.empiezaElCombate);
+        Assert.True(AnimJugador.GetBool("MovimientoEnAccion"));
+    }
+
+    [Fact]
+    public void T29_la_puerta_principal_suelta_al_zombie_de_la_jaula_y_el_publico_reacciona()
+    {
+        Cargar(EscenasArena.Tutorial, 1);
+
+        Caminar(new Vector3(0, 0, -2.5f));
+        Assert.True(collPuertaPrincipalColiseo1.dentroPuerta);
+        Assert.True(GameObject.Find("Boton Accion").activeSelf);
+        Assert.Null(ZombieVivo);
+
+        Motor.Mensaje(GameObject.Find("Boton Accion"), "HaPulsadoEnBotonAccion");
+        Motor.Fotograma();
+        Assert.True(GameObject.Find("Puerta Principal Coliseo 1").animation.IsPlaying("Abrir Puerta Principal Coliseo 1"));
+        Assert.Equal(new Vector3(0, 0, 12), ZombieVivo.transform.position);
+        AudioSource estadio = GameObject.Find("Sonido Estadio").audio;
+        Assert.Equal("Reaccion Salir", estadio.clip.name);
+        Assert.True(estadio.isPlaying);
+        Assert.NotNull(GameObject.Find("Objetos Exterior Escenario Tutorial"));
+        Assert.Null(GameObject.Find("Boton Accion"));
+
+        // Out on the sand the door closes behind and the arena's intro starts.
+        Caminar(new Vector3(0, 0, 1));
+        Motor.Segundos(2);
+        Assert.True(GameObject.Find("Puerta Principal Coliseo 1").animation.IsPlaying("Cerrar Puerta Principal Coliseo 1"));
+        Assert.True(GameObject.Find("Main Camera").animation.IsPlaying("Presentacion Escenario de Combate Tutorial"));
+        Assert.Equal("Euforico", estadio.clip.name);
+        Assert.False(Jugabilidad.moverPersonaje);
+
+        GameObject camara = GameObject.Find("Main Camera");
+        Motor.Mensaje(camara, "AbrirJaula");
+        Motor.Mensaje(camara, "ActivarBotones");
+        Motor.Fotograma();
+        Assert.True(CamaraPersonaje.empiezaElCombate);
+        Assert.True(Jugabilidad.moverPersonaje);
+        Assert.True(GameObject.Find("Boton Accion").activeSelf);
+
+        // With no hit for 3 seconds the crowd boos; after the intro the scenery behind is hidden.
+        Motor.Segundos(3.5f);
+        Assert.Equal("Boooo", estadio.clip.name);
+        Motor.Segundos(10);
+        Assert.Null(GameObject.Find("Objetos Interior Escenario Tutorial"));
+        Assert.Null(GameObject.Find("Objetos Palco Exterior"));
+        Assert.False(collPuertaPrincipalColiseo1.permitirAbriPuertaColise1);
+    }
+
+    // ---- T30 ----
+
+    [Fact]
+    public void T30_los_golpes_quitan_vida_dan_experiencia_y_matan_al_zombie()
+    {
+        Cargar(EscenasArena.Pequeno, 1);
+        EmpezarCombateEnAccion();
+        Assert.Equal(500f, VidaZombie);
+
+        // Porra (damage 100) on the torso: 3 x 100 off, +30 experience, the zombie bends over.
+        Golpe("Golpe Izquierdo", EscenasArena.Torso);
+        Assert.Equal(200f, VidaZombie);
+        Assert.Equal(30, sincronizarEquipo.expRecogida);
+        Assert.Equal("+30", GameObject.Find("Porcentaje Experiencia").GetComponent<Text>().text);
+        Assert.Equal(Hash("Golpes.Recibir Golpe Izquierdo Torso Encorbado"), Estado(ZombieVivo.GetComponent<Animator>(), 0));
+
+        // On the head: 5 x 100 off, the zombie dies and falls as a ragdoll.
+        Golpe("Golpe Superior", EscenasArena.Cabeza);
+        Assert.Equal(-300f, VidaZombie);
+        Assert.Equal(80, sincronizarEquipo.expTotal);
+        Assert.True(ZombieVivo.GetComponent<Animator>().GetBool("muerto"));
+        Assert.True(collPuertaPrincipalColiseo1.estaMuertoZombie);
+        Assert.False(GameObject.Find("head_00_int").rigidbody.isKinematic);
+        Assert.Null(ZombieVivo.rigidbody);
+        Assert.False(Jugabilidad.moverPersonaje);
+
+        // Slow motion, then the controls come back and the body is taken away.
+        Assert.True(Motor.Hasta(() => ZombieVivo == null));
+        Assert.True(Jugabilidad.moverPersonaje);
+        Assert.True(Time.timeScale >= 1);
+    }
+
+    [Fact]
+    public void T30_el_dano_y_la_experiencia_dependen_del_arma_y_de_la_parte()
+    {
+        // The mechanic's Llave Tubular does 8: x5 on the head, x3 on the torso and on each leg.
+        Cargar(EscenasArena.Pequeno, 0);
+        EmpezarCombateEnAccion();
+
+        Golpe("Golpe Superior", EscenasArena.Cabeza);
+        Assert.Equal(460f, VidaZombie);
+        Assert.Equal(50, sincronizarEquipo.expRecogida);
+        Golpe("Golpe Derecho", EscenasArena.Torso);
+        Assert.Equal(436f, VidaZombie);
+        Assert.Equal(80, sincronizarEquipo.expRecogida);
+        Golpe("Golpe Inferior Derecho", EscenasArena.PiernaDerecha);
+        Assert.Equal(412f, VidaZombie);
+        Golpe("Golpe Inferior Izquierdo", EscenasArena.PiernaIzquierda);
+        Assert.Equal(388f, VidaZombie);
+        Assert.Equal(100, sincronizarEquipo.expTotal);
+        Assert.Equal("+10", GameObject.Find("Porcentaje Experiencia").GetComponent<Text>().text);
+
+        // The character's own weapon never wears.
+        Assert.Equal(0, sincronizarEquipo.vidaElementosEquipo[0]);
+        Assert.Equal(1f, BarraArma(0).fillAmount);
+        Assert.NotNull(GameObject.Find("Llave Tubular(Clone)"));
+    }
+
+    [Fact]
+    public void T30_un_arma_comprada_se_gasta_con_cada_golpe_y_se_rompe()
+    {
+        PartidaGuardada(1, ("Llave Tubular", 0), ("Baston Ligero", 6), ("Vacio Bolsa", 0));
+        Cargar(EscenasArena.Pequeno, 0);
+        Motor.Fotograma();
+        Assert.Equal("Baston Ligero", Ranura(1).sprite.name);
+        Assert.NotNull(GameObject.Find("Baston Ligero(Clone)"));
+        EmpezarCombateEnAccion();
+
+        Golpe("Golpe Inferior Derecho", EscenasArena.PiernaDerecha);
+        Assert.Equal(200f, VidaZombie);
+        Assert.Equal(3, sincronizarEquipo.vidaElementosEquipo[1]);
+        Assert.Equal(0.03f, BarraArma(1).fillAmount, 4);
+
+        Golpe("Golpe Inferior Derecho", EscenasArena.PiernaDerecha);
+        Assert.Equal("Vacio Bolsa", Ranura(1).sprite.name);
+        Assert.Equal(0f, BarraArma(1).fillAmount);
+        Assert.Null(GameObject.Find("Baston Ligero(Clone)"));
+        Assert.False(Jugabilidad.enAccion);
+    }
+
+    [Fact]
+    public void T30_los_golpes_del_zombie_bajan_la_vida_y_la_muerte_recarga_la_arena()
+    {
+        Cargar(EscenasArena.Tutorial, 1);
+        AbrirPuertaYSalirALaArena();
+
+        GolpeDelZombie(EscenasArena.ManoDerecha);
+        Assert.Equal(250f, BarraVida.value);
+        Assert.Equal(Hash("Locomotion.Recibir Golpe Derecho"), Estado(AnimJugador, 0));
+        for (int i = 0; i < 4; i++) GolpeDelZombie(EscenasArena.ManoDerecha);
+        Assert.False(Jugabilidad.personajeMuerto);
+        GolpeDelZombie(EscenasArena.ManoIzquierda);
+        Assert.Equal(0f, BarraVida.value);
+        Assert.True(Jugabilidad.personajeMuerto);
+        Assert.Equal(Hash("Locomotion.Muerte Izquierda Personaje"), Estado(AnimJugador, 0));
+
+        Assert.True(Motor.Hasta(() => Motor.EscenasCargadas.Count == 2));
+        Assert.Equal(EscenasArena.Tutorial, Application.loadedLevelName);
+        Motor.Fotograma();
+        Assert.False(Jugabilidad.personajeMuerto);
+        Assert.Equal(300f, BarraVida.value);
+        Assert.NotNull(GameObject.Find("Policia(Clone)"));
+    }
+
+    [Fact]
+    public void T30_el_zombie_antiguo_comparte_una_vida_entre_sus_partes()
+    {
+        Motor.Cargar(EscenasArena.Antiguo);
+        Motor.Fotograma();
+        Motor.Boton("Cuadrado", true);
+        Motor.Fotograma();
+        Motor.Boton("Cuadrado", false);
+        Animator anim = AnimJugador;
+        anim.Play("Golpe Superior", 1);
+        Motor.Fotograma();
+        Assert.True(anim.GetBool("enCualquierGolpe"));
+
+        GameObject zombie = GameObject.Find("Zombie Gordo");
+        Vector3 arma = GameObject.Find("Llave Tubular").transform.position;
+        void Toca(Vector3 parte)
+        {
+            zombie.transform.position = arma - zombie.transform.rotation * parte;
+            Motor.Fotograma();
+            zombie.transform.position = new Vector3(0, 0, 5);
+            Motor.Segundos(0.4f);
+        }
+        Toca(EscenasArena.Cabeza);
+        Assert.Equal(260f, cabezaZombiGordo.vidaActualZombiGordo);
+        Toca(EscenasArena.Torso);
+        Assert.Equal(236f, cabezaZombiGordo.vidaActualZombiGordo);
+        Toca(EscenasArena.PiernaDerecha);
+        Assert.Equal(212f, cabezaZombiGordo.vidaActualZombiGordo);
+        Assert.False(cabezaZombiGordo.muerto);
+
+        while (cabezaZombiGordo.vidaActualZombiGordo > 0) Toca(EscenasArena.Cabeza);
+        Assert.True(cabezaZombiGordo.muerto);
+        Assert.True(zombie.GetComponent<Animator>().GetBool("muerteCabezaSuperior"));
+    }
+
+    // ---- T31 ----
+
+    [Fact]
+    public void T31_la_lanza_se_lanza_con_el_boton_de_disparo_y_se_clava_en_el_zombie()
+    {
+        PartidaGuardada(1, ("Llave Tubular", 0), ("Lanza", 100), ("Vacio Bolsa", 0));
+        Cargar(EscenasArena.Pequeno, 0);
+        Motor.Fotograma();
+        EmpezarCombateEnAccion();
+        GameObject boton = GameObject.Find("Boton En Disparo");
+        Assert.NotNull(boton);
+
+        Vector2 dedo = new Vector2(1150, 150);
+        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Began));
+        Motor.Fotograma();
+        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Ended));
+        Motor.Fotograma();
+        Assert.True(AnimJugador.GetBool("enDisparo"));
+
+        Motor.Mensaje(Jugador, "DisparoLanza");
+        Assert.True(Motor.Hasta(() => GameObject.Find("Lanza Disparo(Clone)") != null, 60));
+        GameObject lanza = GameObject.Find("Lanza Disparo(Clone)");
+        Assert.True(Motor.Hasta(() => lanza.transform.parent != null, 60));
+        Assert.Equal("Enemigo", lanza.transform.parent.tag);
+        Assert.Same(ZombieVivo.transform, lanza.transform.parent.parent);
+        Assert.True(lanza.rigidbody.isKinematic);
+        Assert.Null(lanza.GetComponent<collLanza>());
+
+        // A second tap takes the aim down.
+        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Began));
+        Motor.Fotograma();
+        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Ended));
+        Motor.Fotograma();
+        Assert.False(AnimJugador.GetBool("enDisparo"));
+    }
+
+    [Fact]
+    public void T31_con_el_arco_el_boton_tensa_la_cuerda_y_la_flecha_se_clava()
+    {
+        PartidaGuardada(1, ("Llave Tubular", 0), ("Arco", 100), ("Vacio Bolsa", 0));
+        Cargar(EscenasArena.Pequeno, 0);
+        Motor.Fotograma();
+        Assert.NotNull(GameObject.Find("Flecha"));
+        Assert.NotNull(GameObject.Find("Cuerda Floja"));
+        Vector2 dedo = new Vector2(1150, 150);
+        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Began));
+        Motor.Fotograma();
+        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Ended));
+        Motor.Fotograma();
+        Assert.NotNull(GameObject.Find("Cuerda Tensada"));
+        Assert.Null(GameObject.Find("Cuerda Floja"));
+
+        // An arrow shot at the zombie sticks into the limb it meets and every arrow stops spinning.
+        GameObject flecha = null;
+        Motor.Construir(() =>
+        {
+            flecha = Motor.Objeto("Flecha Disparada");
+            flecha.transform.position = Jugador.transform.position + new Vector3(0, 1.8f, 1);
+            Motor.Limites(flecha.AddComponent<BoxCollider>(), Vector3.zero, new Vector3(0.05f, 0.05f, 0.05f));
+            flecha.AddComponent<Rigidbody>().velocity = new Vector3(0, 0, 10);
+            collFlecha c = flecha.AddComponent<collFlecha>();
+            c.z = 360;
+            c.puntaFlecha = flecha.transform;
+        });
+        Assert.True(Motor.Hasta(() => flecha.transform.parent != null, 60));
+        Assert.Equal("head_00_int", flecha.transform.parent.name);
+        Assert.True(collFlecha.estaEnUnColider);
+        Assert.Null(flecha.GetComponent<collFlecha>());
+    }
+
+    // ---- T32 ----
+
+    [Fact]
+    public void T32_tras_matar_al_zombie_del_tutorial_se_guarda_y_llega_el_trailer_en_el_idioma()
+    {
+        SeleccionDeIdiomas.indiceIdioma = 1;
+        Cargar(EscenasArena.Tutorial, 1);
+        AbrirPuertaYSalirALaArena();
+        GameObject accion = GameObject.Find("Boton Accion");
+        Motor.Mensaje(accion, "HaPulsadoEnBotonAccion");
+        Motor.Fotograma();
+        Golpe("Golpe Superior", EscenasArena.Cabeza);
+        Assert.True(ZombieVivo.GetComponent<Animator>().GetBool("muerto"));
+
+        Animator cortina = GameObject.Find("Cortina").GetComponent<Animator>();
+        Assert.True(Motor.Hasta(() => cortina.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Fin Escena Combate Tutorial Cortina")));
+        Assert.Equal(50, PlayerPrefs.GetInt("expTotal"));
+
+        // The curtain's animation events: the autosave overlay in English, then "Proximamente".
+        TextWriter consola = Console.Out;
+        StringWriter salida = new StringWriter();
+        Console.SetOut(salida);
+        try
+        {
+            Motor.Mensaje(cortina.gameObject, "ActivarPantallaAutoGuandando");
+            GameObject imagen = GameObject.Find("Imagen Auto Guardado");
+            Assert.NotNull(imagen);
+            Assert.Equal("Auto Guardado Ing", imagen.GetComponent<Image>().sprite.name);
+            Assert.True(AnimJugador.GetBool("mostrarIntersticial"));
+            Motor.Mensaje(cortina.gameObject, "PasarEscenaProximamente");
+            Motor.Fotograma();
+            Assert.Equal(EscenasArena.Proximamente, Motor.EscenasCargadas[1]);
+            Motor.Fotograma();
+        }
+        finally { Console.SetOut(consola); }
+        Assert.Contains("Movie: Trailer Final Demo Ing.mp4", salida.ToString());
+        Assert.Equal("Menu", Application.loadedLevelName);
+    }
+
+    // ---- T33 ----
+
+    [Fact]
+    public void T33_la_flecha_guia_hasta_la_puerta_y_el_publico_sigue_la_pelea()
+    {
+        Cargar(EscenasArena.Tutorial, 1);
+        // The arrow over the door bobs between its height and 0.4 below.
+        Transform flecha = GameObject.Find("Modelo Flecha Indicadora").transform;
+        float y0 = flecha.localPosition.y;
+        Motor.Segundos(0.2f);
+        Assert.InRange(flecha.localPosition.y, 0.6f, 1f);
+        Assert.InRange(y0, 0.6f, 1f);
+        Assert.NotEqual(y0, flecha.localPosition.y);
+
+        Caminar(new Vector3(0, 0, -3.5f));
+        Motor.Fotograma();
+        Assert.Null(GameObject.Find("Flecha Indicadora Puerta"));
+
+        AbrirPuertaYSalirALaArena();
+        GameObject zombie = ZombieVivo;
+        AudioSource estadio = GameObject.Find("Sonido Estadio").audio;
+        // The zombie's animation events: its steps, and the crowd's groan at a miss...
+        Motor.Mensaje(zombie, "SonidoPasosZombie");
+        Assert.Equal("Paso Zombie", GameObject.Find("Pasos Zombie").audio.clip.name);
+        Motor.Mensaje(zombie, "ReaccionPublicoHuuuy");
+        Assert.Equal("Huuuuy", estadio.clip.name);
+        // ...its cheer when the zombie's blow lands, and the blood of the blow soon goes.
+        GolpeDelZombie(EscenasArena.ManoDerecha);
+        Assert.NotNull(GameObject.Find("Sangre(Clone)"));
+        Motor.Mensaje(zombie, "ReaccionPublicoHuuuy");
+        Assert.Equal("Yeahh", estadio.clip.name);
+        Motor.Mensaje(zombie, "ReaccionPublicoAtaquePeligroso");
+        Assert.True(estadio.loop);
+        Motor.Mensaje(zombie, "PararReaccionPublicoAtaquePeligroso");
+        Assert.False(estadio.loop);
+        Motor.Segundos(0.5f);
+        Assert.Null(GameObject.Find("Sangre(Clone)"));
+    }
+
+    [Fact]
+    public void T33_el_hud_antiguo_se_reescala_a_la_pantalla_y_el_contador_da_los_fps()
+    {
+        Motor.Pantalla(1600, 960);
+        try
+        {
+            GUITexture textura = null; GUIText texto = null; Transform ui = null; Text fps = null;
+            Motor.Construir(() =>
+            {
+                GameObject t = Motor.Objeto("Boton Golpe");
+                textura = t.AddComponent<GUITexture>();
+                textura.pixelInset = new Rect(400, 240, 100, 50);
+                t.AddComponent<rescalarTextura>();
+                GameObject g = Motor.Objeto("Texto Vida");
+                texto = g.AddComponent<GUIText>();
+                texto.fontSize = 20;
+                texto.pixelOffset = new Vector2(100, 48);
+                g.AddComponent<rescalarGuitext>();
+                GameObject u = Escena.Objeto("Etiqueta");
+                u.transform.position = new Vector3(400, 240, 0);
+                u.AddComponent<rescalarTexturaUI>();
+                ui = u.transform;
+                GameObject f = Escena.Objeto("FPS");
+                fps = f.GetComponent<Text>();
+                f.AddComponent<FPS>();
+            });
+            Motor.Segundos(0.6f, 1f / 60f);
+
+            Assert.Equal(new Rect(800, 480, 200, 100), textura.pixelInset);
+            Assert.Equal(40, texto.fontSize);
+            Assert.Equal(new Vector2(200, 96), texto.pixelOffset);
+            Assert.Equal(new Vector3(800, 480, 0), ui.position);
+            Assert.Equal(new Vector3(2, 2, 1), ui.localScale);
+            Assert.Equal((60f).ToString("f2"), fps.text);
+        }
+        finally { Motor.Pantalla(1280, 720); }
+    }
+}
