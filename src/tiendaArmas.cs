@@ -357,8 +357,7 @@ public class tiendaArmas : MonoBehaviour {
 			if (estaEnComprarArmasLigeras == verdadero) 
 			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture).name, "Compra")) {
 				sincronizarEquipo.PonerArmaBolsa(((Object) arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture).name);
-				// ControlTablaEstadisticas.dineroGastado is only updated in the light-weapon branch. The other two
-				// categories deduct money without adding to it.
+				// Each category adds the price to ControlTablaEstadisticas.dineroGastado as it takes it.
 				ControlTablaEstadisticas.dineroGastado += DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
 				// Money is taken from the working total right away. The on-screen figure only
 				// catches up through the coroutine below, which counts down from aux.
@@ -374,6 +373,7 @@ public class tiendaArmas : MonoBehaviour {
 			} else if (estaEnComprarArmasSemiPesadas == verdadero) 
 			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaSemiPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra")) {
 				sincronizarEquipo.PonerArmaBolsa(((Object) arrayArmaSemiPesadasCompra[contArmas].renderer.material.mainTexture).name);
+				ControlTablaEstadisticas.dineroGastado += DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaSemiPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
 				dineroActualEnCompraVenta -= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaSemiPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
 				StartCoroutine(SubirOBajarProgresivoDineroDisponible("Restar", dineroActual, dineroActualEnCompraVenta));
 			} else {
@@ -382,6 +382,7 @@ public class tiendaArmas : MonoBehaviour {
 			} else if (estaEnComprarArmasPesadas == verdadero) 
 			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra")) {
 				sincronizarEquipo.PonerArmaBolsa(((Object) arrayArmaPesadasCompra[contArmas].renderer.material.mainTexture).name);
+				ControlTablaEstadisticas.dineroGastado += DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
 				dineroActualEnCompraVenta -= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
 				StartCoroutine(SubirOBajarProgresivoDineroDisponible("Restar", dineroActual, dineroActualEnCompraVenta));
 			} else {
