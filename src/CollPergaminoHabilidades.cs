@@ -701,8 +701,8 @@ public class CollPergaminoHabilidades : MonoBehaviour
 		PuedeDesplegarBotonConfirmar = false;
 		primeraVez = true;
 		guardadoProHabilidades = false;
-		// The pool starts at 8 on every scene load. It is replaced from PlayerPrefs only after a
-		// confirm in this session.
+		// The pool starts at 8 on every scene load. It is replaced from PlayerPrefs on entering
+		// after a confirm in this session or in a resumed game.
 		valorPuntosHabilidadObtenidos = 8;
 		puntosHabilidadObtenidos.text = RuntimeServices.op_Addition(string.Empty, valorPuntosHabilidadObtenidos);
 		StartCoroutine(BucarElementosMenuHabilidades());
@@ -756,6 +756,7 @@ public class CollPergaminoHabilidades : MonoBehaviour
 					contVida = PlayerPrefs.GetInt("vida");
 					contFuerza = PlayerPrefs.GetInt("fuerza");
 					contAgilidad = PlayerPrefs.GetInt("agilidad");
+					valorPuntosHabilidadObtenidos = PlayerPrefs.GetInt("valorPuntosHabilidadObtenidos");
 					valorMinVida = PlayerPrefs.GetInt("vida");
 					valorMinFuerza = PlayerPrefs.GetInt("fuerza");
 					valorMinAgilidad = PlayerPrefs.GetInt("agilidad");

@@ -135,9 +135,8 @@ public class ControlTablaEstadisticas : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Language 0, 1 and 2 pick the Spanish, English and French sheet. Characters 1 to 3 pick
-	/// mechanic, police and model. Any other value, such as 0 from a missing PlayerPrefs key,
-	/// leaves that sprite unchanged.
+	/// Language 0, 1 and 2 pick the Spanish, English and French sheet. Characters 0 to 2 pick
+	/// mechanic, police and model. Any other value leaves that sprite unchanged.
 	/// </summary>
 	public virtual void CambiarCaraPersonajeEIdioma( int personajeSeleccionado  ,  int idiomaSeleccionado  )
 	{
@@ -156,15 +155,15 @@ public class ControlTablaEstadisticas : MonoBehaviour {
 			tablaEstadisticas.sprite=texturaStadisticasFRA;
 		}
 		
-		if( personajeSeleccionado == 1 )
+		if( personajeSeleccionado == 0 )
 		{
 			caraPersonajeEstadisticas.sprite=texturaCaraMecanico;
 		}
-		else if( personajeSeleccionado == 2 )
+		else if( personajeSeleccionado == 1 )
 		{
 			caraPersonajeEstadisticas.sprite=texturaCaraPolicia;
 		}
-		else if( personajeSeleccionado == 3 )
+		else if( personajeSeleccionado == 2 )
 		{
 			caraPersonajeEstadisticas.sprite=texturaCaraModelo;
 		}

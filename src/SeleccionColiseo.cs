@@ -137,7 +137,7 @@ public class SeleccionColiseo : MonoBehaviour
 		
 		                        //Entregar datos de Nivel
 		                        "&valorNivelPersonaje=" + sincronizarEquipo.valorNivelPersonaje +
-		                        "&valorMaximoSubirNivel=" + sincronizarEquipo.valorNivelPersonaje +
+		                        "&valorMaximoSubirNivel=" + sincronizarEquipo.valorMaximoSubirNivel +
 		                        "&expRecogida=" + sincronizarEquipo.expRecogida +
 		 						"&expTotal=" + sincronizarEquipo.expTotal +
 		 
@@ -355,7 +355,7 @@ public class SeleccionColiseo : MonoBehaviour
 			armasArmeroDeArmasPesadas = DameCadenaConcatenada(menuArmero.armasPesadasGuardadasArmero);
 			vidaArmasPesadasArmero = DameCadenaConcatenadaInt(menuArmero.vidaArmasPesadasArmero);
 
-			StartCoroutine(GuardarDatosEnBaseDeDatos(1));
+			StartCoroutine(GuardarDatosEnBaseDeDatos(PlayerPrefs.GetInt("cod_usuario")));
 			
 			PlayerPrefs.SetInt ("CargarPartida", 1);
 			
@@ -387,7 +387,7 @@ public class SeleccionColiseo : MonoBehaviour
 			armasArmeroDeArmasPesadas = DameCadenaConcatenada(menuArmero.armasPesadasGuardadasArmero);
 			vidaArmasPesadasArmero = DameCadenaConcatenadaInt(menuArmero.vidaArmasPesadasArmero);
 
-			StartCoroutine(GuardarDatosEnBaseDeDatos(1));
+			StartCoroutine(GuardarDatosEnBaseDeDatos(PlayerPrefs.GetInt("cod_usuario")));
 			
 			PlayerPrefs.SetInt ("CargarPartida", 1);
 			
@@ -419,7 +419,7 @@ public class SeleccionColiseo : MonoBehaviour
 			armasArmeroDeArmasPesadas = DameCadenaConcatenada(menuArmero.armasPesadasGuardadasArmero);
 			vidaArmasPesadasArmero = DameCadenaConcatenadaInt(menuArmero.vidaArmasPesadasArmero);
 
-			StartCoroutine(GuardarDatosEnBaseDeDatos(1));
+			StartCoroutine(GuardarDatosEnBaseDeDatos(PlayerPrefs.GetInt("cod_usuario")));
 			
 			PlayerPrefs.SetInt ("CargarPartida", 1);
 			
@@ -597,8 +597,8 @@ public class SeleccionColiseo : MonoBehaviour
 		//Enseña la flecha del arco si tenia sacado el arma
 		if(sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite.name == "Arco")
 			sincronizarEquipo.flecha.active = true;
-		//Play a los mensajes de la tienda de armero (el mensaje fue en la apertura de la tienda no al entrar en partida)
-		Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosNombreTiendasIdiomas("Armero Ligeras", SeleccionDeIdiomas.indiceIdioma);
+		//Play a los mensajes de la seleccion de coliseo (el mensaje fue en la apertura de la tienda no al entrar en partida)
+		Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosNombreTiendasIdiomas("Luchar", SeleccionDeIdiomas.indiceIdioma);
 		//Activar el cuadro informativo
 		Jugabilidad.fondoCuadroInformativo.SetActive(true);
 		//Play para que aparecer de nuevo con la animacion

@@ -1,0 +1,350 @@
+// The hub's rooms: T24 the skills statue (CollPergaminoHabilidades), T25 the statistics scroll
+// (ControlTablaEstadisticas with the curtain's EventosCortinasMenus and the HUD's
+// EventosInterfazPersonaje), T26 the treasure chest (collRecompensa) and T28 the coliseum choice
+// (SeleccionColiseo, which saves the game on the stand-in of the game's web server).
+using System;
+using System.Linq;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.Hosting;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class SalaTests : PruebaTuneles, IDisposable
+{
+    static readonly Vector3 Estatua = new Vector3(20, 0, 0);
+    static readonly Vector3 Cofre = new Vector3(0, 0, 20);
+    static readonly Vector3 Rayos = new Vector3(-20, 0, 0);
+    static readonly string[] Pociones = Objetos.Take(5).ToArray();
+    static readonly string[] SemiPesadas = Armas.Where(a => a.EndsWith("SemiPesado") || a.EndsWith("SemiPesada")).ToArray();
+    const string NoTieneNivel = "No puede luchar en este coliseo, no tiene el nivel requerido";
+
+    CollPergaminoHabilidades pergamino;
+    ControlTablaEstadisticas estadisticas;
+    collRecompensa cofre;
+    SeleccionColiseo coliseo;
+    GameObject cortinaMenus;
+    /// <summary>Which of the chest's three elements (money chest, potion box, weapon box) the scene shows.</summary>
+    int premio;
+
+    WebApplication servidor;
+    DatosServidor datos;
+    string servidorAnterior;
+
+    protected override void Construir(string escena)
+    {
+        base.Construir(escena);
+        if (escena != "Tuneles") return;
+        Escena.Objetos("Sonido Entrar", "Sonido Cambio", "Fondo Boton Atras");
+        Escena.Objeto("Boton Atras").AddComponent<pulsaEnBotonAtras>();
+        // The menus' curtain: the end of its "Abrir Cortina Menus" clip fires ActivarMenus.
+        cortinaMenus = Escena.Objeto("Cortina Menus");
+        cortinaMenus.AddComponent<EventosCortinasMenus>();
+
+        // T24: the statue's trigger; the menu's curtain and back button in the skills canvas.
+        GameObject canvas = GameObject.Find("Canvas Menu Habilidades");
+        Escena.Objeto("Cortina Menu Habilidades", canvas);
+        Escena.Objeto("Boton Atras Menu Ampliables", canvas);
+        pergamino = Escena.Disparador("Estatua Habilidades", Estatua, new Vector3(2, 2, 2)).AddComponent<CollPergaminoHabilidades>();
+        pergamino.colorPuntosHabilidad = Color.yellow;
+        Escena.Rellenar(pergamino);
+
+        // T25: the level button on the HUD, the scroll with its sheet and the character's face.
+        GameObject conjunto = Escena.Objeto("Conjunto Estadisticas");
+        Escena.Objeto("Estadisticas Personaje", conjunto);
+        Motor.DuracionClip(conjunto.animation, "Recoger Pergamino Estadisticas", 0.7f);
+        estadisticas = Escena.Objeto("Boton Nivel Personaje").AddComponent<ControlTablaEstadisticas>();
+        estadisticas.caraPersonajeEstadisticas = Escena.Objeto("Cara Personaje", conjunto).GetComponent<Image>();
+        estadisticas.texturaCaraMecanico = Motor.Recurso<Sprite>("Cara Mecanico");
+        estadisticas.texturaCaraPolicia = Motor.Recurso<Sprite>("Cara Policia");
+        estadisticas.texturaCaraModelo = Motor.Recurso<Sprite>("Cara Modelo");
+        estadisticas.texturaStadisticasESP = Motor.Recurso<Sprite>("Estadisticas ESP");
+        estadisticas.texturaStadisticasING = Motor.Recurso<Sprite>("Estadisticas ING");
+        estadisticas.texturaStadisticasFRA = Motor.Recurso<Sprite>("Estadisticas FRA");
+        Escena.Rellenar(estadisticas);
+
+        // T26: the chest's trigger with its three elements; only the one of this visit's prize shows.
+        GameObject caja = Escena.Disparador("Cofre Tesoro", Cofre, new Vector3(2, 2, 2));
+        cofre = caja.AddComponent<collRecompensa>();
+        cofre.arrayElementosRecompensa = new[] { "Cofre Dinero", "Caja Objetos", "Caja Armas" }
+            .Select((n, i) => { GameObject e = Escena.Objeto(n, caja, i == premio); e.transform.localPosition = new Vector3(i, 0, 1); return e; }).ToArray();
+        cofre.arrayTexturasObjetos = Pociones.Select(p => Motor.Recurso<Sprite>(p)).ToArray();
+        cofre.prefabObjetos = Pociones.Select(p => Motor.Objeto(p, Recursos)).ToArray();
+        cofre.arrayTexturasArmasSemiPesadas = SemiPesadas.Select(a => Motor.Recurso<Sprite>(a)).ToArray();
+        cofre.prefabArmas = Armas.Select(a => Motor.Objeto(a, Recursos)).ToArray();
+        Escena.Rellenar(cofre);
+
+        // T28: the lightning trigger in front of the coliseums' gate.
+        coliseo = Escena.Disparador("Rayos Coliseo", Rayos, new Vector3(2, 2, 2)).AddComponent<SeleccionColiseo>();
+        Escena.Rellenar(coliseo, 3);
+    }
+
+    public new void Dispose()
+    {
+        try { base.Dispose(); }
+        finally
+        {
+            if (servidor != null)
+            {
+                Motor.ServidorJuego = servidorAnterior;
+                servidor.StopAsync().Wait();
+                ((IDisposable)servidor).Dispose();
+            }
+        }
+    }
+
+    /// <summary>Starts the game's web server stand-in with one registered player, logged in.</summary>
+    void IniciarServidor()
+    {
+        servidor = Servidor.Crear("http://127.0.0.1:0");
+        servidor.Start();
+        datos = Servidor.Datos(servidor);
+        servidorAnterior = Motor.ServidorJuego;
+        Motor.ServidorJuego = Servidor.Direccion(servidor);
+        PlayerPrefs.SetInt("cod_usuario", datos.DarAlta("gladiador", "clave1"));
+    }
+
+    static bool Estado(GameObject go, string estado)
+    {
+        return go.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash(estado);
+    }
+
+    static bool ControlesActivos()
+    {
+        return Jugabilidad.palancaJoystick.enabled && Jugabilidad.baseJoystick.enabled && Jugabilidad.baseGolpe.gameObject.activeSelf
+            && Jugabilidad.botonMovimientosEspeciales.gameObject.activeSelf && ControlTablaEstadisticas.rotarCamara.activeSelf;
+    }
+
+    // ---- T24 skills ----
+
+    void EntrarEnEstatua()
+    {
+        Caminar(Estatua);
+        PulsarAccion();
+        Motor.Segundos(2f);
+        Assert.True(tuneles.canvasMenuHabilidades.activeSelf && pergamino.menuPrincipalPergaminoHabilidades.activeSelf);
+    }
+
+    void Pulsar(params string[] botones)
+    {
+        foreach (string b in botones) { Motor.Mensaje(pergamino.gameObject, b); Motor.Fotograma(); }
+    }
+
+    void Confirmar()
+    {
+        Pulsar("HaPulsadoEnBotonComfirmar", "HaPulsadoEnSi");
+    }
+
+    /// <summary>The pool, life, strength and agility as the scroll shows them.</summary>
+    string[] Puntos()
+    {
+        return new[] { pergamino.puntosHabilidadObtenidos.text, pergamino.vida.text, pergamino.fuerza.text, pergamino.agilidad.text };
+    }
+
+    [Fact]
+    public void T24_en_la_estatua_los_puntos_pasan_a_vida_fuerza_y_agilidad_y_Si_los_guarda()
+    {
+        CargarTuneles();
+        EntrarEnEstatua();
+        Assert.Equal(new[] { "8", "10", "20", "5" }, Puntos());
+        Assert.False(Jugabilidad.palancaJoystick.enabled);
+        Pulsar("HaPulsadoEnFlechaDerechaVida", "HaPulsadoEnFlechaDerechaVida", "HaPulsadoEnFlechaDerechaFuerza",
+            "HaPulsadoEnFlechaDerechaAgilidad", "HaPulsadoEnFlechaIzquierdaVida");
+        Assert.Equal(new[] { "5", "11", "21", "6" }, Puntos());
+        Confirmar();
+        Assert.Equal(new[] { 11, 21, 6, 5 }, new[] { "vida", "fuerza", "agilidad", "valorPuntosHabilidadObtenidos" }.Select(k => PlayerPrefs.GetInt(k)));
+        // What is confirmed stays: the left arrow no longer takes it back.
+        Pulsar("HaPulsadoEnFlechaIzquierdaVida");
+        Assert.Equal(new[] { "5", "11", "21", "6" }, Puntos());
+
+        // Points moved and not confirmed go back to the pool on leaving.
+        Pulsar("HaPulsadoEnFlechaDerechaVida", "HaPulsadoEnFlechaDerechaFuerza");
+        Assert.Equal("3", pergamino.puntosHabilidadObtenidos.text);
+        Pulsar("HaPulsadoEnAtrasMenuHabilidades");
+        Motor.Segundos(1.3f);
+        Assert.True(Jugabilidad.palancaJoystick.enabled);
+        Assert.True(Jugabilidad.botonAccion.gameObject.activeSelf);
+        Assert.Equal(11, PlayerPrefs.GetInt("vida"));
+        PulsarAccion();
+        Motor.Segundos(2f);
+        Assert.Equal(new[] { "5", "11", "21", "6" }, Puntos());
+    }
+
+    [Fact]
+    public void Una_partida_reanudada_trae_los_puntos_de_habilidad_que_quedaban()
+    {
+        CargarTuneles();
+        EntrarEnEstatua();
+        Pulsar("HaPulsadoEnFlechaDerechaAgilidad", "HaPulsadoEnFlechaDerechaAgilidad", "HaPulsadoEnFlechaDerechaAgilidad");
+        Confirmar();
+        Pulsar("HaPulsadoEnAtrasMenuHabilidades");
+        Motor.Segundos(1.3f);
+        gestionarPartida.guardarPartida();
+        PlayerPrefs.SetInt("juego_iniciado", 1);
+
+        CargarTuneles();
+        EntrarEnEstatua();
+        Assert.Equal(new[] { "5", "10", "20", "8" }, Puntos());
+        Pulsar("HaPulsadoEnFlechaIzquierdaAgilidad", "HaPulsadoEnFlechaDerechaFuerza");
+        Assert.Equal(new[] { "4", "10", "21", "8" }, Puntos());
+    }
+
+    // ---- T25 statistics ----
+
+    [Fact]
+    public void T25_el_boton_de_nivel_abre_el_pergamino_de_estadisticas_y_atras_lo_cierra()
+    {
+        CargarTuneles();
+        // What the other jobs have counted so far.
+        ControlTablaEstadisticas.dineroGastado = 1500;
+        ControlTablaEstadisticas.distanciaRecorrida = 320;
+        ControlTablaEstadisticas.pocionesTomadas = 4;
+        ControlTablaEstadisticas.recompensasAdquiridas = 2;
+        ControlTablaEstadisticas.vecesMuerto = 1;
+        ControlTablaEstadisticas.zombiesMatados = 7;
+        sincronizarEquipo.expTotal = 950;
+        sincronizarEquipo.valorNivelPersonaje = 3;
+        Assert.True(ControlesActivos());
+
+        Motor.Mensaje(estadisticas.gameObject, "HaPulsadoEnBotonNivelPersonaje");
+        Motor.Fotograma();
+        Assert.True(Estado(cortinaMenus, "Abrir Cortina Menus"));
+        Assert.False(Jugabilidad.palancaJoystick.enabled || Jugabilidad.baseJoystick.enabled || Jugabilidad.baseGolpe.gameObject.activeSelf
+            || Jugabilidad.botonAccion.gameObject.activeSelf || ControlTablaEstadisticas.rotarCamara.activeSelf);
+        Motor.Mensaje(cortinaMenus, "ActivarMenus");
+        Motor.Fotograma();
+        Assert.True(ControlTablaEstadisticas.conjuntoEstadisticas.activeSelf);
+        Assert.Equal(new[] { "100000$", "1500$", "320m", "950", "3", "4", "2", "1", "7" },
+            new[] { estadisticas.valorDinero, estadisticas.valorDineroGastado, estadisticas.valorDistanciaRecorrida, estadisticas.valorExp,
+                estadisticas.valorNivelPersonaje, estadisticas.valorPocionesTomadas, estadisticas.valorTesorosAdquiridos,
+                estadisticas.valorVecesMuerto, estadisticas.valorZombiesMatados }.Select(t => t.text));
+        Assert.Same(estadisticas.texturaCaraMecanico, estadisticas.caraPersonajeEstadisticas.sprite);
+
+        Motor.Mensaje(GameObject.Find("Boton Atras"), "HaPulsadoEnBotonOk");
+        Motor.Fotograma();
+        Assert.True(ControlTablaEstadisticas.conjuntoEstadisticas.animation.IsPlaying("Recoger Pergamino Estadisticas"));
+        Assert.True(Estado(cortinaMenus, "Cerrar Cortina Menus"));
+        // The end of the roll-up clip.
+        Motor.Mensaje(GameObject.Find("Canvas Interfaz de Personaje"), "EventoRecogerPergaminoEstadisticas");
+        Motor.Segundos(1f);
+        Assert.False(ControlTablaEstadisticas.conjuntoEstadisticas.activeSelf);
+        Assert.False(ControlTablaEstadisticas.estaEnEstadisticas);
+        Assert.True(ControlesActivos());
+    }
+
+    [Fact]
+    public void El_pergamino_muestra_la_cara_del_personaje_elegido_y_la_hoja_del_idioma()
+    {
+        string[] caras = { "Cara Mecanico", "Cara Policia", "Cara Modelo" };
+        string[] hojas = { "Estadisticas ESP", "Estadisticas ING", "Estadisticas FRA" };
+        for (int i = 0; i < 3; i++)
+        {
+            PlayerPrefs.SetInt("indicePersonaje", i);
+            SeleccionDeIdiomas.indiceIdioma = i;
+            CargarTuneles();
+            Assert.Equal(caras[i], estadisticas.caraPersonajeEstadisticas.sprite.name);
+            Assert.Equal(hojas[i], ControlTablaEstadisticas.tablaEstadisticas.sprite.name);
+        }
+    }
+
+    // ---- T26 chest ----
+
+    /// <summary>A visit to the hub: action at the chest, the prize shows once the menu is open, back leaves it.</summary>
+    void AbrirCofre()
+    {
+        CargarTuneles();
+        Caminar(Cofre);
+        PulsarAccion();
+        Assert.True(Motor.Hasta(() => cofre.botonAtrasMenuRecompensa.gameObject.activeSelf, 400));
+        Motor.Mensaje(cofre.gameObject, "PulsaBotonAtrasMenuRecompesa");
+        Motor.Fotograma();
+    }
+
+    [Fact]
+    public void T26_el_cofre_da_dinero_una_pocion_o_un_arma()
+    {
+        premio = 0;
+        AbrirCofre();
+        int dinero = Jugabilidad.ValorDineroDisponible - 100000;
+        Assert.Contains(dinero, Enumerable.Range(1, 9).Select(n => n * 1000));
+        Assert.Equal(dinero.ToString("n0"), cofre.dineroDeRecompensa.text);
+        Assert.True(Motor.Hasta(() => !cofre.gameObject.activeSelf, 600));
+        Assert.Equal((100000 + dinero).ToString("n0"), Jugabilidad.dineroDisponible.text);
+
+        premio = 1;
+        AbrirCofre();
+        string pocion = cofre.imagenObjetosRecompensa.sprite.name;
+        Assert.Contains(pocion, Pociones);
+        Assert.NotNull(GameObject.Find(pocion + "(Clone)"));
+        Assert.False(cofre.arrayElementosRecompensa[1].activeSelf);
+
+        premio = 2;
+        AbrirCofre();
+        string arma = cofre.imagenArmasRecompensa.sprite.name;
+        Assert.Contains(arma, SemiPesadas);
+        Assert.NotNull(GameObject.Find(arma + "(Clone)"));
+        Assert.False(cofre.arrayElementosRecompensa[2].activeSelf);
+        Assert.Equal(100000, Jugabilidad.ValorDineroDisponible);
+    }
+
+    // ---- T28 coliseum ----
+
+    void EntrarEnSeleccionColiseo()
+    {
+        Caminar(Rayos);
+        Assert.Equal("Luchar", Jugabilidad.textoCuadroInformativo.text);
+        PulsarAccion();
+        Motor.Segundos(1.3f);
+        Assert.True(coliseo.menuSeleccionColiseo.activeSelf);
+    }
+
+    [Fact]
+    public void T28_el_coliseo_pequeno_guarda_la_partida_y_carga_su_arena()
+    {
+        IniciarServidor();
+        CargarTuneles();
+        EntrarEnSeleccionColiseo();
+        Motor.Mensaje(coliseo.gameObject, "PulsaEnColiseoMediano");
+        Assert.Equal(NoTieneNivel, Jugabilidad.textoCuadroInformativo.text);
+        Motor.Mensaje(coliseo.gameObject, "PulsaEnColiseoPequeno");
+        Assert.True(Motor.Hasta(() => Application.loadedLevelName == "Escenario de Combate Coliseo Pequeño", 300));
+
+        Assert.Equal(new[] { 1, 1 }, new[] { PlayerPrefs.GetInt("juego_iniciado"), PlayerPrefs.GetInt("CargarPartida") });
+        Assert.Equal(100000, PlayerPrefs.GetInt("ValorDineroDisponible"));
+        string[] partida = datos.Partida(PlayerPrefs.GetInt("cod_usuario"));
+        Assert.NotNull(partida);
+        Assert.Equal("100000", partida[Array.IndexOf(DatosServidor.Campos, "ValorDineroDisponible")]);
+        Assert.Equal("Llave Tubular", partida[Array.IndexOf(DatosServidor.Campos, "armasEquipo")].Split(',')[0]);
+    }
+
+    [Fact]
+    public void Los_coliseos_piden_nivel_30_y_60_y_al_salir_vuelve_Luchar()
+    {
+        IniciarServidor();
+        CargarTuneles();
+        sincronizarEquipo.valorNivelPersonaje = 29;
+        EntrarEnSeleccionColiseo();
+        Assert.Equal(new[] { coliseo.texturaSinBloqueoPequeno, coliseo.texturaBloqueoMediano, coliseo.texturaBloqueoGrande },
+            coliseo.imagenesColiseo.Select(i => i.sprite));
+        Motor.Mensaje(coliseo.gameObject, "PulsaEnColiseoMediano");
+        Assert.Equal(NoTieneNivel, Jugabilidad.textoCuadroInformativo.text);
+        Motor.Mensaje(coliseo.gameObject, "PulsaEnColiseoGrande");
+        Assert.Equal(NoTieneNivel, Jugabilidad.textoCuadroInformativo.text);
+        Motor.Mensaje(coliseo.gameObject, "PulsaEnBotonAtrasMenuSeleccionColiseo");
+        Motor.Segundos(6f);
+        Assert.Equal("Tuneles", Application.loadedLevelName);
+        Assert.Equal(0, PlayerPrefs.GetInt("juego_iniciado"));
+        Assert.False(coliseo.menuSeleccionColiseo.activeSelf);
+        Assert.Equal("Luchar", Jugabilidad.textoCuadroInformativo.text);
+        Assert.True(Jugabilidad.palancaJoystick.enabled);
+
+        sincronizarEquipo.valorNivelPersonaje = 30;
+        PulsarAccion();
+        Motor.Segundos(1.3f);
+        Assert.Same(coliseo.texturaSinBloqueoMediano, coliseo.imagenesColiseo[1].sprite);
+        Motor.Mensaje(coliseo.gameObject, "PulsaEnColiseoGrande");
+        Assert.Equal(NoTieneNivel, Jugabilidad.textoCuadroInformativo.text);
+        Motor.Mensaje(coliseo.gameObject, "PulsaEnColiseoMediano");
+        Assert.True(Motor.Hasta(() => Application.loadedLevelName == "Escenario de Combate Coliseo Mediano", 300));
+    }
+}
