@@ -143,7 +143,7 @@ public class entrarEnColliderGuardar : MonoBehaviour {
 			+"&ValorDineroDisponible="+Jugabilidad.ValorDineroDisponible			//Variable que me diga cuanto dinero disponible tiene el jugeador
 
 			+"&valorNivelPersonaje="+sincronizarEquipo.valorNivelPersonaje			//Esta variable sirve para tener guardado el valor del nivel del personaje
-			+"&valorMaximoSubirNivel="+sincronizarEquipo.valorNivelPersonaje			//Esta variable sirve para tener guardado el valor del nivel maximo que puede subir el jugador
+			+"&valorMaximoSubirNivel="+sincronizarEquipo.valorMaximoSubirNivel			//Esta variable sirve para tener guardado el valor del nivel maximo que puede subir el jugador
 			+"&expRecogida="+sincronizarEquipo.expRecogida					//Esta variable sirve para tener guardado la exp recogida hasta el momento del jugador
 			+"&expTotal="+sincronizarEquipo.expTotal						//Esta variable sirve para tener guardado la exp Total que llevaria el jugador para pasar de nivel
 

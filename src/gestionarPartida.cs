@@ -255,12 +255,9 @@ public class gestionarPartida : MonoBehaviour {
 		tiendaAmpliables.numeroStockSlotSemiPesadasArmero = PlayerPrefs.GetInt ("numeroStockSlotSemiPesadasArmero");
 		tiendaAmpliables.numeroStockSlotPesadasArmero = PlayerPrefs.GetInt("numeroStockSlotPesadasArmero");
 		Jugabilidad.ValorDineroDisponible = PlayerPrefs.GetInt ("ValorDineroDisponible");
-		// value is set before maxValue; a Unity Slider clamps value to the current range, so a
-		// saved life above the old maximum can be clamped before the new maximum is applied.
-		Jugabilidad.barraDuracionVidaPersonaje.value = PlayerPrefs.GetInt("vidaActualPersonaje");
 		Jugabilidad.barraDuracionVidaPersonaje.maxValue = PlayerPrefs.GetInt("vidaMaximaPersonaje");
-		// The life label and CollCama.vidaQueSube are copied from the bar after it is set, so they
-		// show the value as clamped.
+		Jugabilidad.barraDuracionVidaPersonaje.value = PlayerPrefs.GetInt("vidaActualPersonaje");
+		// The life label and CollCama.vidaQueSube are copied from the bar after it is set.
 		sincronizarEquipo.numeroVidaActualPersonaje.text = "" + Jugabilidad.barraDuracionVidaPersonaje.value;
 		CollCama.vidaQueSube = Jugabilidad.barraDuracionVidaPersonaje.value;
 		ControlTablaEstadisticas.dineroGastado = PlayerPrefs.GetInt("dineroGastado");
@@ -280,8 +277,8 @@ public class gestionarPartida : MonoBehaviour {
 	/// </summary>
 	static public void CargarElementosPersonajeEscenarioDeCombate(){
 		Jugabilidad.ValorDineroDisponible = PlayerPrefs.GetInt ("ValorDineroDisponible");
-		Jugabilidad.barraDuracionVidaPersonaje.value = PlayerPrefs.GetInt("vidaActualPersonaje");
 		Jugabilidad.barraDuracionVidaPersonaje.maxValue = PlayerPrefs.GetInt("vidaMaximaPersonaje");
+		Jugabilidad.barraDuracionVidaPersonaje.value = PlayerPrefs.GetInt("vidaActualPersonaje");
 		sincronizarEquipo.numeroVidaActualPersonaje.text = "" + Jugabilidad.barraDuracionVidaPersonaje.value;
 		CollCama.vidaQueSube = Jugabilidad.barraDuracionVidaPersonaje.value;
 		ControlTablaEstadisticas.dineroGastado = PlayerPrefs.GetInt("dineroGastado");

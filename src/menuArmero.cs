@@ -764,8 +764,8 @@ public class menuArmero : MonoBehaviour {
 				break;
 				case "Palo con Clavos SemiPesado":
 					imagenObjeto.sprite = dameTexturaArmaArmero(tipoObjeto);
-					valorDanoArma.text =string.Empty + atributosArmas.DameAtributosArma("Palo con Clavos SemiPesados","Dano");
-					valorPesoArma.text = string.Empty + atributosArmas.DameAtributosArma("Palo con Clavos SemiPesados","Peso");
+					valorDanoArma.text =string.Empty + atributosArmas.DameAtributosArma("Palo con Clavos SemiPesado","Dano");
+					valorPesoArma.text = string.Empty + atributosArmas.DameAtributosArma("Palo con Clavos SemiPesado","Peso");
 					valorDuracionArma.text = string.Empty + vidaArmasSemiPesadasArmero[posArmaArmero];
 					botonComprarVender.image.enabled = true;
 					botonCancelar.image.enabled = true;
@@ -1369,8 +1369,8 @@ public class menuArmero : MonoBehaviour {
 	
 	/// <summary>
 	/// Restores a saved entry onto light shelf i. Shelves that are already active are left alone. A
-	/// "Vacio Bolsa" entry only retextures the shelf and keeps it hidden. Durability is always
-	/// taken from the selected bag slot, not from saved data.
+	/// "Vacio Bolsa" entry only retextures the shelf and keeps it hidden. Durability is the saved
+	/// one, already restored by gestionarPartida.
 	/// </summary>
 	public void PonerArmasLigerasBolsaEnArmeroGuardadas(string tipoObjeto, int i)
 	{
@@ -1456,12 +1456,10 @@ public class menuArmero : MonoBehaviour {
 				if(tipoObjeto != "Vacio Bolsa")
 				{
 					armasLigerasArmero[i].SetActive(true);
-					vidaArmasLigerasArmero[i] = sincronizarEquipo.vidaElementosEquipo[tiendaArmas.posObjetoSeleccionadoVenta];
 				}
 				else
 				{
 					armasLigerasArmero[i].SetActive(false);
-					vidaArmasLigerasArmero[i] = sincronizarEquipo.vidaElementosEquipo[tiendaArmas.posObjetoSeleccionadoVenta];
 					
 				}
 			}
@@ -1618,12 +1616,10 @@ public class menuArmero : MonoBehaviour {
 					
 				if(tipoObjeto != "Vacio Bolsa")
 				{
-					vidaArmasSemiPesadasArmero[i] = sincronizarEquipo.vidaElementosEquipo[tiendaArmas.posObjetoSeleccionadoVenta];
 					armasSemiPesadasArmero[i].SetActive(true);
 				}
 				else
 				{
-					vidaArmasSemiPesadasArmero[i] = sincronizarEquipo.vidaElementosEquipo[tiendaArmas.posObjetoSeleccionadoVenta];
 					armasSemiPesadasArmero[i].SetActive(false);
 				}
 			}
@@ -1729,13 +1725,11 @@ public class menuArmero : MonoBehaviour {
 				
 				if(tipoObjeto != "Vacio Bolsa")
 				{
-					vidaArmasPesadasArmero[i] = sincronizarEquipo.vidaElementosEquipo[tiendaArmas.posObjetoSeleccionadoVenta];
 					armasPesadasArmero[i].SetActive(true);
 				}
 				else
 				{
 					armasPesadasArmero[i].SetActive(false);
-					vidaArmasPesadasArmero[i] = sincronizarEquipo.vidaElementosEquipo[tiendaArmas.posObjetoSeleccionadoVenta];
 				}
 			}
 		

@@ -541,7 +541,7 @@ public class pocionesEstanteria : MonoBehaviour {
 				for(var i=0;i<objectosEstanteria.Length;++i){
 					
 					//Creamos un Raycast a la posicion que pulsan con la camara
-					var ray = Camera.main.ScreenPointToRay( Input.GetTouch(0).position );
+					var ray = Camera.main.ScreenPointToRay( touch.position );
 					//si el rayo proyectado alcanza algo en una distancia maxima de 10 000 metros
 					if (Physics.Raycast(ray, out hit, 10000))
 					{

@@ -41,9 +41,14 @@ public class CuentasTests : Juego, IDisposable
     // object that carries Conexion (the buttons and fields are wired to its handlers).
     protected override void Construir(string escena)
     {
-        if (escena != SesionUsuario) return;
+        if (escena == SesionUsuario) c = EscenaSesionUsuario(out botonSiAsignarCorreo);
+    }
+
+    /// <summary>The scene "Sesion Usuario" (also built by the tests that log in after a save).</summary>
+    internal static Conexion EscenaSesionUsuario(out GameObject botonSiAsignarCorreo)
+    {
         GameObject canvas = Escena.Objeto("Canvas Gestion Usuarios");
-        c = Motor.Objeto("Conexion").AddComponent<Conexion>();
+        Conexion c = Motor.Objeto("Conexion").AddComponent<Conexion>();
         c.canvasGetionUsuarios = canvas;
         c.cortina = Escena.Objeto("Cortina");
         c.menuRegistrarUsuario = Escena.Objeto("Menu Registrar Usuario", canvas);
@@ -69,6 +74,7 @@ public class CuentasTests : Juego, IDisposable
         c.colorPestanaSessionActivada = Color.white;
         c.colorPestanaSessionDesactivada = Color.black;
         Escena.Rellenar(c);
+        return c;
     }
 
     static InputField Campo(string nombre, GameObject menu)
