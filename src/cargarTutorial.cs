@@ -131,8 +131,8 @@ public class cargarTutorial : MonoBehaviour {
 
 	
 	/// <summary>
-	/// Read from PlayerPrefs in Start. Used as 0, 1 or 2; any other value spawns no character and
-	/// looks up no personal weapon.
+	/// Read from PlayerPrefs in Awake, before the character is spawned. Used as 0, 1 or 2; any other
+	/// value spawns no character and looks up no personal weapon.
 	/// </summary>
 	public 		static	int						personajeSeleccinado;																		//Dice que personaje esta actualmente jugando. (Mecanico, Policía o Modelo). 
 	public 						int						instanciateIsTrue;
@@ -820,6 +820,7 @@ public class cargarTutorial : MonoBehaviour {
 	/// look up scene objects.
 	/// </summary>
 	public virtual void Awake(){
+		personajeSeleccinado = PlayerPrefs.GetInt ("indicePersonaje");
 		InstaciarPersonaje();	
 	}
 	

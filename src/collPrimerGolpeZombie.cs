@@ -1016,7 +1016,7 @@ public class collPrimerGolpeZombie : MonoBehaviour {
             // Application.LoadLevel switches to the next scene.
             yield return new WaitForSeconds(8);
 
-            Application.LoadLevel("Tutorial Final");
+            Application.LoadLevel("Tutorial Golpes 2");
 
         }
     }

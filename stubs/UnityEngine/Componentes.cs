@@ -191,7 +191,19 @@ namespace UnityEngine
     public class Mesh : Object { }
     public class MeshFilter : Component
     {
-        public Mesh mesh { get; set; }
+        Mesh malla;
+        bool propia;
+
+        /// <summary>As in Unity, reading it gives the filter its own copy of the mesh set, named "X Instance".</summary>
+        public Mesh mesh
+        {
+            get
+            {
+                if (malla != null && !propia) { malla = (Mesh)malla.Copia(); malla.name = malla.name + " Instance"; propia = true; }
+                return malla;
+            }
+            set { malla = value; propia = false; }
+        }
     }
 
     public class ParticleSystem : Component
@@ -218,7 +230,18 @@ namespace UnityEngine
         public float angularDrag { get; set; } = 0.05f;
         public RigidbodyConstraints constraints { get; set; }
         public bool isKinematic { get; set; }
-        public Vector3 velocity { get; set; }
+        Vector3 velocidad;
+        /// <summary>As in Unity, a velocity that is not a number is refused, with an error in the log.</summary>
+        public Vector3 velocity
+        {
+            get { return velocidad; }
+            set
+            {
+                if (float.IsNaN(value.x) || float.IsNaN(value.y) || float.IsNaN(value.z) || float.IsInfinity(value.x) || float.IsInfinity(value.y) || float.IsInfinity(value.z))
+                    Console.Error.WriteLine("rigidbody.velocity assign attempt for '" + gameObject.name + "' is not valid. Input velocity is " + value);
+                else velocidad = value;
+            }
+        }
         public Vector3 position { get { return transform.position; } set { transform.position = value; } }
         public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
 

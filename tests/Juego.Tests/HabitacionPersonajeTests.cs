@@ -294,7 +294,7 @@ public class HabitacionPersonajeTests : PruebaTuneles
         TocarObjeto(0);
         TocarObjeto(1);
         Assert.Equal(new[] { "Pocion Verde", "Frutas", "-" }, EnEstanteria());
-        Assert.Equal("Manzana", pocionesEstanteria.objectosEstanteria[1].GetComponent<MeshFilter>().mesh.name);
+        Assert.Equal("Manzana Instance", pocionesEstanteria.objectosEstanteria[1].GetComponent<MeshFilter>().mesh.name);
         Assert.Equal(new[] { "Vacio Bolsa", "Vacio Bolsa", "Vacio Bolsa" }, Objetos());
 
         Mantener(pocionesEstanteria.objectosEstanteria[0]);
