@@ -1,40 +1,21 @@
 // T3 user accounts: the scene "Sesion Usuario" run by Conexion against the stand-in of the game's
 // web server, started for each test on a free port.
 using System;
-using Microsoft.AspNetCore.Builder;
-using Microsoft.Extensions.Hosting;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class CuentasTests : Juego, IDisposable
+public class CuentasTests : Juego
 {
     const string SesionUsuario = "Sesion Usuario";
-    readonly WebApplication servidor;
     readonly DatosServidor datos;
-    readonly string servidorAnterior;
     Conexion c;
     GameObject botonSiAsignarCorreo;
 
     public CuentasTests()
     {
-        servidor = Servidor.Crear("http://127.0.0.1:0");
-        servidor.Start();
-        datos = Servidor.Datos(servidor);
-        servidorAnterior = Motor.ServidorJuego;
-        Motor.ServidorJuego = Servidor.Direccion(servidor);
+        datos = IniciarServidor();
         SeleccionDeIdiomas.indiceIdioma = 0;
-    }
-
-    public new void Dispose()
-    {
-        try { base.Dispose(); }
-        finally
-        {
-            Motor.ServidorJuego = servidorAnterior;
-            servidor.StopAsync().Wait();
-            ((IDisposable)servidor).Dispose();
-        }
     }
 
     // The scene: the account canvas with its four forms, the fields and buttons in them, and the

@@ -4,6 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.Hosting;
 using UnityEngine;
 using Xunit;
 
@@ -13,6 +15,7 @@ public abstract class Juego : IDisposable
 {
     static List<(FieldInfo, object)> iniciales;
     readonly string preferencias = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt");
+    WebApplication servidor;
 
     protected Juego()
     {
@@ -34,9 +37,24 @@ public abstract class Juego : IDisposable
     /// <summary>Builds the scene the game loads; by default nothing, as for a scene a test doesn't enter.</summary>
     protected virtual void Construir(string escena) { }
 
+    /// <summary>Starts the stand-in of the game's web server on a free port and points the game's hosts at it.</summary>
+    protected DatosServidor IniciarServidor()
+    {
+        servidor = Servidor.Crear("http://127.0.0.1:0");
+        servidor.Start();
+        Motor.ServidorJuego = Servidor.Direccion(servidor);
+        return Servidor.Datos(servidor);
+    }
+
     public void Dispose()
     {
-        Assert.Empty(Motor.Errores);
+        Motor.ServidorJuego = null;
         File.Delete(preferencias);
+        if (servidor != null)
+        {
+            servidor.StopAsync().Wait();
+            ((IDisposable)servidor).Dispose();
+        }
+        Assert.Empty(Motor.Errores);
     }
 }

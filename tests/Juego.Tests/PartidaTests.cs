@@ -5,43 +5,24 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.AspNetCore.Builder;
-using Microsoft.Extensions.Hosting;
 using UnityEngine;
 using Xunit;
 
-public class PartidaTests : PruebaTuneles, IDisposable
+public class PartidaTests : PruebaTuneles
 {
     static readonly Vector3 PuntoGuardar = new Vector3(20, 0, 0);
-    readonly WebApplication servidor;
     readonly DatosServidor datos;
-    readonly string servidorAnterior;
     readonly int codigo;
     Conexion sesion;
 
     public PartidaTests()
     {
-        servidor = Servidor.Crear("http://127.0.0.1:0");
-        servidor.Start();
-        datos = Servidor.Datos(servidor);
-        servidorAnterior = Motor.ServidorJuego;
-        Motor.ServidorJuego = Servidor.Direccion(servidor);
+        datos = IniciarServidor();
         SeleccionDeIdiomas.indiceIdioma = 0;
         // A logged-in player of the police officer, as Conexion leaves the PlayerPrefs.
         codigo = datos.DarAlta("gladiador", "secreto1");
         PlayerPrefs.SetInt("cod_usuario", codigo);
         PlayerPrefs.SetInt("indicePersonaje", 1);
-    }
-
-    public new void Dispose()
-    {
-        try { base.Dispose(); }
-        finally
-        {
-            Motor.ServidorJuego = servidorAnterior;
-            servidor.StopAsync().Wait();
-            ((IDisposable)servidor).Dispose();
-        }
     }
 
     // The save point (a trigger with entrarEnColliderGuardar, its menus, texts and the "Sonido

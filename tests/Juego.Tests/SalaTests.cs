@@ -4,13 +4,11 @@
 // (SeleccionColiseo, which saves the game on the stand-in of the game's web server).
 using System;
 using System.Linq;
-using Microsoft.AspNetCore.Builder;
-using Microsoft.Extensions.Hosting;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class SalaTests : PruebaTuneles, IDisposable
+public class SalaTests : PruebaTuneles
 {
     static readonly Vector3 Estatua = new Vector3(20, 0, 0);
     static readonly Vector3 Cofre = new Vector3(0, 0, 20);
@@ -27,9 +25,7 @@ public class SalaTests : PruebaTuneles, IDisposable
     /// <summary>Which of the chest's three elements (money chest, potion box, weapon box) the scene shows.</summary>
     int premio;
 
-    WebApplication servidor;
     DatosServidor datos;
-    string servidorAnterior;
 
     protected override void Construir(string escena)
     {
@@ -79,28 +75,10 @@ public class SalaTests : PruebaTuneles, IDisposable
         Escena.Rellenar(coliseo, 3);
     }
 
-    public new void Dispose()
-    {
-        try { base.Dispose(); }
-        finally
-        {
-            if (servidor != null)
-            {
-                Motor.ServidorJuego = servidorAnterior;
-                servidor.StopAsync().Wait();
-                ((IDisposable)servidor).Dispose();
-            }
-        }
-    }
-
     /// <summary>Starts the game's web server stand-in with one registered player, logged in.</summary>
-    void IniciarServidor()
+    void IniciarJugadorEnServidor()
     {
-        servidor = Servidor.Crear("http://127.0.0.1:0");
-        servidor.Start();
-        datos = Servidor.Datos(servidor);
-        servidorAnterior = Motor.ServidorJuego;
-        Motor.ServidorJuego = Servidor.Direccion(servidor);
+        datos = IniciarServidor();
         PlayerPrefs.SetInt("cod_usuario", datos.DarAlta("gladiador", "clave1"));
     }
 
@@ -301,7 +279,7 @@ public class SalaTests : PruebaTuneles, IDisposable
     [Fact]
     public void T28_el_coliseo_pequeno_guarda_la_partida_y_carga_su_arena()
     {
-        IniciarServidor();
+        IniciarJugadorEnServidor();
         CargarTuneles();
         EntrarEnSeleccionColiseo();
         Motor.Mensaje(coliseo.gameObject, "PulsaEnColiseoMediano");
@@ -320,7 +298,7 @@ public class SalaTests : PruebaTuneles, IDisposable
     [Fact]
     public void Los_coliseos_piden_nivel_30_y_60_y_al_salir_vuelve_Luchar()
     {
-        IniciarServidor();
+        IniciarJugadorEnServidor();
         CargarTuneles();
         sincronizarEquipo.valorNivelPersonaje = 29;
         EntrarEnSeleccionColiseo();
