@@ -701,7 +701,7 @@ public class menuPausa : MonoBehaviour
     /// </summary>
     public void Start()
     {  
-        contIdioma = 0;
+        contIdioma = SeleccionDeIdiomas.indiceIdioma;
         contCamara = 0;
         enPausa = false;
         // GameObject.Find returns only active objects, so "Menu Pausa" must start active in the
