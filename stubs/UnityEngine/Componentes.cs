@@ -215,14 +215,14 @@ namespace UnityEngine
     public class Texture : Object { }
     public class Texture2D : Texture { }
 
-    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+    public enum ForceMode { Impulse = 1, VelocityChange = 2 }
 
     [Flags]
     public enum RigidbodyConstraints
     {
-        None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8,
+        FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8,
         FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64,
-        FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126
+        FreezeRotation = 112, FreezeAll = 126
     }
 
     public class Rigidbody : Component
@@ -262,7 +262,7 @@ namespace UnityEngine
             foreach (Collider c in Motor.Colisionadores())
             {
                 Rigidbody r = c.GetComponent<Rigidbody>();
-                if (r == null || r.isKinematic || (r.constraints & RigidbodyConstraints.FreezePosition) != 0 || r.velocity == Vector3.zero) continue;
+                if (r == null || r.isKinematic || (r.constraints & (RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionY | RigidbodyConstraints.FreezePositionZ)) != 0 || r.velocity == Vector3.zero) continue;
                 r.position = r.position + r.velocity * dt;
             }
         }
@@ -321,7 +321,7 @@ namespace UnityEngine
         }
     }
 
-    public enum FullScreenMovieControlMode { Full, Minimal, CancelOnInput, Hidden }
+    public enum FullScreenMovieControlMode { Hidden = 3 }
 
     public static class Handheld
     {

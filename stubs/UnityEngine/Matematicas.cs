@@ -42,7 +42,7 @@ namespace UnityEngine
     [Serializable]
     public struct Color32
     {
-        public byte r, g, b, a;
+        internal byte r, g, b, a;
 
         internal Color32(byte r, byte g, byte b, byte a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 
@@ -144,7 +144,8 @@ namespace UnityEngine
     [Serializable]
     public struct Quaternion
     {
-        public float x, y, z, w;
+        public float x, y, z;
+        internal float w;
 
         internal Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 

@@ -32,7 +32,8 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None = 0, A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z
+        A = 97, C = 99, D = 100, E = 101, F = 102, G = 103, H = 104, J = 106, K = 107,
+        O = 111, P = 112, Q = 113, R = 114, S = 115, V = 118, W = 119, X = 120, Z = 122
     }
 
     public struct Touch
