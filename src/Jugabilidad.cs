@@ -1600,6 +1600,7 @@ public class Jugabilidad : MonoBehaviour
 			}
 			estadoArmaSeleccionada = " Una Mano";
 			break;
+		case "Martillo Ligero":
 		case "Hacha Corta Ligera":
 			armaUnaMano = true;
 			armaDosManos = false;

@@ -413,6 +413,8 @@ namespace UnityEngine
         public static void Pantalla(int ancho, int alto) { Screen.ancho = ancho; Screen.alto = alto; }
         /// <summary>A collider's box (centre and size in its object's space).</summary>
         public static void Limites(Collider c, Vector3 centro, Vector3 tamano) { c.centro = centro; c.tamano = tamano; }
+        /// <summary>A layer mask as the inspector sets one (bit n for layer n).</summary>
+        public static LayerMask Mascara(int bits) { return new LayerMask { value = bits }; }
         public static void DuracionClip(Animation a, string clip, float segundos) { a.duraciones[clip] = segundos; }
         public static void DuracionAudio(AudioClip clip, float segundos) { clip.duracion = segundos; }
         /// <summary>Names an Animator layer, so that its states hash as "Layer.State".</summary>
