@@ -339,9 +339,8 @@ public class CamaraPersonaje : MonoBehaviour
 			//Darle desplazamiento a la camara y cambios en ejes
 			if (Jugabilidad.estaEnEscaleras) 
 			{
-				// On stairs only distanciaCamara changes. distanciaCamaraActual, which the
-				// placement below uses, keeps the value from the last frame off the stairs.
-				distanciaCamara = distanciaCamaraEnEscalera;
+				// On stairs the placement below uses the stairs distance.
+				distanciaCamaraActual = distanciaCamaraEnEscalera;
 				alturaCamara = alturaCamaraNormal;
 				alturaLookAt = alturaLookAtNormal;
 			} else {													

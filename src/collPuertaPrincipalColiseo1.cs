@@ -53,6 +53,7 @@ public class collPuertaPrincipalColiseo1 : MonoBehaviour {
 		puertaPrincipalAbierta = false;
 
 		permitirAbriPuertaColise1 = true;
+		estaMuertoZombie = false;
 
 		// Find returns only active objects, so this group has to be active when the scene loads.
 		// If it is not found, Start throws at SetActive. The field is static, so the last instance

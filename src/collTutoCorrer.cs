@@ -72,9 +72,8 @@ public class collTutoCorrer:MonoBehaviour {
 		//--Se pone a 0 el área que cuenta los toquesPorTutorial por si el jugador ha tocado demasiado, así se refresca y deja un nuevo cálculo que empezará para comprobar si ha llegado al mínimo indicado
 		collSalida.contadorDeToques=0;
 		
-		// A scene cannot be named both "Tutorial Movimientos 2" and "Tutorial Golpes 2", so this
-		// condition is always false and a finished tutorial only ever reaches the next branch.
-		if(Application.loadedLevelName =="Tutorial Movimientos 2" && Application.loadedLevelName == "Tutorial Golpes 2" && cargarTutorial.estaEnTutoFinalizado==true)
+		// In either practice tutorial, a finished one shows the retry and next buttons.
+		if((Application.loadedLevelName =="Tutorial Movimientos 2" || Application.loadedLevelName == "Tutorial Golpes 2") && cargarTutorial.estaEnTutoFinalizado==true)
 		{
 			//--Activan los botones del reset y el ir a por otro tutorial
 			cargarTutorial.activarBotonReinicio=true;

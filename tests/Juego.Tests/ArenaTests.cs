@@ -187,6 +187,16 @@ public class ArenaTests : Juego
         Assert.Null(GameObject.Find("Objetos Interior Escenario Tutorial"));
         Assert.Null(GameObject.Find("Objetos Palco Exterior"));
         Assert.False(collPuertaPrincipalColiseo1.permitirAbriPuertaColise1);
+
+        // Once the zombie is killed and the arena loads again, the crowd boos again.
+        Motor.Mensaje(GameObject.Find("Boton Accion"), "HaPulsadoEnBotonAccion");
+        Motor.Fotograma();
+        Golpe("Golpe Superior", EscenasArena.Cabeza);
+        Assert.True(collPuertaPrincipalColiseo1.estaMuertoZombie);
+        Cargar(EscenasArena.Tutorial, 1);
+        AbrirPuertaYSalirALaArena();
+        Motor.Segundos(3.5f);
+        Assert.Equal("Boooo", GameObject.Find("Sonido Estadio").audio.clip.name);
     }
 
     // ---- T30 ----
@@ -262,7 +272,8 @@ public class ArenaTests : Juego
         Assert.Equal(3, sincronizarEquipo.vidaElementosEquipo[1]);
         Assert.Equal(0.03f, BarraArma(1).fillAmount, 4);
 
-        Golpe("Golpe Inferior Derecho", EscenasArena.PiernaDerecha);
+        // A hit on the other leg wears it as well.
+        Golpe("Golpe Inferior Izquierdo", EscenasArena.PiernaIzquierda);
         Assert.Equal("Vacio Bolsa", Ranura(1).sprite.name);
         Assert.Equal(0f, BarraArma(1).fillAmount);
         Assert.Null(GameObject.Find("Baston Ligero(Clone)"));

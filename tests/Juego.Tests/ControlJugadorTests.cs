@@ -502,6 +502,13 @@ public class ControlJugadorTests : PruebaTuneles
         menuPausa.contCamara = 1;
         Esperar(2);
         Assert.InRange(Distancia, 2.76f, 2.86f);
+        // On the stairs it comes in to the stairs distance, and goes back out off them.
+        Ir(EnEscaleras);
+        Esperar(2);
+        Assert.InRange(Distancia, 1.58f, 1.68f);
+        Ir(EnPasillo);
+        Esperar(2);
+        Assert.InRange(Distancia, 2.76f, 2.86f);
         // In action mode both types come close and look down by 10 degrees.
         EnGuardia();
         Esperar(2);

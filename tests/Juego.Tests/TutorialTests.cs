@@ -184,6 +184,13 @@ public class TutorialTests : Juego
         Assert.Equal("Cajas Tocadas: 3", cargarTutorial.valorNumeroCajasTocadas.text);
         Ir("collEntrada");
         Assert.Equal("Practica Completada", Cabecera);
+        Assert.True(Motor.Hasta(() => cargarTutorial.botonSiguiente.image.enabled));
+        Assert.False(cargarTutorial.botonReinicio.image.enabled);
+        // In a finished practice, a run zone met at the corridor's end offers retry as well as next.
+        Motor.Construir(() => Escena.Disparador("collTutoCorrer", new Vector3(0, 1, 30.5f), new Vector3(2, 2, 2)).AddComponent<collTutoCorrer>());
+        Motor.Segundos(0.2f);
+        Assert.Equal("Tutorial de Movimientos: Correr", Cabecera);
+        Assert.True(Motor.Hasta(() => cargarTutorial.botonReinicio.image.enabled, 300));
         Siguiente();
         Assert.Equal(Golpes1, PlayerPrefs.GetString("nombreUltimoTutoFinalizado"));
         Assert.True(Motor.Hasta(() => Application.loadedLevelName == Golpes1));
