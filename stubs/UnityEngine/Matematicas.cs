@@ -365,9 +365,7 @@ namespace UnityEngine
 
     public static class Random
     {
-        static System.Random rng = new System.Random();
-
-        internal static void Semilla(int seed) { rng = new System.Random(seed); }
+        static readonly System.Random rng = new System.Random();
 
         // Float range: both ends inclusive.
         public static float RandomRange(float min, float max)
@@ -396,8 +394,6 @@ namespace UnityEngine
 
         public Vector3 origin { get { return m_Origin; } set { m_Origin = value; } }
         public Vector3 direction { get { return m_Direction; } set { m_Direction = value.Normalizado; } }
-
-        internal Vector3 PuntoEn(float distancia) { return m_Origin + m_Direction * distancia; }
     }
 
     [Serializable]
@@ -485,9 +481,6 @@ namespace UnityEngine
 
         internal static float Punto(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
         internal static Vector3 Escalar(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
-        internal static Vector3 Por(float f, Vector3 v) { return new Vector3(v.x * f, v.y * f, v.z * f); }
-        internal static Vector3 Min(Vector3 a, Vector3 b) { return new Vector3(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Min(a.z, b.z)); }
-        internal static Vector3 Max(Vector3 a, Vector3 b) { return new Vector3(Math.Max(a.x, b.x), Math.Max(a.y, b.y), Math.Max(a.z, b.z)); }
         internal static Vector3 Abs(Vector3 v) { return new Vector3(Math.Abs(v.x), Math.Abs(v.y), Math.Abs(v.z)); }
 
         public static float Angle(Vector3 from, Vector3 to)

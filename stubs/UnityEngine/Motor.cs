@@ -34,7 +34,7 @@ namespace UnityEngine
         /// <summary>Exceptions thrown by the scripts: like the engine, the loop logs them and goes on.</summary>
         public static readonly List<Exception> Errores = new List<Exception>();
         /// <summary>Frames run since the last Reiniciar.</summary>
-        public static int Fotogramas { get; private set; }
+        internal static int Fotogramas { get; private set; }
         /// <summary>Real seconds run (audio plays in real time).</summary>
         internal static float tiempoReal;
 
