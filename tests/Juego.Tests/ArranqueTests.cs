@@ -35,16 +35,15 @@ public class ArranqueTests : Juego
         Assert.NotNull(GameObject.Find("Canvas Cargar Datos"));
     }
 
-    [Theory]
-    [InlineData(2, "Cascos Fra", "Version Prueba Fra")]
-    public void T2_la_presentacion_sigue_el_idioma_guardado_y_lleva_al_menu(int idioma, string cascos, string version)
+    [Fact]
+    public void T2_la_presentacion_sigue_el_idioma_guardado_y_lleva_al_menu()
     {
-        PlayerPrefs.SetInt("indiceIdioma", idioma);
+        PlayerPrefs.SetInt("indiceIdioma", 2);
         Motor.Cargar(EscenasIniciales.Presentacion);
         Motor.Fotograma();
 
-        Assert.Equal(cascos, GameObject.Find("Pantalla Cascos").GetComponent<Image>().sprite.name);
-        Assert.Equal(version, GameObject.Find("Pantalla Version Prueba").GetComponent<Image>().sprite.name);
+        Assert.Equal("Cascos Fra", GameObject.Find("Pantalla Cascos").GetComponent<Image>().sprite.name);
+        Assert.Equal("Version Prueba Fra", GameObject.Find("Pantalla Version Prueba").GetComponent<Image>().sprite.name);
 
         GameObject presentacion = GameObject.Find("Presentacion");
         Motor.Mensaje(presentacion, "CargarVersionPrevia");
