@@ -1,5 +1,6 @@
-// The start: runs the language choice and the splash screens on the engine stand-in, pressing
-// the flag named on the command line (es, en or fr) as the player's finger would.
+// The start: builds every scene the game loads (Escenas) and runs the language choice, the splash
+// screens and the main menu's intro on the engine stand-in, pressing the flag named on the command
+// line (es, en or fr) as the player's finger would, until the title waits for the player's tap.
 using System;
 using UnityEngine;
 
@@ -17,7 +18,7 @@ public static class Programa
         Motor.ConstructorEscenas = escena =>
         {
             Console.WriteLine("Escena cargada: " + escena);
-            EscenasIniciales.Construir(escena);
+            Escenas.Construir(escena);
         };
         Motor.Reiniciar();
         Motor.Cargar(EscenasIniciales.Idioma);
@@ -35,7 +36,14 @@ public static class Programa
         Motor.Mensaje(presentacion, "CargarVersionPrevia");
         Motor.Segundos(2f);
         Motor.Mensaje(presentacion, "CargarEscenaMenu");
-        Motor.Hasta(() => Application.loadedLevelName == "Menu", 10);
-        return Application.loadedLevelName == "Menu" && Motor.Errores.Count == 0 ? 0 : 1;
+        if (!Motor.Hasta(() => Application.loadedLevelName == EscenasMenu.Menu, 10)) return 1;
+        // The main camera's intro clip plays, then fires its events; the title shows "touch here".
+        Motor.Segundos(EscenasMenu.DuracionIntro);
+        GameObject camara = GameObject.Find("Main camera");
+        foreach (string evento in EscenasMenu.EventosIntro) Motor.Mensaje(camara, evento);
+        Intro intro = camara.GetComponent<Intro>();
+        if (Motor.Hasta(() => intro.tocaAqui.enabled, 300))
+            Console.WriteLine("Intro del Menu terminada: el titulo espera un toque (" + intro.tocaAqui.sprite.name + ")");
+        return intro.tocaAqui.enabled && Motor.Errores.Count == 0 ? 0 : 1;
     }
 }

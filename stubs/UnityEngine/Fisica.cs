@@ -13,9 +13,11 @@ namespace UnityEngine
             return min.x <= o.max.x && max.x >= o.min.x && min.y <= o.max.y && max.y >= o.min.y && min.z <= o.max.z && max.z >= o.min.z;
         }
 
-        /// <summary>Distance along the ray where it enters the box, or -1.</summary>
+        /// <summary>Distance along the ray where it enters the box, or -1; as in Unity, a ray that
+        /// starts inside the box does not hit it.</summary>
         internal float Rayo(Vector3 o, Vector3 d)
         {
+            if (Cruza(new Caja { min = o, max = o })) return -1;
             float t0 = 0, t1 = float.PositiveInfinity;
             float[] oo = { o.x, o.y, o.z }, dd = { d.x, d.y, d.z }, mn = { min.x, min.y, min.z }, mx = { max.x, max.y, max.z };
             for (int i = 0; i < 3; i++)

@@ -5,8 +5,6 @@ using Xunit;
 
 public class ArranqueTests : Juego
 {
-    protected override void Construir(string escena) { EscenasIniciales.Construir(escena); }
-
     [Theory]
     [InlineData("BotonBanderaEspanola", 0, "BotonBanderaInglesa")]
     [InlineData("BotonBanderaInglesa", 1, "BotonBanderaFrancia")]

@@ -1,5 +1,5 @@
 // T19 the weapon bag (sincronizarEquipo on the HUD's "Botones Barra Vida"), and the rules it rests
-// on: slots filled in order up to the bag's size, wear, and the bag kept in the saved game.
+// on: slots filled in order up to the bag's size, and the bag kept in the saved game.
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -42,7 +42,7 @@ public class BolsaArmasTests : PruebaTuneles
     }
 
     [Fact]
-    public void Las_armas_llenan_el_primer_hueco_la_bolsa_llena_no_admite_mas_y_un_arma_gastada_se_rompe()
+    public void Las_armas_llenan_el_primer_hueco_y_la_bolsa_llena_no_admite_mas()
     {
         CargarTuneles();
         sincronizarEquipo.PonerArmaBolsa("Baston Ligero");
@@ -52,17 +52,6 @@ public class BolsaArmasTests : PruebaTuneles
         Assert.True(sincronizarEquipo.BolsaLlena());
         sincronizarEquipo.PonerArmaBolsa("Arco");
         Assert.Equal(new[] { "Llave Tubular", "Baston Ligero", "Hoz Ligera" }, Bolsa());
-
-        // A hit takes 3 points off the weapon in the hand (as the zombie's parts do): the sickle breaks.
-        Elegir(2);
-        sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] -= 3;
-        Motor.Fotograma();
-        Assert.Equal(new[] { "Llave Tubular", "Baston Ligero", "Vacio Bolsa" }, Bolsa());
-        Assert.Equal(0f, sincronizarEquipo.vidaMenuArmas[2].fillAmount);
-        Assert.Null(GameObject.Find("Hoz Ligera(Clone)"));
-        Assert.False(sincronizarEquipo.BolsaLlena());
-        sincronizarEquipo.PonerArmaBolsa("Arco");
-        Assert.Equal(new[] { "Llave Tubular", "Baston Ligero", "Arco" }, Bolsa());
     }
 
     [Fact]

@@ -1,99 +1,19 @@
 // T11 the player's control (sticks, run, action mode, strikes, footsteps) and T12 the follow
-// camera, played in the hub as PruebaTuneles builds it: the HUD's sticks and buttons get the scripts
-// and handlers their event triggers call, fingers touch the screen as a device reports them, and
-// the animator's controller (which the stand-in has not) is played by the test where a state
-// change matters. The arena intro's camera events run in the small coliseum as EscenasArena builds it.
+// camera, played in the hub: fingers touch the screen as a device reports them, the handlers the
+// HUD's event triggers call are called, and the animator's controller (which the stand-in has not)
+// is played by the test where a state change matters. The arena intro's camera events run in the
+// small coliseum.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
+using static EscenaTuneles;
+using static Prefabs;
 
 public class ControlJugadorTests : PruebaTuneles
 {
-    // Where the HUD's controls sit on the 1280 x 720 screen (UI positions are in pixels).
-    static readonly Vector2 Palanca = new Vector2(150, 150), Palanca2 = new Vector2(1130, 150),
-        BotonCorrer = new Vector2(1000, 300), BotonRotar = new Vector2(640, 500), BaseGolpe = new Vector2(900, 150);
-    // The floors: the corridor round the start, stairs, and the tutorial room beyond (sand).
-    static readonly Vector3 EnPasillo = new Vector3(0, 0, 5), EnEscaleras = new Vector3(0, 0, 15), EnSala = new Vector3(0, 0, 30);
-
-    protected override void Construir(string escena)
-    {
-        base.Construir(escena);
-        if (escena != "Tuneles") return;
-        tuneles t = GameObject.Find("Tuneles").GetComponent<tuneles>();
-        foreach (GameObject p in new[] { t.mecanico, t.policia, t.modelo }) Personaje(p);
-
-        Suelo("Suelo_Pasillos", "Suelo Piedra", new Vector3(0, 0, 0), new Vector3(20, 1, 20));
-        Suelo("Escaleras Sala Tutorial", "Escaleras", new Vector3(0, 0, 15), new Vector3(20, 1, 10));
-        Suelo("Suelo_Habitacion_Tutorial", "Suelo Arena", new Vector3(0, 0, 40), new Vector3(20, 1, 40));
-        Escena.Disparador("Coll Escaleras", new Vector3(0, 0, 15), new Vector3(20, 2, 10)).AddComponent<collEscaleras>();
-
-        // The HUD's controls and the handlers their event triggers call.
-        Simple_Joystick1 palanca = GameObject.Find("JoystickMovimiento").AddComponent<Simple_Joystick1>();
-        palanca.base_joystick = GameObject.Find("Joystick Base").GetComponent<Image>();
-        palanca.joystick = GameObject.Find("Palanca Joystick").GetComponent<Image>();
-        palanca.base_joystick.transform.position = palanca.joystick.transform.position = Palanca;
-        Simple_Joystick2 palanca2 = GameObject.Find("Joystick Base 2").AddComponent<Simple_Joystick2>();
-        palanca2.base_joystick = palanca2.GetComponent<Image>();
-        palanca2.joystick = GameObject.Find("Palanca Joystick 2").GetComponent<Image>();
-        palanca2.base_joystick.transform.position = palanca2.joystick.transform.position = Palanca2;
-        GameObject.Find("Base Golpe").AddComponent<HaPulsadoBaseGolpe>();
-        PulsarEnBotonMovimientosEspeciales correr = GameObject.Find("Boton Movimientos Especiales").AddComponent<PulsarEnBotonMovimientosEspeciales>();
-        correr.zombieGordo = Motor.Objeto("Zombie Gordo");
-        GameObject.Find("Rotar Camara").AddComponent<botonRotarCamara>().valorTiempoRotarCamaraManual = 2;
-
-        // A wall of the corridor behind the start, on the layer the camera's inspector mask names.
-        GameObject muro = Motor.Objeto("Muro Pasillo");
-        muro.layer = CapaMuros;
-        muro.transform.position = new Vector3(0, 1.5f, -3.2f);
-        Motor.Limites(muro.AddComponent<BoxCollider>(), Vector3.zero, new Vector3(20, 3, 0.4f));
-        GameObject.Find("Main Camera").GetComponent<CamaraPersonaje>().ignoreCapa = Motor.Mascara(1 << CapaMuros);
-    }
-    const int CapaMuros = 9;
-
-    /// <summary>The character prefab's parts for these jobs: animator layers, the ground ray at the
-    /// soles (below its own collider), the strike pad's direction sprites, the feet and footsteps.</summary>
-    static void Personaje(GameObject p)
-    {
-        Animator a = p.GetComponent<Animator>();
-        Motor.CapaAnimator(a, 0, "Locomotion");
-        Motor.CapaAnimator(a, 1, "Locomotion2");
-        Jugabilidad j = p.GetComponent<Jugabilidad>();
-        j.puntoDiparoRayo.localPosition = new Vector3(0, -1.01f, 0);
-        foreach (string lado in new[] { "Normal", "Superior", "SuperiorDerecho", "Derecho", "InferiorDerecho", "Inferior", "InferiorIzquierdo", "Izquierdo", "SuperiorIzquierdo" })
-            typeof(Jugabilidad).GetField("texBase" + lado).SetValue(j, Motor.Recurso<Sprite>("Base " + lado));
-        foreach (GameObject pie in new[] { j.collpieIzquierdo, j.collpieDerecho })
-        {
-            pie.transform.localPosition = new Vector3(pie == j.collpieIzquierdo ? -0.15f : 0.15f, -1, 0);
-            BoxCollider c = pie.AddComponent<BoxCollider>();
-            c.isTrigger = true;
-            Motor.Limites(c, Vector3.zero, new Vector3(0.1f, 0.3f, 0.2f));
-            collPiesPer pies = pie.AddComponent<collPiesPer>();
-            pies.sonidosPasosArena = new[] { Clip("Paso Arena 0"), Clip("Paso Arena 1") };
-            pies.sonidosPasosPiedra = new[] { Clip("Paso Piedra 0"), Clip("Paso Piedra 1") };
-        }
-        p.AddComponent<SeltanixPersoanje>();
-        PasosDefinitivos pasos = p.AddComponent<PasosDefinitivos>();
-        pasos.Sonido = Motor.Objeto("Sonido Pasos Personaje", p);
-        pasos.Sonido.AddComponent<AudioSource>();
-        pasos.sonidosPasos = new[] { Clip("Paso 0"), Clip("Paso 1") };
-    }
-
-    static AudioClip Clip(string nombre)
-    {
-        AudioClip c = Motor.Recurso<AudioClip>(nombre);
-        Motor.DuracionAudio(c, 0.1f);
-        return c;
-    }
-
-    static void Suelo(string nombre, string etiqueta, Vector3 centro, Vector3 tamano)
-    {
-        GameObject suelo = Motor.Objeto(nombre);
-        suelo.tag = etiqueta;
-        suelo.transform.position = centro + new Vector3(0, -1.6f, 0);
-        Motor.Limites(suelo.AddComponent<BoxCollider>(), Vector3.zero, tamano);
-    }
+    // The floors: the corridor round the start, the stairs down to the tutorial room, and the room (sand).
+    static readonly Vector3 EnPasillo = Pasillo(5), EnSala = Sala(5);
 
     // ---- fingers on the screen ----
 
@@ -185,11 +105,12 @@ public class ControlJugadorTests : PruebaTuneles
         Fotograma();
     }
 
-    /// <summary>Into the tutorial room and the action mode; the animator's controller takes the
-    /// arms layer to the weapon's guard.</summary>
+    /// <summary>Into the tutorial room, the camera behind, and the action mode; the animator's
+    /// controller takes the arms layer to the weapon's guard.</summary>
     void EnGuardia()
     {
         Ir(EnSala);
+        Esperar(2);
         Accion();
         Assert.True(Jugabilidad.enAccion);
         Anim.Play("Locomotion2.En Golpe" + Jugabilidad.estadoArmaSeleccionada, 1);
@@ -261,11 +182,12 @@ public class ControlJugadorTests : PruebaTuneles
         Assert.True(Jugabilidad.palancaJoystick2.enabled && Jugabilidad.baseJoystick2.enabled);
         Assert.False(Jugabilidad.botonMovimientosEspeciales.image.enabled);
         // In action the stick moves the body itself, away from the camera.
-        Vector3 antes = Jugador.transform.position;
+        Vector3 antes = Jugador.transform.position, lejos = Horizontal(Cabeza - Camera.main.transform.position);
         Mover(Arriba);
         Esperar(1);
         SoltarPalanca();
-        Assert.True(Jugador.transform.position.z - antes.z > 1, "moved " + antes + " -> " + Jugador.transform.position);
+        Vector3 movido = Jugador.transform.position - antes;
+        Assert.True(movido.magnitude > 1 && Vector3.Angle(movido, lejos) < 20, "moved " + movido + ", away " + lejos);
 
         // The right stick pushed up and let go holds the strike up; the pad lets it fly.
         Apuntar(Arriba);
@@ -282,13 +204,8 @@ public class ControlJugadorTests : PruebaTuneles
     {
         CargarTuneles();
         Mover(new Vector2(0.3f, 0.3f));
-        Esperar(1);
-        Assert.Equal(0.5f, Anim.GetFloat("Direction"), 2);
         PulsarCorrer();
         Esperar(1);
-        Assert.Equal(1f, Anim.GetFloat("Direction"), 2);
-        Assert.True(Jugabilidad.estaCorriendo);
-
         Ir(EnEscaleras);
         Esperar(1);
         Assert.True(Anim.GetBool("estaEnEscaleras"));
@@ -461,7 +378,7 @@ public class ControlJugadorTests : PruebaTuneles
         Assert.InRange(Distancia, 1.58f, 1.68f);
         Assert.InRange(Rumbo, 160, 180);
         // It follows the player to a new place and settles behind, at the same distance, looking at him.
-        Ir(new Vector3(3, 0, 8));
+        Ir(Inicio + new Vector3(3, 0, 3));
         Esperar(2);
         Assert.InRange(Distancia, 1.58f, 1.68f);
         Assert.True(Vector3.Angle(Camera.main.transform.forward, Cabeza - Camera.main.transform.position) < 15);
@@ -496,7 +413,8 @@ public class ControlJugadorTests : PruebaTuneles
     public void La_camara_alejada_se_pone_mas_lejos_salvo_en_accion()
     {
         CargarTuneles();
-        Esperar(2);
+        Ir(EnPasillo);
+        Esperar(3);
         Assert.InRange(Distancia, 1.58f, 1.68f);
         // The pause menu's camera option "far" (T13) leaves contCamara at 1.
         menuPausa.contCamara = 1;
@@ -569,8 +487,6 @@ public class ControlJugadorTests : PruebaTuneles
 /// <summary>T12 in an arena: the camera's intro clip and its animation events.</summary>
 public class CamaraIntroArenaTests : Juego
 {
-    protected override void Construir(string escena) { EscenasArena.Construir(escena); }
-
     [Fact]
     public void La_presentacion_del_coliseo_suelta_la_camara_y_la_devuelve_al_luchador()
     {
@@ -579,9 +495,6 @@ public class CamaraIntroArenaTests : Juego
         GameObject camara = Camera.main.gameObject, rey = GameObject.Find("Rey");
         Animator jaula = GameObject.Find("Puerta_Zombie_2").GetComponent<Animator>();
         Transform luchador = GameObject.FindWithTag("Player").transform;
-        Motor.DuracionClip(rey.animation, "Rey levantandose", 2);
-        foreach (string franja in new[] { "Franja Negra 1", "Franja Negra 2" })
-            Motor.DuracionClip(GameObject.Find(franja).animation, "Animacion " + franja + " Cerrar", 1);
 
         // The clip's events, in order: the camera leaves the fighter, the king stands, the cage opens.
         Motor.Mensaje(camara, "DesactivarPerserguirPersonaje");

@@ -7,10 +7,9 @@ using Xunit;
 
 public class CuentasTests : Juego
 {
-    const string SesionUsuario = "Sesion Usuario";
+    const string SesionUsuario = EscenasMenu.SesionUsuario;
     readonly DatosServidor datos;
     Conexion c;
-    GameObject botonSiAsignarCorreo;
 
     public CuentasTests()
     {
@@ -18,56 +17,10 @@ public class CuentasTests : Juego
         SeleccionDeIdiomas.indiceIdioma = 0;
     }
 
-    // The scene: the account canvas with its four forms, the fields and buttons in them, and the
-    // object that carries Conexion (the buttons and fields are wired to its handlers).
-    protected override void Construir(string escena)
-    {
-        if (escena == SesionUsuario) c = EscenaSesionUsuario(out botonSiAsignarCorreo);
-    }
-
-    /// <summary>The scene "Sesion Usuario" (also built by the tests that log in after a save).</summary>
-    internal static Conexion EscenaSesionUsuario(out GameObject botonSiAsignarCorreo)
-    {
-        GameObject canvas = Escena.Objeto("Canvas Gestion Usuarios");
-        Conexion c = Motor.Objeto("Conexion").AddComponent<Conexion>();
-        c.canvasGetionUsuarios = canvas;
-        c.cortina = Escena.Objeto("Cortina");
-        c.menuRegistrarUsuario = Escena.Objeto("Menu Registrar Usuario", canvas);
-        c.inputFieldRUsuario = Campo("Input Usuario R", c.menuRegistrarUsuario);
-        c.inputFieldRPass = Campo("Input Pass R", c.menuRegistrarUsuario);
-        c.inputFieldRConfirmarPass = Campo("Input Confirmar Pass R", c.menuRegistrarUsuario);
-        c.botonRegistrarUsuario = Escena.Objeto("Boton Registrar", c.menuRegistrarUsuario).GetComponent<Button>();
-        c.menuAsignarCorreo = Escena.Objeto("Menu Asignar Correo", canvas);
-        c.inputFieldAsignarCorreo = Campo("Input Correo", c.menuAsignarCorreo);
-        c.inputFieldConfirmarAsignarCorreo = Campo("Input Confirmar Correo", c.menuAsignarCorreo);
-        c.botonAsignarCorreo = Escena.Objeto("Boton Asignar Correo", c.menuAsignarCorreo).GetComponent<Button>();
-        c.menuAsignarConfirmarCorreo = Escena.Objeto("Menu Confirmar Correo", canvas);
-        botonSiAsignarCorreo = Escena.Objeto("Boton Si", c.menuAsignarConfirmarCorreo);
-        c.menuIniciarSession = Escena.Objeto("Menu Iniciar Sesion", canvas);
-        c.inputFieldUsuario = Campo("Input Usuario", c.menuIniciarSession);
-        c.inputFieldPass = Campo("Input Pass", c.menuIniciarSession);
-        c.botonIniciarSesion = Escena.Objeto("Boton Iniciar Sesion", c.menuIniciarSession).GetComponent<Button>();
-        c.menuOlvidoCuenta = Escena.Objeto("Menu Olvido Cuenta", canvas);
-        c.inputFieldNombreUsuRecuperar = Campo("Input Usuario Recuperar", c.menuOlvidoCuenta);
-        c.botonEnviarDatosUsuario = Escena.Objeto("Boton Enviar", c.menuOlvidoCuenta).GetComponent<Button>();
-        c.colorRojo = Color.red;
-        c.colorVerde = Color.green;
-        c.colorPestanaSessionActivada = Color.white;
-        c.colorPestanaSessionDesactivada = Color.black;
-        Escena.Rellenar(c);
-        return c;
-    }
-
-    static InputField Campo(string nombre, GameObject menu)
-    {
-        InputField campo = Escena.Objeto(nombre, menu).AddComponent<InputField>();
-        campo.textComponent = Escena.Objeto("Text", campo.gameObject).GetComponent<Text>();
-        return campo;
-    }
-
     void Abrir()
     {
         Motor.Cargar(SesionUsuario);
+        c = GameObject.Find("Conexion").GetComponent<Conexion>();
         Motor.Segundos(2.5f);
     }
 
@@ -144,7 +97,7 @@ public class CuentasTests : Juego
         Escribir(c.inputFieldAsignarCorreo, "gladiador@correo.com", null, "AcabaDeCorreoDeAsignacion");
         Escribir(c.inputFieldConfirmarAsignarCorreo, "gladiador@correo.com", "VerificarCoincidenCorreos", "AcabaIntroducirCorreos");
         Pulsar(c.botonAsignarCorreo, "HaPulsadoEnBotonAsignarCorreo");
-        Pulsar(botonSiAsignarCorreo.GetComponent<Button>(), "HaPulsadoEnBotonSiAsignarCorreo");
+        Pulsar(GameObject.Find("Boton Si").GetComponent<Button>(), "HaPulsadoEnBotonSiAsignarCorreo");
         Assert.Equal("gladiador@correo.com", datos.Correo("gladiador"));
 
         // The login form comes filled in; with no saved game the login goes to the menu.

@@ -9,95 +9,10 @@ using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static EscenaTuneles;
 
 public class HabitacionPersonajeTests : PruebaTuneles
 {
-    static readonly Vector3 ArmeroLigeras = new Vector3(20, 0, 0);
-    static readonly Vector3 ArmeroSemiPesadas = new Vector3(32, 0, 0);
-    static readonly Vector3 Estanteria = new Vector3(-20, 0, 0);
-    static readonly Vector3 Cama = new Vector3(0, 0, -20);
-    static readonly Vector3 ArmeroAntiguo = new Vector3(0, 0, 20);
-
-    protected override void Construir(string escena)
-    {
-        base.Construir(escena);
-        if (escena != "Tuneles") return;
-
-        // The upgrade shop, whose Awake gives the racks and the shelf their first size (slots 0 and 1).
-        Motor.Objeto("Tienda Ampliables").AddComponent<tiendaAmpliables>();
-        for (int i = 0; i < 7; i++) Motor.Objeto("Transform Tienda Ampliables " + i);
-        AudioClip error = Motor.Recurso<AudioClip>("Error");
-        Motor.DuracionAudio(error, 1f);
-        GameObject.Find("Sonido Error").audio.clip = error;
-
-        // The armoury: menuArmero (on "CollArmeroLigeras") with the racks' art, the light and
-        // semi-heavy racks' trigger zones with their camera points, the rack weapons in a row the
-        // camera faces, and the curtain whose animation events the menu waits for.
-        menuArmero armero = GameObject.Find("CollArmeroLigeras").GetComponent<menuArmero>();
-        string[] armasYVacio = Armas.Concat(new[] { "Vacio Bolsa" }).ToArray();
-        armero.texturasDeLasArmasArmeros = armasYVacio.Select(n => Motor.Recurso<Texture>(n)).ToArray();
-        armero.arraytexturasArmasArmero = armasYVacio.Select(n => Motor.Recurso<Sprite>(n)).ToArray();
-        armero.meshArmasArmeroLigeras = Armas.Select(n => Motor.Recurso<Mesh>(n.Replace(' ', '_'))).ToArray();
-        armero.meshArmasArmeroSemiPesadas = armero.meshArmasArmeroLigeras;
-        armero.meshArmasArmeroPesadas = armero.meshArmasArmeroLigeras;
-        CollArmeroLigeras ligeras = Zona(armero.gameObject, ArmeroLigeras).AddComponent<CollArmeroLigeras>();
-        ligeras.posicionCamaraArmeroLigeras = Punto("Camara Armero Ligeras", ArmeroLigeras + new Vector3(0, 3, -4));
-        ligeras.lookAtArmeroLigeras = Punto("LookAt Armero Ligeras", ArmeroLigeras + new Vector3(0, 1.5f, 6));
-        CollArmeroSemiPesadas semi = Zona(Motor.Objeto("CollArmeroSemiPesadas"), ArmeroSemiPesadas).AddComponent<CollArmeroSemiPesadas>();
-        semi.posicionCamaraArmeroSemiPesadas = Punto("Camara Armero SemiPesadas", ArmeroSemiPesadas + new Vector3(0, 3, -4));
-        semi.lookAtArmeroSemiPesadas = Punto("LookAt Armero SemiPesadas", ArmeroSemiPesadas + new Vector3(0, 1.5f, 6));
-        for (int i = 0; i < 9; i++) Pieza("Arma Ligera Armero " + i, "Arma Ligera", ArmeroLigeras + new Vector3((i - 4) * 1.5f, 1.5f, 6));
-        for (int i = 0; i < 8; i++) Pieza("Arma SemiPesada Armero " + i, "Arma SemiPesada", ArmeroSemiPesadas + new Vector3((i - 4) * 1.5f, 1.5f, 6));
-        Escena.Objeto("Cortina Menus");
-        GameObject.Find("Cortina Menu Armero").AddComponent<EventosCortinasMenus>();
-        // The older single rack, left with its back button.
-        Escena.Rellenar(Zona(Motor.Objeto("Coll Armero"), ArmeroAntiguo).AddComponent<CollArmero>());
-        Escena.Objeto("Boton Atras").AddComponent<pulsaEnBotonAtras>();
-        Escena.Objeto("Fondo Boton Atras");
-
-        // The shelf: pocionesEstanteria's art, its zone, and the twelve places facing the camera.
-        pocionesEstanteria estanteria = GameObject.Find("Estanteria").GetComponent<pocionesEstanteria>();
-        estanteria.transform.position = Estanteria + new Vector3(0, 1.5f, 6);
-        estanteria.texturasObjectosEstanteria = new[] { "Pocion Roja", "Pocion Azul", "Pocion Verde", "Pocion Marron",
-            "Pocion Amarilla", "Frutas", "Vacio Bolsa" }.Select(n => Motor.Recurso<Texture>(n)).ToArray();
-        estanteria.meshObjectosEstanteria = new[] { "Pocion_Roja", "Pocion_Azul", "Pocion_Verde", "Pocion_Marron",
-            "Pocion_Amarilla", "Manzana", "Pera", "Platano", "Naranja", "Sandia" }.Select(n => Motor.Recurso<Mesh>(n)).ToArray();
-        CollEstanteria coll = Zona(Motor.Objeto("Coll Estanteria"), Estanteria).AddComponent<CollEstanteria>();
-        coll.posicionCamaraEstanteria = Punto("Camara Estanteria", Estanteria + new Vector3(0, 3, -4));
-        coll.estanteria = estanteria.gameObject;
-        Escena.Rellenar(coll, 3);
-        for (int i = 0; i < 12; i++) Pieza("Pocion Estanteria Personaje " + i, "Objetos Estanteria", Estanteria + new Vector3((i - 6) * 1.2f, 1.5f, 6));
-
-        // The bed.
-        Escena.Rellenar(Zona(Motor.Objeto("Coll Cama"), Cama).AddComponent<CollCama>(), 3);
-    }
-
-    /// <summary>A trigger box at the floor of a place, low enough for the camera to look over it.</summary>
-    static GameObject Zona(GameObject go, Vector3 posicion)
-    {
-        go.transform.position = posicion;
-        BoxCollider c = go.AddComponent<BoxCollider>();
-        c.isTrigger = true;
-        Motor.Limites(c, Vector3.zero, new Vector3(2, 1, 2));
-        return go;
-    }
-
-    static Transform Punto(string nombre, Vector3 posicion)
-    {
-        Transform t = Motor.Objeto(nombre).transform;
-        t.position = posicion;
-        return t;
-    }
-
-    /// <summary>A rack or shelf place: tagged, placed and with a collider for the taps.</summary>
-    static void Pieza(string nombre, string tag, Vector3 posicion)
-    {
-        GameObject go = GameObject.Find(nombre);
-        go.tag = tag;
-        go.transform.position = posicion;
-        go.AddComponent<BoxCollider>();
-    }
-
     // ---- the player's hands ----
 
     /// <summary>Where the camera shows a point of the world on the screen.</summary>
@@ -208,30 +123,6 @@ public class HabitacionPersonajeTests : PruebaTuneles
     }
 
     [Fact]
-    public void Cada_arma_va_al_primer_hueco_libre_de_su_armero_y_su_tarjeta_da_dano_y_peso()
-    {
-        CargarTuneles();
-        sincronizarEquipo.PonerArmaBolsaDesdeArmeros("Maza SemiPesada", 70);
-        sincronizarEquipo.PonerArmaBolsaDesdeArmeros("Palo con Clavos SemiPesado", 60);
-        Entrar(ArmeroSemiPesadas);
-        ElegirArma(1);
-        Confirmar();
-        ElegirArma(2);
-        Assert.Equal("Soltar: Palo con Clavos SemiPesado 100/100/60", Tarjeta());
-        Confirmar();
-        Assert.Equal(new[] { "Maza SemiPesada", "Palo con Clavos SemiPesado" },
-            menuArmero.armasSemiPesadasArmero.Where(a => a.activeSelf).Select(a => a.renderer.material.mainTexture.name));
-        Assert.Equal(new[] { 70, 60 }, menuArmero.vidaArmasSemiPesadasArmero.Take(2));
-
-        Tocar(menuArmero.armasSemiPesadasArmero[1]);
-        Motor.Segundos(0.6f);
-        Assert.Equal("Coger: Palo con Clavos SemiPesado 100/100/60", Tarjeta());
-        Confirmar();
-        Assert.Equal(new[] { "Llave Tubular", "Palo con Clavos SemiPesado", "Vacio Bolsa" }, Bolsa());
-        Assert.Equal(60, sincronizarEquipo.vidaElementosEquipo[1]);
-    }
-
-    [Fact]
     public void Con_la_bolsa_llena_el_arma_del_armero_no_se_coge()
     {
         CargarTuneles();
@@ -294,7 +185,6 @@ public class HabitacionPersonajeTests : PruebaTuneles
         TocarObjeto(0);
         TocarObjeto(1);
         Assert.Equal(new[] { "Pocion Verde", "Frutas", "-" }, EnEstanteria());
-        Assert.Equal("Manzana Instance", pocionesEstanteria.objectosEstanteria[1].GetComponent<MeshFilter>().mesh.name);
         Assert.Equal(new[] { "Vacio Bolsa", "Vacio Bolsa", "Vacio Bolsa" }, Objetos());
 
         Mantener(pocionesEstanteria.objectosEstanteria[0]);

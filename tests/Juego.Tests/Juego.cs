@@ -1,5 +1,6 @@
-// What every test starts from: an empty engine, its own PlayerPrefs file, and the game's statics
-// as they were when the program started. Tests run one at a time.
+// What every test starts from: an empty engine that builds the scenes the game loads as the start
+// does (Escenas), its own PlayerPrefs file, and the game's statics as they were when the program
+// started. Tests run one at a time.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -29,13 +30,10 @@ public abstract class Juego : IDisposable
         foreach (var (f, v) in iniciales) f.SetValue(null, Copia(v));
         Motor.Reiniciar();
         Motor.ArchivoPreferencias = preferencias;
-        Motor.ConstructorEscenas = Construir;
+        Motor.ConstructorEscenas = Escenas.Construir;
     }
 
     static object Copia(object v) { return v is System.Array a ? a.Clone() : v; }
-
-    /// <summary>Builds the scene the game loads; by default nothing, as for a scene a test doesn't enter.</summary>
-    protected virtual void Construir(string escena) { }
 
     /// <summary>Starts the stand-in of the game's web server on a free port and points the game's hosts at it.</summary>
     protected DatosServidor IniciarServidor()

@@ -1,5 +1,5 @@
 // T4 intro and title, T5 main menu, T6 character choice: the scenes "Menu" and "Seleccion de
-// personaje" built as their files would, played with touches and the handlers buttons are wired to.
+// personaje" as the start builds them, played with touches and the handlers buttons are wired to.
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -7,137 +7,13 @@ using Xunit;
 
 public class MenuTests : Juego
 {
-    const string Menu = "Menu", Seleccion = "Seleccion de personaje";
+    const string Menu = EscenasMenu.Menu, Seleccion = EscenasMenu.Seleccion;
 
-    // The camera's stops (aparicionMenu and accionesMenu ease it there); each face or board sits in
-    // front of its stop.
-    static readonly Quaternion giroCaras = Quaternion.Euler(5.377116f, 152.203f, 0f);
-    static readonly Vector3 paradaNuevoJuego = new Vector3(-130.02f, 15.76f, -62f);
-    static readonly Vector3 paradaQueEs = new Vector3(-130.02f, 15.26f, -62f);
-    static readonly Vector3 paradaOpciones = new Vector3(-130.02f, 14.64f, -62f);
-    static readonly Vector3 paradaSalir = new Vector3(-130.02f, 14.18f, -62f);
-    static readonly Vector3 paradaPergamino = new Vector3(-119.307f, 13.65f, -70.074f);
-    static readonly Quaternion giroPergamino = Quaternion.Euler(0, 54, 0);
-    static readonly Vector3 paradaTablon = new Vector3(-129.294f, 13.601f, -75.15f);
-    static readonly Quaternion giroTablon = Quaternion.Euler(0, 200.2f, 0);
-
-    GameObject camara;
-    Intro intro;
-    aparicionMenu aparicion;
-    accionesMenu acciones;
-    seleccionPersonajes seleccion;
-
-    protected override void Construir(string escena)
-    {
-        if (escena == Menu) ConstruirMenu();
-        else if (escena == Seleccion) ConstruirSeleccion();
-    }
-
-    /// <summary>A 3D piece with a renderer; with a box and a body when a tap is to hit it.</summary>
-    static GameObject Pieza(string nombre, GameObject padre = null, Vector3? donde = null, float lado = 0f)
-    {
-        GameObject go = Motor.Objeto(nombre, padre);
-        go.AddComponent<MeshRenderer>();
-        go.AddComponent<Animation>();
-        go.AddComponent<AudioSource>();
-        if (donde.HasValue) go.transform.position = donde.Value;
-        if (lado > 0)
-        {
-            Motor.Limites(go.AddComponent<BoxCollider>(), Vector3.zero, new Vector3(lado, lado, lado));
-            go.AddComponent<Rigidbody>();
-        }
-        return go;
-    }
-
-    static Vector3 Delante(Vector3 parada, Quaternion giro, float distancia, float derecha = 0f)
-    {
-        return parada + giro * new Vector3(derecha, 0, distancia);
-    }
-
-    void ConstruirMenu()
-    {
-        camara = Motor.Objeto("Main camera");
-        camara.tag = "MainCamera";
-        camara.transform.position = new Vector3(-60, 30, -20);
-        camara.AddComponent<Camera>();
-        camara.AddComponent<Animator>();
-        camara.AddComponent<AudioSource>();
-        intro = camara.AddComponent<Intro>();
-        aparicion = camara.AddComponent<aparicionMenu>();
-        acciones = camara.AddComponent<accionesMenu>();
-
-        // The faces of the menu's roller, hidden until the spear has flown.
-        GameObject menu = Motor.Objeto("Menu Principal");
-        GameObject nuevo = Pieza("Cara Nuevo Juego", menu, Delante(paradaNuevoJuego, giroCaras, 3), 0.4f);
-        GameObject queEs = Pieza("Cara Que Es", menu, Delante(paradaQueEs, giroCaras, 3), 0.4f);
-        GameObject opciones = Pieza("Cara Opciones", menu, Delante(paradaOpciones, giroCaras, 3), 0.4f);
-        GameObject salir = Pieza("Cara Salir", menu, Delante(paradaSalir, giroCaras, 3), 0.4f);
-        menu.SetActive(false);
-
-        GameObject titulo = Escena.Objeto("Titulo");
-        GameObject lanza = Escena.Objeto("Lanza");
-        Motor.DuracionClip(lanza.animation, "Animacion Lanza", 4.5f);
-        GameObject posicionTitulo = Motor.Objeto("Posicion Titulo");
-        posicionTitulo.transform.position = new Vector3(-126, 16, -66);
-        GameObject melodiaMenu = Escena.Objeto("Melodia Menu", null, false);
-
-        intro.camaraPrincipal = camara.GetComponent<Camera>();
-        intro.posicionTitulo = posicionTitulo.transform;
-        intro.titulo = titulo.GetComponent<Image>();
-        intro.menuOpciones = menu;
-        intro.lanza = lanza;
-        intro.melodiaMenu = melodiaMenu;
-        Escena.Rellenar(intro);
-
-        aparicion.caraNuevoJuego = nuevo;
-        aparicion.caraTutorial = queEs;
-        aparicion.caraOpciones = opciones;
-        aparicion.caraSalir = salir;
-        aparicion.camaraprincipal = camara;
-        aparicion.camaraPrincipal = camara;
-        aparicion.lanza = lanza;
-        aparicion.titulo = titulo;
-        aparicion.menuPrincipal = menu;
-        Escena.Rellenar(aparicion);
-
-        GameObject atras = Escena.Objeto("Boton Atras");
-        atras.AddComponent<botonAtras>();
-        acciones.pulsaAtras = atras.GetComponent<Button>();
-        acciones.botonNuevoJuego = nuevo;
-        acciones.botonQueEs = queEs;
-        acciones.botonOpciones = opciones;
-        acciones.botonSalir = salir;
-        acciones.pergamino = Pieza("Pergamino", null, Delante(paradaPergamino, giroPergamino, 0.5f), 0.3f);
-        acciones.letrasPergamino = Pieza("Letras Pergamino", null, new Vector3(-119.222f, 13.589f, -70.006f));
-        // The letters lie flat against the scroll: a finger dragging up moves them up.
-        acciones.letrasPergamino.transform.rotation = Quaternion.Euler(90, 0, 0);
-        acciones.fuerzaDesplazamientoPergamino = 0.002f;
-        acciones.suavidadMoverPergamnino = 0.1f;
-        acciones.letrasTablon = Pieza("Letras tablon", null, Delante(paradaTablon, giroTablon, 2, -0.5f), 0.4f).GetComponent<Renderer>();
-        acciones.cilindro = Pieza("Rodillo_Eje", null, Delante(paradaTablon, giroTablon, 2, 0.6f), 0.4f);
-        acciones.velocidadRotacionRodillo = 1f;
-        acciones.suavidadRotacionRodillo = 0.1f;
-        acciones.caraAudio = Pieza("Cara Audio");
-        acciones.caraIdioma = Pieza("Cara Idioma");
-        acciones.itemsOpciones = new[] { Pieza("Opcion Audio").renderer, Pieza("Opcion Idioma").renderer, Pieza("Opcion Nula").renderer };
-        acciones.valoresAudio = new[] { Motor.Recurso<Texture>("Sonido Si"), Motor.Recurso<Texture>("Sonido No") };
-        acciones.valoresIdioma = new Texture[3];
-        Escena.Rellenar(acciones);
-    }
-
-    void ConstruirSeleccion()
-    {
-        Escena.Objetos("Cortina", "Melodia Seleccion de Personaje");
-        GameObject go = Escena.Objeto("Seleccion Personajes");
-        seleccion = go.AddComponent<seleccionPersonajes>();
-        seleccion.mecanico = Motor.Objeto("Mecanico Seleccion");
-        seleccion.policia = Motor.Objeto("Policia Seleccion");
-        seleccion.modelo = Motor.Objeto("Modelo Seleccion");
-        seleccion.personajes = new[] { seleccion.mecanico, seleccion.policia, seleccion.modelo };
-        seleccion.mostrar_nombre = Pieza("Nombre Personaje");
-        seleccion.numeroPersonajeSeleccionado = Escena.Objeto("Numero Personaje").GetComponent<Text>();
-        Escena.Rellenar(seleccion, 3);
-    }
+    static GameObject camara { get { return GameObject.Find("Main camera"); } }
+    static Intro intro { get { return camara.GetComponent<Intro>(); } }
+    static aparicionMenu aparicion { get { return camara.GetComponent<aparicionMenu>(); } }
+    static accionesMenu acciones { get { return camara.GetComponent<accionesMenu>(); } }
+    static seleccionPersonajes seleccion { get { return GameObject.Find("Seleccion Personajes").GetComponent<seleccionPersonajes>(); } }
 
     // ---- the player's finger ----
 

@@ -7,13 +7,12 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static EscenaTuneles;
 
 public class PartidaTests : PruebaTuneles
 {
-    static readonly Vector3 PuntoGuardar = new Vector3(20, 0, 0);
     readonly DatosServidor datos;
     readonly int codigo;
-    Conexion sesion;
 
     public PartidaTests()
     {
@@ -25,25 +24,6 @@ public class PartidaTests : PruebaTuneles
         PlayerPrefs.SetInt("indicePersonaje", 1);
     }
 
-    // The save point (a trigger with entrarEnColliderGuardar, its menus, texts and the "Sonido
-    // Entrar" its buttons play), the art of the racks and the shelf named after what they show, and
-    // the account scene for the login.
-    protected override void Construir(string escena)
-    {
-        base.Construir(escena);
-        if (escena == "Sesion Usuario") sesion = CuentasTests.EscenaSesionUsuario(out _);
-        if (escena != "Tuneles") return;
-        Escena.Rellenar(Escena.Disparador("Coll Guardar", PuntoGuardar, new Vector3(2, 2, 2)).AddComponent<entrarEnColliderGuardar>());
-        Escena.Objeto("Sonido Entrar");
-        Armero.texturasDeLasArmasArmeros = Texturas(Armas);
-        Estanteria.texturasObjectosEstanteria = Texturas(Objetos);
-    }
-
-    static Texture[] Texturas(string[] nombres)
-    {
-        return nombres.Concat(new[] { "Vacio Bolsa" }).Select(n => Motor.Recurso<Texture>(n)).ToArray();
-    }
-
     static menuArmero Armero { get { return GameObject.Find("CollArmeroLigeras").GetComponent<menuArmero>(); } }
     static pocionesEstanteria Estanteria { get { return GameObject.Find("Estanteria").GetComponent<pocionesEstanteria>(); } }
     static GameObject PuntoDeGuardado { get { return GameObject.Find("Coll Guardar"); } }
@@ -52,8 +32,8 @@ public class PartidaTests : PruebaTuneles
     // weapons on two racks, money, level, a life above the bar's first maximum, statistics, skills.
     void Jugar()
     {
-        // The upgrades shop's purchase step (the shop's room is not built here, so it sits idle).
-        tiendaAmpliables tienda = Motor.Objeto("Tienda Ampliables", Recursos).AddComponent<tiendaAmpliables>();
+        // The upgrades shop's purchase step.
+        tiendaAmpliables tienda = GameObject.Find("Tienda Ampliables").GetComponent<tiendaAmpliables>();
         foreach (string mejora in new[] { "Slot Equipo Arma", "Slot Equipo Objeto", "Slot Arma Ligera Armero", "Estanteria Mediana", "Cama Grande" })
             tienda.ComprarAmpliableSegunNombre(mejora);
         DejarEnArmero("Hoz Ligera", 20, Armero.PonerArmasLigerasBolsaEnArmero);
@@ -125,7 +105,8 @@ public class PartidaTests : PruebaTuneles
 
     void IniciarSesion()
     {
-        Motor.Cargar("Sesion Usuario");
+        Motor.Cargar(EscenasMenu.SesionUsuario);
+        Conexion sesion = GameObject.Find("Conexion").GetComponent<Conexion>();
         Motor.Segundos(2.5f);
         Motor.Mensaje(sesion.gameObject, "HaPulsadoEnPestanaSession");
         sesion.inputFieldUsuario.text = "gladiador";
@@ -142,10 +123,10 @@ public class PartidaTests : PruebaTuneles
         ("vidaArmasEquipo1", 40), ("armasEquipo2", "Arco"), ("armasEquipo3", "Vacio Bolsa"),
         ("tamanoMaximoObjetosEquipo", 4), ("objetosEquipo0", "Pocion Roja"), ("objetosEquipo1", "Manzana"), ("objetosEquipo2", "Vacio Bolsa"),
         ("tamanoMaximoObjetosEstanteria", 6), ("objetosEstanteria0", "Pocion Azul"), ("objetosEstanteria5", "Vacio Bolsa"),
-        ("tamanoMaximoArmeroArmasLigeras", 2), ("armasArmeroDeArmasLigeras0", "Hoz Ligera"), ("vidaArmasLigerasArmero0", 20),
+        ("tamanoMaximoArmeroArmasLigeras", 3), ("armasArmeroDeArmasLigeras0", "Hoz Ligera"), ("vidaArmasLigerasArmero0", 20),
         ("armasArmeroDeArmasLigeras1", "Vacio Bolsa"), ("armasArmeroDeArmasSemiPesadas0", "Vacio Bolsa"),
         ("armasArmeroDeArmasPesadas0", "Espada Pesada"), ("vidaArmasPesadasArmero0", 15),
-        ("numSlotEquipo", 3), ("numSlotObjetos", 3), ("numSlotLigeroArmero", 1), ("numSlotEstanteria", 5),
+        ("numSlotEquipo", 3), ("numSlotObjetos", 3), ("numSlotLigeroArmero", 2), ("numSlotEstanteria", 5),
         ("haCompradoCamaGrande", "true"), ("haCompradoEstanteriaMediana", "true"), ("numeroStockSlotCamaGrande", 1),
         ("numeroStockSlotEstaneriaMediana", 1), ("numeroStockSlotEquipo", 1), ("numeroStockSlotLigeraArmero", 1),
         ("ValorDineroDisponible", 4321), ("valorNivelPersonaje", 4), ("valorMaximoSubirNivel", 1500), ("expRecogida", 250), ("expTotal", 2750),

@@ -4,6 +4,7 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static EscenaTuneles;
 
 public class PuertasPausaTests : PruebaTuneles
 {
@@ -16,150 +17,32 @@ public class PuertasPausaTests : PruebaTuneles
         public GameObject[] contenido = new GameObject[0];
     }
 
-    static readonly string[] Clips = { "Habitacion Personaje", "Tienda Armas", "Tienda Pociones", "Tienda Ampliables",
-        "Habitacion Puntos Experiencia", "Habitacion Tutorial" };
     static readonly string[] Eventos = { "HabitacionPersonaje", "HabitacionTiendaArmas", "HabitacionTiendaPociones",
         "HabitacionTiendaAmpliables", "HabitacionPuntosExperiencia", "HabitacionPracticaTutorial" };
-    static readonly string[] Suelos = { "Suelo_Habitacion_Personaje", "Suelo_Tienda_Armas", "Suelo_Habitacion_Tienda_Pociones",
-        "Suelo_Tienda_Ampliables", "Suelo_habitacion_Experiencia", "Suelo_Habitacion_Tutorial" };
-    /// <summary>ScriptPuertas opens a door from this close to its point, and swings it shut from this far.</summary>
-    const float DistanciaAbrir = 1f, DistanciaCerrar = 3f;
 
     Puerta[] puertas;
-    GameObject cortinaMenus;
-    GameObject[] camas, estanterias;
-    menuPausa pausa;
+    static GameObject cortinaMenus { get { return GameObject.Find("Cortina Menus"); } }
+    static menuPausa pausa { get { return GameObject.Find("Canvas Menu Pausa").GetComponent<menuPausa>(); } }
 
-    protected override void Construir(string escena)
+    /// <summary>Loads the hub as CargarTuneles does, noting first the doors, their rooms and what
+    /// each room shows (the armoury's racks and menus, the weapons and the potions on show).</summary>
+    new void CargarTuneles()
     {
-        base.Construir(escena);
-        if (escena != "Tuneles") return;
+        Motor.Cargar(Nombre);
         tuneles t = GameObject.Find("Tuneles").GetComponent<tuneles>();
         GameObject[] salas = { t.habitacionPesonaje, t.habitacionTiendaArmas, t.habitacionTiendaPociones,
             t.habitacionTiendaAmpliables, t.habitacionPuntosExperiencia, t.habitacionPracticaTutorial };
-        foreach (GameObject prefab in new[] { t.mecanico, t.policia, t.modelo })
+        puertas = Enumerable.Range(0, 6).Select(i => new Puerta
         {
-            // The ground ray starts at the soles, below the character's own collider; the spine is
-            // what ScriptPuertas measures from.
-            prefab.GetComponent<Jugabilidad>().puntoDiparoRayo.localPosition = new Vector3(0, -1.01f, 0);
-            Motor.Objeto("Espina Dorsal", prefab).tag = "espina dorsal";
-        }
-        Motor.Objeto("Seltanix").AddComponent<SeltanixPersoanje>();
-
-        // The menus' curtain, whose clips fire EventosCortinasMenus' events.
-        cortinaMenus = Escena.Objeto("Cortina Menus");
-        cortinaMenus.AddComponent<EventosCortinasMenus>();
-
-        // The corridor's floor along z = 0, six doors on its side (x = 10..60) and a room behind
-        // each, with its floor: the player's ground ray tells corridor from room by the floor's name.
-        Suelo("Suelo_Pasillos", new Vector3(35, 0, 0), new Vector3(90, 1, 10));
-        GameObject pasillos = Escena.Objeto("Pasillos");
-        puertas = new Puerta[6];
-        for (int i = 0; i < 6; i++)
-        {
-            float x = 10 * (i + 1);
-            Puerta p = puertas[i] = new Puerta
-            {
-                clip = Clips[i], evento = Eventos[i], habitacion = salas[i],
-                pasillo = new Vector3(x, 0, 0), umbral = new Vector3(x, 0, 3), sala = new Vector3(x, 0, 10)
-            };
-            GameObject conjunto = Motor.Objeto("Puerta " + p.clip);
-            conjunto.transform.position = new Vector3(x, 0, 4.5f);
-            p.hoja = Escena.Objeto("Hoja Puerta " + p.clip, conjunto);
-            // Its clips (2.5 s) and the events they fire, on the leaf.
-            foreach (string c in new[] { "Abrir Puerta ", "Cerrar Puerta " }) Motor.DuracionClip(p.hoja.animation, c + p.clip, 2.5f);
-            foreach (string c in new[] { "Abrir Puerta Desde Pasillos", "Abrir Puerta Desde Habitacion" }) Motor.DuracionClip(p.hoja.animation, c, 2.5f);
-            EventosPuertasHabitaciones eventos = p.hoja.AddComponent<EventosPuertasHabitaciones>();
-            eventos.habitacionPersonaje = salas[0]; eventos.habitacionTiendaArmas = salas[1];
-            eventos.habitacionTiendaPociones = salas[2]; eventos.habitacionTiendaAmpliables = salas[3];
-            eventos.habitacionPuntosExperiencia = salas[4]; eventos.habitacionPracticaTutorial = salas[5];
-            Suelo(Suelos[i], p.sala, new Vector3(8, 1, 8));
-        }
-        GameObject Umbral(int i) { return Escena.Disparador("Coll Puerta " + Clips[i], puertas[i].umbral, new Vector3(3, 2, 3)); }
-        var personaje = Umbral(0).AddComponent<ColliderPuertaHabitacionPersonaje>();
-        personaje.puerta1 = puertas[0].hoja; personaje.habitacionPersonaje = salas[0]; personaje.pasillos = pasillos;
-        var armas = Umbral(1).AddComponent<ColliderPuertaHabitacionTiendaArmas>();
-        armas.puerta2 = puertas[1].hoja; armas.habitacionTiendaArmas = salas[1]; armas.pasillos = pasillos;
-        var pociones = Umbral(2).AddComponent<ColliderPuertaHabitacionTiendaPociones>();
-        pociones.puerta3 = puertas[2].hoja; pociones.habitacionTiendaPociones = salas[2]; pociones.pasillos = pasillos;
-        var ampliables = Umbral(3).AddComponent<ColliderPuertaHabitacionTiendaAmpliables>();
-        ampliables.puerta7 = puertas[3].hoja; ampliables.habitacionTiendaAmpliables = salas[3]; ampliables.pasillos = pasillos;
-        var experiencia = Umbral(4).AddComponent<ColliderPuertaHabitacionPuntosExperiencia>();
-        experiencia.puerta3 = puertas[4].hoja; experiencia.habitacionPuntosExperiencia = salas[4]; experiencia.pasillos = pasillos;
-        var tutorial = Umbral(5).AddComponent<ColliderPuertaHabitacionTutorial>();
-        tutorial.puerta4 = puertas[5].hoja; tutorial.habitacionTutorial = salas[5]; tutorial.pasillos = pasillos;
-        foreach (MonoBehaviour m in new MonoBehaviour[] { personaje, armas, pociones, ampliables, experiencia, tutorial }) Escena.Rellenar(m);
-        Escena.Disparador("Coll Habitacion Tutorial", puertas[5].sala, new Vector3(6, 2, 6)).AddComponent<ColliderHabitacionTutorial>();
-
-        // The same six doors as ScriptPuertas sees them: points to measure from, leaves, rooms.
-        ScriptPuertas scriptPuertas = Motor.Objeto("Script Puertas").AddComponent<ScriptPuertas>();
-        scriptPuertas.conjuntoPuertaHabitacionPersonaje = puertas[0].hoja.transform.parent.gameObject;
-        scriptPuertas.conjuntoPuertaHabitacionTiendaArmas = puertas[1].hoja.transform.parent.gameObject;
-        scriptPuertas.conjuntoPuertaHabitacionTiendaPociones = puertas[2].hoja.transform.parent.gameObject;
-        scriptPuertas.conjuntoPuertaHabitacionTiendaAmpliables = puertas[3].hoja.transform.parent.gameObject;
-        scriptPuertas.conjuntoPuertaHabitacionPuntosExperiencia = puertas[4].hoja.transform.parent.gameObject;
-        scriptPuertas.conjuntoPuertaHabitacionPracticaTutorial = puertas[5].hoja.transform.parent.gameObject;
-        scriptPuertas.puertaHabitacionPersonaje = puertas[0].hoja; scriptPuertas.puertaHabitacionTiendaArmas = puertas[1].hoja;
-        scriptPuertas.puertaHabitacionTiendaPociones = puertas[2].hoja; scriptPuertas.puertaHabitacionTiendaAmpliables = puertas[3].hoja;
-        scriptPuertas.puertaHabitacionPuntosExperiencia = puertas[4].hoja; scriptPuertas.puertaHabitacionPracticaTutorial = puertas[5].hoja;
-        scriptPuertas.habitacionPersonaje = salas[0]; scriptPuertas.habitacionTiendaArmas = salas[1];
-        scriptPuertas.habitacionTiendaPociones = salas[2]; scriptPuertas.habitacionTiendaAmpliables = salas[3];
-        scriptPuertas.habitacionPuntosExperiencia = salas[4]; scriptPuertas.habitacionPracticaTutorial = salas[5];
-        scriptPuertas.pasillos = pasillos;
-        scriptPuertas.Cortina_Tela_1 = t.Cortina_Tela_1; scriptPuertas.Cortina_Tela_2 = t.Cortina_Tela_2;
-        scriptPuertas.CuboFisica1 = t.CuboFisica1; scriptPuertas.CuboFisica2 = t.CuboFisica2;
-        scriptPuertas.arcosHabitacionPersonaje = t.arcosHabitacionPersonaje; scriptPuertas.arcosHabitacionPractiva = t.arcosHabitacionPractiva;
-        scriptPuertas.escalerasHabitacionPuntosExperiencia = t.escalerasHabitacionPuntosExperiencia;
-        scriptPuertas.bordilloHabitacionPuntosExperiencia = t.bordilloHabitacionPuntosExperiencia;
-        scriptPuertas.tiempoCerrarPuerta = 180;
-        scriptPuertas.distanciaMinimaAbriPuerta = DistanciaAbrir;
-        scriptPuertas.distanciaMinimaCerraPuerta = DistanciaCerrar;
-        Escena.Rellenar(scriptPuertas);
-
-        // The character room: the armoury's racks (the base's), the bed and the shelf, each in
-        // three sizes shown by the upgrade bought.
-        CollCama cama = Escena.Disparador("Coll Cama", new Vector3(8, 0, 12), new Vector3(2, 2, 2)).AddComponent<CollCama>();
-        cama.arrayCamasAmpliables = new[] { "Pequena", "Mediana", "Grande" }.Select(n => Motor.Objeto("Cama " + n, salas[0])).ToArray();
-        camas = cama.arrayCamasAmpliables;
-        Escena.Rellenar(cama);
-        CollEstanteria estanteria = Escena.Disparador("Coll Estanteria", new Vector3(12, 0, 12), new Vector3(2, 2, 2)).AddComponent<CollEstanteria>();
-        estanteria.arrayEstanteriasAmpliables = new[] { "Pequena", "Mediana", "Grande" }.Select(n => Motor.Objeto("Estanteria " + n, salas[0])).ToArray();
-        estanterias = estanteria.arrayEstanteriasAmpliables;
-        Escena.Rellenar(estanteria);
+            clip = Habitaciones[i], evento = Eventos[i], habitacion = salas[i], hoja = GameObject.Find("Hoja Puerta " + Habitaciones[i]),
+            pasillo = Pasillo(i), umbral = Umbral(i), sala = Sala(i)
+        }).ToArray();
         puertas[0].contenido = new[] { "Slot Ligera Armero 0", "Slot SemiPesada Armero 0", "Slot Pesada Armero 0",
             "Menu Armas Ligeras Armero", "Menu Armas SemiPesadas Armero", "Menu Armas Pesadas Armero" }.Select(GameObject.Find).ToArray();
-
-        // The weapons shop's weapons on show, and the potions shop's items.
-        Escena.Rellenar(Motor.Objeto("Tienda Armas").AddComponent<tiendaArmas>());
-        foreach (string n in new[] { "Transform Examinar Arma", "Transform Renderizar Armas Ligeras",
-            "Transform Renderizar Armas SemiPesadas", "Transform Renderizar Armas Pesadas" }) Motor.Objeto(n);
         puertas[1].contenido = new[] { ("Ligera", 8), ("SemiPesada", 8), ("Pesada", 4) }
-            .SelectMany(a => Enumerable.Range(0, a.Item2).Select(i => { Motor.Objeto("Transform Arma " + a.Item1 + " " + i); return Motor.Objeto("Arma " + a.Item1 + " " + i, salas[1]); }))
-            .ToArray();
-        Escena.Rellenar(Motor.Objeto("Tienda Pociones").AddComponent<OperacionCompraPociones>());
-        for (int i = 0; i < 10; i++) Motor.Objeto("Transform Compra " + i);
-        puertas[2].contenido = Objetos.Select(n => Motor.Objeto(n, salas[2])).ToArray();
-
-        // The pause menu: its script on the canvas, the menu ("Menu Pausa") with its panels under it.
-        GameObject canvasPausa = Escena.Objeto("Canvas Menu Pausa");
-        pausa = canvasPausa.AddComponent<menuPausa>();
-        GameObject menu = Escena.Objeto("Menu Pausa", canvasPausa);
-        pausa.menuPausaPrincipal = Escena.Objeto("Menu Pausa Principal", menu);
-        pausa.menuOpciones = Escena.Objeto("Menu Opciones", menu, false);
-        pausa.menuGeneral = Escena.Objeto("Menu General", pausa.menuOpciones, false);
-        pausa.menuSonido = Escena.Objeto("Menu Sonido", pausa.menuOpciones, false);
-        pausa.menuControles = Escena.Objeto("Menu Controles", pausa.menuOpciones, false);
-        pausa.menuCamara = Escena.Objeto("Menu Camara", pausa.menuOpciones, false);
-        pausa.menuSalir = Escena.Objeto("Menu Salir", menu, false);
-        pausa.Cortina_Tela_1 = t.Cortina_Tela_1; pausa.Cortina_Tela_2 = t.Cortina_Tela_2;
-        Escena.Rellenar(pausa, 3);
-    }
-
-    static void Suelo(string nombre, Vector3 centro, Vector3 tamano)
-    {
-        GameObject suelo = Motor.Objeto(nombre);
-        suelo.transform.position = centro + new Vector3(0, -1.6f, 0);
-        Motor.Limites(suelo.AddComponent<BoxCollider>(), Vector3.zero, tamano);
+            .SelectMany(a => Enumerable.Range(0, a.Item2).Select(i => GameObject.Find("Arma " + a.Item1 + " " + i))).ToArray();
+        puertas[2].contenido = Objetos.Select(GameObject.Find).ToArray();
+        Motor.Segundos(1f);
     }
 
     /// <summary>Whether an object is active with all its parents.</summary>
@@ -202,7 +85,7 @@ public class PuertasPausaTests : PruebaTuneles
         SeleccionDeIdiomas.indiceIdioma = 1;
         PartidaEmpezada();
         // At the shelf of the character room (a saved game leaves the rooms on): its box shows.
-        Caminar(new Vector3(12, 0, 12));
+        Caminar(Estanteria);
         Assert.True(Jugabilidad.fondoCuadroInformativo.activeSelf);
 
         Pausar();
@@ -360,8 +243,8 @@ public class PuertasPausaTests : PruebaTuneles
             Assert.All(p.contenido, c => Assert.False(Visible(c), c.name));
         }
         // The character room showed the big bed and the medium shelf, the upgrades bought.
-        Assert.Equal(new[] { false, false, true }, camas.Select(c => c.activeSelf));
-        Assert.Equal(new[] { false, true, false }, estanterias.Select(c => c.activeSelf));
+        Assert.Equal(new[] { false, false, true }, GameObject.Find("Coll Cama").GetComponent<CollCama>().arrayCamasAmpliables.Select(c => c.activeSelf));
+        Assert.Equal(new[] { false, true, false }, GameObject.Find("Coll Estanteria").GetComponent<CollEstanteria>().arrayEstanteriasAmpliables.Select(c => c.activeSelf));
     }
 
     [Fact]
@@ -370,7 +253,7 @@ public class PuertasPausaTests : PruebaTuneles
         CargarTuneles();
         tuneles t = GameObject.Find("Tuneles").GetComponent<tuneles>();
         Puerta personaje = puertas[0], armas = puertas[1];
-        Vector3 junto(Puerta p) { return p.hoja.transform.position - new Vector3(0, 0, DistanciaAbrir / 2); }
+        Vector3 junto(Puerta p) { Vector3 punto = p.hoja.transform.position; return new Vector3(punto.x, 0, punto.z - DistanciaAbrir / 2); }
 
         Caminar(junto(personaje));
         Assert.True(personaje.hoja.animation.IsPlaying("Abrir Puerta Desde Pasillos"));

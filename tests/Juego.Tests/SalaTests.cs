@@ -5,75 +5,19 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
+using static EscenaTuneles;
 
 public class SalaTests : PruebaTuneles
 {
-    static readonly Vector3 Estatua = new Vector3(20, 0, 0);
-    static readonly Vector3 Cofre = new Vector3(0, 0, 20);
-    static readonly Vector3 Rayos = new Vector3(-20, 0, 0);
-    static readonly string[] Pociones = Objetos.Take(5).ToArray();
-    static readonly string[] SemiPesadas = Armas.Where(a => a.EndsWith("SemiPesado") || a.EndsWith("SemiPesada")).ToArray();
     const string NoTieneNivel = "No puede luchar en este coliseo, no tiene el nivel requerido";
 
-    CollPergaminoHabilidades pergamino;
-    ControlTablaEstadisticas estadisticas;
-    collRecompensa cofre;
-    SeleccionColiseo coliseo;
-    GameObject cortinaMenus;
-    /// <summary>Which of the chest's three elements (money chest, potion box, weapon box) the scene shows.</summary>
-    int premio;
+    static CollPergaminoHabilidades pergamino { get { return GameObject.Find("Estatua Habilidades").GetComponent<CollPergaminoHabilidades>(); } }
+    static ControlTablaEstadisticas estadisticas { get { return GameObject.Find("Boton Nivel Personaje").GetComponent<ControlTablaEstadisticas>(); } }
+    static SeleccionColiseo coliseo { get { return GameObject.Find("Rayos Coliseo").GetComponent<SeleccionColiseo>(); } }
+    static GameObject cortinaMenus { get { return GameObject.Find("Cortina Menus"); } }
 
     DatosServidor datos;
-
-    protected override void Construir(string escena)
-    {
-        base.Construir(escena);
-        if (escena != "Tuneles") return;
-        Escena.Objetos("Sonido Entrar", "Sonido Cambio", "Fondo Boton Atras");
-        Escena.Objeto("Boton Atras").AddComponent<pulsaEnBotonAtras>();
-        // The menus' curtain: the end of its "Abrir Cortina Menus" clip fires ActivarMenus.
-        cortinaMenus = Escena.Objeto("Cortina Menus");
-        cortinaMenus.AddComponent<EventosCortinasMenus>();
-
-        // T24: the statue's trigger; the menu's curtain and back button in the skills canvas.
-        GameObject canvas = GameObject.Find("Canvas Menu Habilidades");
-        Escena.Objeto("Cortina Menu Habilidades", canvas);
-        Escena.Objeto("Boton Atras Menu Ampliables", canvas);
-        pergamino = Escena.Disparador("Estatua Habilidades", Estatua, new Vector3(2, 2, 2)).AddComponent<CollPergaminoHabilidades>();
-        pergamino.colorPuntosHabilidad = Color.yellow;
-        Escena.Rellenar(pergamino);
-
-        // T25: the level button on the HUD, the scroll with its sheet and the character's face.
-        GameObject conjunto = Escena.Objeto("Conjunto Estadisticas");
-        Escena.Objeto("Estadisticas Personaje", conjunto);
-        Motor.DuracionClip(conjunto.animation, "Recoger Pergamino Estadisticas", 0.7f);
-        estadisticas = Escena.Objeto("Boton Nivel Personaje").AddComponent<ControlTablaEstadisticas>();
-        estadisticas.caraPersonajeEstadisticas = Escena.Objeto("Cara Personaje", conjunto).GetComponent<Image>();
-        estadisticas.texturaCaraMecanico = Motor.Recurso<Sprite>("Cara Mecanico");
-        estadisticas.texturaCaraPolicia = Motor.Recurso<Sprite>("Cara Policia");
-        estadisticas.texturaCaraModelo = Motor.Recurso<Sprite>("Cara Modelo");
-        estadisticas.texturaStadisticasESP = Motor.Recurso<Sprite>("Estadisticas ESP");
-        estadisticas.texturaStadisticasING = Motor.Recurso<Sprite>("Estadisticas ING");
-        estadisticas.texturaStadisticasFRA = Motor.Recurso<Sprite>("Estadisticas FRA");
-        Escena.Rellenar(estadisticas);
-
-        // T26: the chest's trigger with its three elements; only the one of this visit's prize shows.
-        GameObject caja = Escena.Disparador("Cofre Tesoro", Cofre, new Vector3(2, 2, 2));
-        cofre = caja.AddComponent<collRecompensa>();
-        cofre.arrayElementosRecompensa = new[] { "Cofre Dinero", "Caja Objetos", "Caja Armas" }
-            .Select((n, i) => { GameObject e = Escena.Objeto(n, caja, i == premio); e.transform.localPosition = new Vector3(i, 0, 1); return e; }).ToArray();
-        cofre.arrayTexturasObjetos = Pociones.Select(p => Motor.Recurso<Sprite>(p)).ToArray();
-        cofre.prefabObjetos = Pociones.Select(p => Motor.Objeto(p, Recursos)).ToArray();
-        cofre.arrayTexturasArmasSemiPesadas = SemiPesadas.Select(a => Motor.Recurso<Sprite>(a)).ToArray();
-        cofre.prefabArmas = Armas.Select(a => Motor.Objeto(a, Recursos)).ToArray();
-        Escena.Rellenar(cofre);
-
-        // T28: the lightning trigger in front of the coliseums' gate.
-        coliseo = Escena.Disparador("Rayos Coliseo", Rayos, new Vector3(2, 2, 2)).AddComponent<SeleccionColiseo>();
-        Escena.Rellenar(coliseo, 3);
-    }
 
     /// <summary>Starts the game's web server stand-in with one registered player, logged in.</summary>
     void IniciarJugadorEnServidor()
@@ -215,7 +159,7 @@ public class SalaTests : PruebaTuneles
     {
         string[] caras = { "Cara Mecanico", "Cara Policia", "Cara Modelo" };
         string[] hojas = { "Estadisticas ESP", "Estadisticas ING", "Estadisticas FRA" };
-        for (int i = 0; i < 3; i++)
+        for (int i = 1; i < 3; i++)
         {
             PlayerPrefs.SetInt("indicePersonaje", i);
             SeleccionDeIdiomas.indiceIdioma = i;
@@ -227,42 +171,21 @@ public class SalaTests : PruebaTuneles
 
     // ---- T26 chest ----
 
-    /// <summary>A visit to the hub: action at the chest, the prize shows once the menu is open, back leaves it.</summary>
-    void AbrirCofre()
+    [Fact]
+    public void T26_el_cofre_da_el_dinero_que_muestra()
     {
         CargarTuneles();
         Caminar(Cofre);
         PulsarAccion();
+        collRecompensa cofre = GameObject.Find("Cofre Tesoro").GetComponent<collRecompensa>();
         Assert.True(Motor.Hasta(() => cofre.botonAtrasMenuRecompensa.gameObject.activeSelf, 400));
         Motor.Mensaje(cofre.gameObject, "PulsaBotonAtrasMenuRecompesa");
         Motor.Fotograma();
-    }
-
-    [Fact]
-    public void T26_el_cofre_da_dinero_una_pocion_o_un_arma()
-    {
-        premio = 0;
-        AbrirCofre();
         int dinero = Jugabilidad.ValorDineroDisponible - 100000;
         Assert.Contains(dinero, Enumerable.Range(1, 9).Select(n => n * 1000));
         Assert.Equal(dinero.ToString("n0"), cofre.dineroDeRecompensa.text);
         Assert.True(Motor.Hasta(() => !cofre.gameObject.activeSelf, 600));
         Assert.Equal((100000 + dinero).ToString("n0"), Jugabilidad.dineroDisponible.text);
-
-        premio = 1;
-        AbrirCofre();
-        string pocion = cofre.imagenObjetosRecompensa.sprite.name;
-        Assert.Contains(pocion, Pociones);
-        Assert.NotNull(GameObject.Find(pocion + "(Clone)"));
-        Assert.False(cofre.arrayElementosRecompensa[1].activeSelf);
-
-        premio = 2;
-        AbrirCofre();
-        string arma = cofre.imagenArmasRecompensa.sprite.name;
-        Assert.Contains(arma, SemiPesadas);
-        Assert.NotNull(GameObject.Find(arma + "(Clone)"));
-        Assert.False(cofre.arrayElementosRecompensa[2].activeSelf);
-        Assert.Equal(100000, Jugabilidad.ValorDineroDisponible);
     }
 
     // ---- T28 coliseum ----

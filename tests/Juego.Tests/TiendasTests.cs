@@ -6,84 +6,15 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static EscenaTuneles;
 
 public class TiendasTests : PruebaTuneles
 {
-    static readonly Vector3 TiendaArmas = new Vector3(30, 0, 0);
-    static readonly Vector3 TiendaPociones = new Vector3(60, 0, 0);
-    static readonly Vector3 TiendaAmpliables = new Vector3(90, 0, 0);
-    static readonly Vector3 ExaminarArma = new Vector3(30, 5, 20);
     const string SinDinero = "No tiene dinero suficiente";
     const string SinEspacio = "No tiene espacio suficiente en tu equipo";
-    static readonly string[] Ampliables = { "Slot Equipo Arma", "Slot Equipo Objeto", "Slot Arma Ligera Armero",
-        "Slot Arma SemiPesada Armero", "Slot Arma Pesada Armero", "Estanteria Mediana", "Estanteria Grande",
-        "Cama Mediana", "Cama Grande" };
-
-    tiendaArmas armas;
-    OperacionCompraPociones pociones;
-    tiendaAmpliables ampliables;
-
-    protected override void Construir(string escena)
-    {
-        base.Construir(escena);
-        if (escena != "Tuneles") return;
-
-        // Weapons: the trigger, the shop's script, the three categories of weapons on show (each a
-        // mesh whose texture names the weapon, with its examine point) and the render objects.
-        Escena.Rellenar(Escena.Disparador("Coll Tienda Armas", TiendaArmas, new Vector3(4, 4, 4)).AddComponent<CollTiendaArmas>());
-        armas = Motor.Objeto("Tienda Armas").AddComponent<tiendaArmas>();
-        armas.arraytexturasObjetosVenta = Armas.Concat(new[] { "Vacio Bolsa" }).Select(Motor.Recurso<Sprite>).ToArray();
-        Escena.Rellenar(armas);
-        Motor.Objeto("Transform Examinar Arma").transform.position = ExaminarArma;
-        foreach (string t in new[] { "Ligeras", "SemiPesadas", "Pesadas" }) Malla("Transform Renderizar Armas " + t, null);
-        foreach (var (tipo, desde, n) in new[] { ("Ligera", 4, 8), ("SemiPesada", 12, 8), ("Pesada", 20, 4) })
-            for (int i = 0; i < n; i++)
-            {
-                Malla("Arma " + tipo + " " + i, Armas[desde + i]);
-                Motor.Objeto("Transform Arma " + tipo + " " + i);
-            }
-
-        // Potions: the trigger, the shop's script, the ten items on show and their examine points.
-        Escena.Rellenar(Escena.Disparador("Coll Tienda Pociones", TiendaPociones, new Vector3(4, 4, 4)).AddComponent<CollTiendaPociones>());
-        pociones = Motor.Objeto("Tienda Pociones").AddComponent<OperacionCompraPociones>();
-        pociones.arraytexturasObjetosVenta = Objetos.Concat(new[] { "Vacio Bolsa" }).Select(Motor.Recurso<Sprite>).ToArray();
-        Escena.Rellenar(pociones);
-        for (int i = 0; i < Objetos.Length; i++)
-        {
-            Motor.Objeto(Objetos[i]);
-            Motor.Objeto("Transform Compra " + i).transform.position = TiendaPociones + new Vector3(i, 5, 20);
-        }
-
-        // Upgrades: the trigger, the shop's script with its inspector limits (bags of 9 slots, racks
-        // of 9, 8 and 4, one of each shelf and bed), its pictures and examine points, and the HUD's
-        // back button the shop hides.
-        Escena.Rellenar(Escena.Disparador("Coll Tienda Ampliables", TiendaAmpliables, new Vector3(4, 4, 4)).AddComponent<CollTiendaAmpliables>());
-        ampliables = Motor.Objeto("Tienda Ampliables").AddComponent<tiendaAmpliables>();
-        ampliables.texturasAmpliablesNoAgotadas = Ampliables.Select(Motor.Recurso<Sprite>).ToArray();
-        ampliables.texturasAmpliablesAgotadasEsp = Ampliables.Select(Motor.Recurso<Sprite>).ToArray();
-        ampliables.texturasAmpliablesAgotadasIng = Ampliables.Select(Motor.Recurso<Sprite>).ToArray();
-        ampliables.texturasAmpliablesAgotadasFra = Ampliables.Select(Motor.Recurso<Sprite>).ToArray();
-        ampliables.numMaxSlotEquipo = ampliables.numMaxSlotObjetos = SlotsBolsa;
-        ampliables.numeroMaxStockSlotEquipo = ampliables.numeroMaxStockSlotObjetos = SlotsBolsa - 3;
-        ampliables.numMaxSlotLigeraArmero = 9;
-        ampliables.numMaxSlotSemiPesadaArmero = 8;
-        ampliables.numMaxSlotPesadaArmero = 4;
-        ampliables.numeroMaxStockSlotLigeraArmero = 7;
-        ampliables.numeroMaxStockSlotSemiPesadasArmero = 6;
-        ampliables.numeroMaxStockSlotPesadasArmero = 2;
-        ampliables.numeroMaxStockSlotEstanteriaMediana = ampliables.numeroMaxStockSlotEstanteriaGrande = 1;
-        ampliables.numeroMaxStockSlotCamaMediana = ampliables.numeroMaxStockSlotCamaGrande = 1;
-        for (int i = 0; i < 7; i++) Motor.Objeto("Transform Tienda Ampliables " + i).transform.position = TiendaAmpliables + new Vector3(i, 5, 20);
-        Escena.Objeto("Boton Atras").AddComponent<pulsaEnBotonAtras>();
-        Escena.Objeto("Fondo Boton Atras");
-    }
-
-    static void Malla(string nombre, string textura)
-    {
-        GameObject go = Motor.Objeto(nombre);
-        go.AddComponent<MeshFilter>();
-        go.AddComponent<MeshRenderer>().material.mainTexture = textura == null ? null : Motor.Recurso<Texture>(textura);
-    }
+    static tiendaArmas armas { get { return GameObject.Find("Tienda Armas").GetComponent<tiendaArmas>(); } }
+    static OperacionCompraPociones pociones { get { return GameObject.Find("Tienda Pociones").GetComponent<OperacionCompraPociones>(); } }
+    static tiendaAmpliables ampliables { get { return GameObject.Find("Tienda Ampliables").GetComponent<tiendaAmpliables>(); } }
 
     // ---- what the player does ----
 
@@ -246,7 +177,7 @@ public class TiendasTests : PruebaTuneles
         Assert.Equal("300", OperacionCompraPociones.precioCompraVenta.text);
         Assert.Equal("+300", OperacionCompraPociones.valorRestablecerSalud.text);
 
-        Vector3 punto = TiendaPociones + new Vector3(1, 5, 20);
+        Vector3 punto = ExaminarPocion + new Vector3(1, 0, 0);
         float lejos = DistanciaCamara(punto);
         Tocar(pociones, "PulsaEnBotonExaminarObjeto");
         Assert.False(OperacionCompraPociones.tarjetaCompraVentaObjetos.activeSelf);
@@ -337,7 +268,7 @@ public class TiendasTests : PruebaTuneles
 
         // The light rack: examine flies the camera to its place; back brings the card again.
         Tocar(ampliables, "HaPulsadoEnFlechaDerechaMenuAmpliables");
-        Vector3 armero = TiendaAmpliables + new Vector3(0, 5, 20);
+        Vector3 armero = ExaminarAmpliable;
         float lejos = DistanciaCamara(armero);
         Tocar(ampliables, "HaPulsadoEnBotonExaminarAmpliables");
         Assert.False(tiendaAmpliables.tarjetaCompraVentaAmpliables.activeSelf);

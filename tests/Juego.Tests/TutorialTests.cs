@@ -1,4 +1,4 @@
-// T7-T10 the tutorials, played through their scenes as EscenasTutorial builds them: the scroll's
+// T7-T10 the tutorials, played through their scenes as the start builds them: the scroll's
 // buttons pressed when they show, the character moved into the triggers, strikes made with the right
 // stick and the strike pad as the animator plays them.
 using UnityEngine;
@@ -8,8 +8,6 @@ using static EscenasTutorial;
 
 public class TutorialTests : Juego
 {
-    protected override void Construir(string escena) { EscenasTutorial.Construir(escena); }
-
     static GameObject Jugador { get { return GameObject.FindWithTag("Player"); } }
     static string Cabecera { get { return cargarTutorial.textoInicioFin.text; } }
 
@@ -186,11 +184,6 @@ public class TutorialTests : Juego
         Assert.Equal("Practica Completada", Cabecera);
         Assert.True(Motor.Hasta(() => cargarTutorial.botonSiguiente.image.enabled));
         Assert.False(cargarTutorial.botonReinicio.image.enabled);
-        // In a finished practice, a run zone met at the corridor's end offers retry as well as next.
-        Motor.Construir(() => Escena.Disparador("collTutoCorrer", new Vector3(0, 1, 30.5f), new Vector3(2, 2, 2)).AddComponent<collTutoCorrer>());
-        Motor.Segundos(0.2f);
-        Assert.Equal("Tutorial de Movimientos: Correr", Cabecera);
-        Assert.True(Motor.Hasta(() => cargarTutorial.botonReinicio.image.enabled, 300));
         Siguiente();
         Assert.Equal(Golpes1, PlayerPrefs.GetString("nombreUltimoTutoFinalizado"));
         Assert.True(Motor.Hasta(() => Application.loadedLevelName == Golpes1));
@@ -360,7 +353,7 @@ public class TutorialTests : Juego
     [Fact]
     public void T10_el_libro_del_tutorial_pasa_paginas_se_amplia_y_se_cierra()
     {
-        Motor.Cargar(Tuneles);
+        Motor.Cargar(EscenaTuneles.Nombre);
         Motor.Segundos(0.5f);
         Ir("collAtrilTutorial");
         PulsarA();

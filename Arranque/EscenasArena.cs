@@ -1,31 +1,29 @@
-// The engine's part for the arenas ("Escenario de Combate Tutorial", "Escenario de Combate Coliseo
-// Pequeño", the older "Escenario de Combate") and "Proximamente": the objects their scripts look up,
-// the prefabs and inspector fields they read, as the scene files would. Art is blank placeholders.
-// Prefabs sit under an inactive "Prefabs" object, so they stay out of the scene until spawned.
+// The engine's part for the arenas ("Escenario de Combate Tutorial", the three "Escenario de Combate
+// Coliseo ..." scenes, the older "Escenario de Combate") and "Proximamente": the objects their
+// scripts look up, the prefabs and inspector fields they read, as the scene files would. Art is blank
+// placeholders. The fighters, weapons, camera and HUD are the shared prefabs (Prefabs).
 using UnityEngine;
 using UnityEngine.UI;
+using static Prefabs;
 
 public static class EscenasArena
 {
     public const string Tutorial = "Escenario de Combate Tutorial";
     public const string Pequeno = "Escenario de Combate Coliseo Pequeño";
+    public const string Mediano = "Escenario de Combate Coliseo Mediano";
+    public const string Grande = "Escenario de Combate Coliseo Grande";
     public const string Antiguo = "Escenario de Combate";
     public const string Proximamente = "Proximamente";
 
-    /// <summary>The weapons the scenes' prefabs hold, as the bag's sprites name them.</summary>
-    public static readonly string[] Armas = { "Llave Tubular", "Porra", "Tacon", "Baston Ligero", "Lanza", "Arco" };
     public const string Zombie = "Zombie Gordo Ultimate";
     // Zombie parts: the offset of each box from the zombie's feet and its size.
     public static readonly Vector3 Cabeza = new Vector3(0, 1.8f, 0), Torso = new Vector3(0, 1.3f, 0),
         PiernaDerecha = new Vector3(-0.2f, 0.6f, 0), PiernaIzquierda = new Vector3(0.2f, 0.6f, 0);
     public static readonly Vector3 ManoDerecha = new Vector3(-0.45f, 1.1f, 0.45f), ManoIzquierda = new Vector3(0.45f, 1.1f, 0.45f);
 
-    static GameObject prefabs;
-    static GameObject[] armasPrefab;
-
     public static void Construir(string escena)
     {
-        if (escena == Tutorial || escena == Pequeno) ConstruirArena(escena);
+        if (escena == Tutorial || escena == Pequeno || escena == Mediano || escena == Grande) ConstruirArena(escena);
         else if (escena == Antiguo) ConstruirAntiguo();
         else if (escena == Proximamente) Motor.Objeto("Video Presentacion").AddComponent<CargarVideoPresentacion>();
     }
@@ -33,14 +31,6 @@ public static class EscenasArena
     // ---- pieces ----
 
     static T Recurso<T>(string nombre) where T : Object { return Motor.Recurso<T>(nombre); }
-
-    static AudioClip Clip(string nombre, float segundos = 0)
-    {
-        AudioClip c = Recurso<AudioClip>(nombre);
-        Motor.DuracionAudio(c, segundos);
-        return c;
-    }
-
     static GameObject Sonido(string nombre, GameObject padre = null)
     {
         GameObject go = Motor.Objeto(nombre, padre);
@@ -48,44 +38,12 @@ public static class EscenasArena
         return go;
     }
 
-    static GameObject Caja(string nombre, GameObject padre, Vector3 posicion, Vector3 tamano, bool disparador, string etiqueta = null)
-    {
-        GameObject go = Motor.Objeto(nombre, padre);
-        go.transform.localPosition = posicion;
-        BoxCollider c = go.AddComponent<BoxCollider>();
-        c.isTrigger = disparador;
-        Motor.Limites(c, Vector3.zero, tamano);
-        if (etiqueta != null) go.tag = etiqueta;
-        return go;
-    }
-
-    static GameObject Punto(string nombre, GameObject padre, Vector3 posicion)
-    {
-        GameObject go = Motor.Objeto(nombre, padre);
-        go.transform.localPosition = posicion;
-        return go;
-    }
-
-    static GameObject Prefab(string nombre)
-    {
-        return Motor.Objeto(nombre, prefabs);
-    }
-
-    static Sprite[] Sprites(params string[] nombres)
-    {
-        Sprite[] s = new Sprite[nombres.Length];
-        for (int i = 0; i < nombres.Length; i++) s[i] = Recurso<Sprite>(nombres[i]);
-        return s;
-    }
-
     // ---- the arenas ----
 
     static void ConstruirArena(string escena)
     {
         bool tutorial = escena == Tutorial;
-        prefabs = Motor.Objeto("Prefabs");
-        prefabs.SetActive(false);
-        PrefabsArmas();
+        Prefabs.Empezar();
         GameObject zombie = PrefabZombie();
         Vector3 salida = tutorial ? new Vector3(0, 0, -6) : Vector3.zero;
 
@@ -94,9 +52,15 @@ public static class EscenasArena
         Caja("Suelo Arena", null, new Vector3(0, -0.51f, 7.5f), new Vector3(30, 1, 20), false, "Suelo Arena");
 
         Sonidos();
-        Hud();
-        Camara(tutorial);
-        Punto("Pos Camara Muerte Zombie", null, new Vector3(2, 2, 2));
+        Prefabs.Controles(true);
+        foreach (string franja in new[] { "Franja Negra 1", "Franja Negra 2" })
+            Motor.DuracionClip(Escena.Objeto(franja).animation, "Animacion " + franja + " Cerrar", 1);
+        Prefabs.Interfaz(9, 3, 1000);
+        CamaraPersonaje camara = Prefabs.Camara(new Vector3(0, 2, -8));
+        Motor.DuracionClip(camara.animation, "Presentacion Escenario de Combate Tutorial", 12);
+        camara.rey = Escena.Objeto("Rey");
+        Motor.DuracionClip(camara.rey.animation, "Rey levantandose", 2);
+        GameObject.Find("Pos Camara Muerte Zombie").transform.position = new Vector3(2, 2, 2);
         Motor.Objeto("Puerta_Zombie_2").AddComponent<Animator>();
 
         GameObject cortina = Escena.Objeto("Cortina");
@@ -112,9 +76,9 @@ public static class EscenasArena
 
         Coliseo coliseo = Motor.Objeto("Coliseo").AddComponent<Coliseo>();
         coliseo.posicionPersonaje = Punto("Posicion Personaje", null, salida).transform;
-        coliseo.mecanico = PrefabPersonaje("Mecanico");
-        coliseo.policia = PrefabPersonaje("Policia");
-        coliseo.modelo = PrefabPersonaje("Modelo");
+        coliseo.mecanico = Prefabs.Personaje("Mecanico");
+        coliseo.policia = Prefabs.Personaje("Policia");
+        coliseo.modelo = Prefabs.Personaje("Modelo");
         coliseo.zombieGordo = zombie;
         if (tutorial) Puerta(zombie);
         // In the small coliseum the zombie stands in the arena in the scene file; Coliseo swaps it
@@ -124,143 +88,8 @@ public static class EscenasArena
 
     static void Sonidos()
     {
-        foreach (string n in new[] { "Sonido Ambiente", "Sonido Estadio", "Sonido Estadio Zona 1", "Sonido Estadio Zona 2",
-                                     "Sonido Pasos", "Sonido Voz Personaje", "Sonido Error" })
+        foreach (string n in new[] { "Sonido Ambiente", "Sonido Estadio", "Sonido Estadio Zona 1", "Sonido Estadio Zona 2" })
             Sonido(n);
-    }
-
-    static void Hud()
-    {
-        GameObject canvas = Escena.Objeto("Canvas Interfaz de Personaje");
-        foreach (string n in new[] { "JoystickMovimiento", "Palanca Joystick", "Joystick Base", "Palanca Joystick 2",
-                                     "Joystick Base 2", "Franja Negra 1", "Franja Negra 2", "Dinero Disponible", "Arma Recogida",
-                                     "Objeto Recogido", "Fondo Arma Recogida", "Fondo Objeto Recogido", "Fondo Cuadro Informativo",
-                                     "Texto Cuadro Informativo", "Conjunto Menu Equipo Armas", "Conjunto Menu Equipo Objetos",
-                                     "Menu Equipo Armas Padre", "Menu Equipo Objetos Padre", "Boton Pausa", "Boton Pociones",
-                                     "Numero de Pociones", "Botones En Accion", "Boton En Golpe", "Boton Movimientos Especiales",
-                                     "Base Golpe", "Porcentaje Experiencia", "Numero Vida Actual Personaje", "Valor Aumentado" })
-            Escena.Objeto(n, canvas);
-        Escena.Objeto("Boton Accion", canvas).AddComponent<PulsarEnBotonAccion>();
-        Escena.Objeto("Rotar Camara", canvas).AddComponent<GUITexture>();
-
-        // The fire button of the bow and the spear: its touch area is the GUITexture's inset.
-        GameObject disparo = Escena.Objeto("Boton En Disparo", canvas);
-        GUITexture textura = disparo.AddComponent<GUITexture>();
-        textura.pixelInset = new Rect(1100, 100, 120, 120);
-        pulsaBotonEnDisparo p = disparo.AddComponent<pulsaBotonEnDisparo>();
-        p.botonEnDisparo = textura;
-        p.botonEnDisparoPulsado = Recurso<Texture>("Boton Disparo Pulsado");
-        p.botonEnDisparoSinPulsar = Recurso<Texture>("Boton Disparo Sin Pulsar");
-
-        Slider barra = Escena.Objeto("Barra Vida Personaje", canvas).AddComponent<Slider>();
-        barra.maxValue = 300;
-        barra.value = 300;
-
-        // The weapon bag.
-        GameObject botones = Escena.Objeto("Botones Barra Vida", canvas);
-        GameObject bolsa = Escena.Objeto("Armas", botones);
-        for (int i = 0; i < 9; i++)
-        {
-            Escena.Objeto("Arma " + i, bolsa);
-            Escena.Objeto("Vida Arma " + i, bolsa);
-        }
-        sincronizarEquipo equipo = botones.AddComponent<sincronizarEquipo>();
-        equipo.valorNumeroMaximoArmasBolsa = 9;
-        string[] nombres = new string[Armas.Length + 1];
-        Armas.CopyTo(nombres, 0);
-        nombres[Armas.Length] = "Vacio Bolsa";
-        equipo.arraytexturasArmasBolsa = Sprites(nombres);
-        equipo.prefabsArmas = armasPrefab;
-        equipo.tiempoRecogerEquipoArmas = 3;
-        equipo.valorInicialMaximoSubirNivel = 1000;
-
-        // The item bag.
-        GameObject objetos = Escena.Objeto("Objetos", botones);
-        for (int i = 0; i < 3; i++)
-        {
-            Escena.Objeto("Objeto " + i, objetos);
-            Escena.Objeto("Slot Objeto " + i, objetos);
-        }
-        pulsaEnBotonPocion pociones = botones.AddComponent<pulsaEnBotonPocion>();
-        pociones.valorNumeroMaximoElementosBolsa = 3;
-        pociones.arraytexturasObjetosBolsa = Sprites("Roja", "Azul", "Manzana", "Vacio Bolsa");
-        pociones.menuEquipoOjetosPadre = GameObject.Find("Menu Equipo Objetos Padre");
-        pociones.menuEquipoOjetos = Escena.Objeto("Menu Equipo Objetos", botones);
-        pociones.tiempoRecogerEquipoObjetos = 3;
-    }
-
-    static void PrefabsArmas()
-    {
-        armasPrefab = new GameObject[Armas.Length];
-        for (int i = 0; i < Armas.Length; i++)
-        {
-            GameObject arma = Caja(Armas[i], prefabs, Vector3.zero, new Vector3(0.08f, 0.08f, 0.5f), false, "Arma");
-            Punto("Punto Sangre " + Armas[i], arma, new Vector3(0, 0, 0.2f));
-            armasPrefab[i] = arma;
-        }
-    }
-
-    static void Camara(bool tutorial)
-    {
-        GameObject camara = Motor.Objeto("Main Camera");
-        camara.tag = "MainCamera";
-        camara.transform.position = new Vector3(0, 2, -8);
-        camara.AddComponent<Camera>();
-        Motor.DuracionClip(camara.AddComponent<Animation>(), "Presentacion Escenario de Combate Tutorial", 12);
-        CamaraPersonaje c = camara.AddComponent<CamaraPersonaje>();
-        c.rey = Escena.Objeto("Rey");
-    }
-
-    /// <summary>The fighter: its hands, spine, feet ray and the points the camera and the spear use.</summary>
-    static GameObject PrefabPersonaje(string nombre)
-    {
-        GameObject p = Prefab(nombre);
-        p.tag = "Player";
-        p.layer = 2;
-        p.AddComponent<Rigidbody>();
-        Motor.Limites(p.AddComponent<CapsuleCollider>(), new Vector3(0, 1, 0), new Vector3(0.5f, 2, 0.5f));
-        Animator anim = p.AddComponent<Animator>();
-        Motor.CapaAnimator(anim, 0, "Locomotion");
-        Motor.CapaAnimator(anim, 1, "Locomotion2");
-
-        GameObject espina = Caja("Spine1", p, new Vector3(0, 1.3f, 0), new Vector3(0.3f, 0.4f, 0.3f), false, "espina dorsal");
-        espina.layer = 2;
-        espina.AddComponent<AudioSource>().clip = Clip("Golpe Recibido", 0.5f);
-        Punto("Mano Derecha", p, new Vector3(0.15f, 1.3f, 0.4f)).tag = "Mano Derecha Personaje";
-        Punto("Mano Izquierda", p, new Vector3(-0.15f, 1.3f, 0.4f)).tag = "Mano Izquierda Personaje";
-        Punto("Cuerpo", p, Vector3.zero).tag = "MeshPlayer";
-        foreach (string n in new[] { "CamPos", "Punto Mira", "Posicion Punto Rayo", "ReferenciaAndar", "Trans1Personaje", "Trans2Personaje",
-                                     "Flecha", "Cuerda Floja", "Cuerda Tensada" })
-            Punto(n, p, new Vector3(0, 1.5f, 0));
-
-        Jugabilidad j = p.AddComponent<Jugabilidad>();
-        j.puntoDiparoRayo = Punto("Punto Disparo Rayo", p, new Vector3(0, 0.3f, 0)).transform;
-        j.direccionRayo = j.puntoDiparoRayo;
-        j.collpieIzquierdo = Punto("Coll Pie Izquierdo", p, Vector3.zero);
-        j.collpieDerecho = Punto("Coll Pie Derecho", p, Vector3.zero);
-        GameObject lanzaT = Punto("Punto Lanza", p, new Vector3(0.15f, 1.4f, 0.6f));
-        lanzaT.transform.localRotation = Quaternion.Euler(-90, 0, 0);
-        j.lanzaT = lanzaT.transform;
-        j.lanzaP = PrefabLanza();
-        j.fuerzaDisparo = 10;
-        j.arraySonidoRealizandoGolpeUnaMano = new[] { Clip("Grito Una Mano") };
-        j.arraySonidoRealizandoGolpeDosManos = new[] { Clip("Grito Dos Manos") };
-        j.arraySonidoRealizandoGolpeArmasPesadas = new[] { Clip("Grito Armas Pesadas") };
-        j.sonidoRecibirGolpeDerecho = Clip("Recibir Golpe Derecho");
-        j.sonidoRecibirGolpeIzquierdo = Clip("Recibir Golpe Izquierdo");
-        j.botonDisparoSinPulsar = Recurso<Sprite>("Boton Disparo Sin Pulsar");
-        p.AddComponent<SeltanixPersoanje>();
-        return p;
-    }
-
-    static Rigidbody PrefabLanza()
-    {
-        GameObject lanza = Caja("Lanza Disparo", prefabs, Vector3.zero, new Vector3(0.1f, 0.1f, 0.1f), false);
-        collLanza c = lanza.AddComponent<collLanza>();
-        c.z = 720;
-        c.puntaLanza = Punto("Punta Lanza", lanza, new Vector3(0, -0.5f, 0)).transform;
-        c.particulaPolvo = Prefab("Polvo Lanza");
-        return lanza.AddComponent<Rigidbody>();
     }
 
     /// <summary>The fat zombie: its bones are the hit boxes (tagged "Enemigo"), the head, torso and
@@ -440,5 +269,18 @@ public static class EscenasArena
         otro.AddComponent<Animator>();
         otro.AddComponent<generalZombieGordo1>();
         Motor.Objeto("Campo Vision Personaje").AddComponent<campoVisionPersonaje>();
+
+        // The older HUD, laid out for 800 x 480 and scaled to the screen, and the frame counter.
+        GUITexture boton = Motor.Objeto("Boton Golpe").AddComponent<GUITexture>();
+        boton.pixelInset = new Rect(400, 240, 100, 50);
+        boton.gameObject.AddComponent<rescalarTextura>();
+        GUIText texto = Motor.Objeto("Texto Vida").AddComponent<GUIText>();
+        texto.fontSize = 20;
+        texto.pixelOffset = new Vector2(100, 48);
+        texto.gameObject.AddComponent<rescalarGuitext>();
+        GameObject etiqueta = Escena.Objeto("Etiqueta");
+        etiqueta.transform.position = new Vector3(400, 240, 0);
+        etiqueta.AddComponent<rescalarTexturaUI>();
+        Escena.Objeto("FPS").AddComponent<FPS>();
     }
 }
