@@ -2,8 +2,8 @@
 // by name or tag and the inspector fields they read, as the scene file would. A corridor along +x
 // with the player's start, six doors on its +z side, each with its room behind it (the character
 // room with the armoury racks, the shelf and the bed; the three shops; the skills room; down the
-// stairs, the tutorial room with the tutorial book), and in the corridor the treasure chest, the save
-// point and the coliseums' gate. Floors are named and tagged as the player's ground ray reads them;
+// stairs, the tutorial room with the tutorial book), and in the corridor the treasure chest ahead
+// of the start, the save point and the coliseums' gate. Floors are named and tagged as the player's ground ray reads them;
 // triggers stand on the floor. Without "juego_iniciado" the hub is a first visit (the rooms are
 // switched off, the typed explanation waits for the curtain's event); with "juego_iniciado" = 1
 // tuneles loads the game saved in PlayerPrefs.
@@ -37,7 +37,7 @@ public static class EscenaTuneles
         Estanteria = new Vector3(10, 0, 26), Cama = new Vector3(30, 0, 26), ArmeroAntiguo = new Vector3(20, 0, 30);
     public static readonly Vector3 TiendaArmas = new Vector3(60, 0, 14), TiendaPociones = new Vector3(100, 0, 14),
         TiendaAmpliables = new Vector3(140, 0, 14), Estatua = new Vector3(180, 0, 14), Atril = new Vector3(220, 0, 36);
-    public static readonly Vector3 Cofre = new Vector3(40, 0, 0), PuntoGuardar = new Vector3(80, 0, 0), Rayos = new Vector3(120, 0, 0);
+    public static readonly Vector3 Cofre = new Vector3(0, 0, 4), PuntoGuardar = new Vector3(80, 0, 0), Rayos = new Vector3(120, 0, 0);
     /// <summary>Where the shops' cameras fly to examine a weapon, a potion or an upgrade.</summary>
     public static readonly Vector3 ExaminarArma = new Vector3(60, 5, 34), ExaminarPocion = new Vector3(100, 5, 34),
         ExaminarAmpliable = new Vector3(140, 5, 34);

@@ -117,6 +117,8 @@ public static class Prefabs
             Punto(n, p, new Vector3(0, 1.5f, 0));
 
         Jugabilidad j = p.AddComponent<Jugabilidad>();
+        // The locomotion clips carry the root motion, at the speeds the character's script names.
+        Motor.VelocidadRaiz(anim, "Direction", j.velocidadAndar, j.velocidadCorrer);
         // The ground ray starts just above the soles, inside the character's own collider.
         j.puntoDiparoRayo = Punto("Punto Disparo Rayo", p, new Vector3(0, 0.1f, 0)).transform;
         j.direccionRayo = j.puntoDiparoRayo;

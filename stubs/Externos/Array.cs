@@ -11,16 +11,7 @@ namespace UnityScript.Lang
         public Array() { }
         public Array(IEnumerable elementos) { foreach (object o in elementos) this.elementos.Add(o); }
 
-        /// <summary>Setting a larger length pads with null, a smaller one cuts the end.</summary>
-        public int length
-        {
-            get { return elementos.Count; }
-            set
-            {
-                while (elementos.Count < value) elementos.Add(null);
-                if (elementos.Count > value) elementos.RemoveRange(value, elementos.Count - value);
-            }
-        }
+        public int length { get { return elementos.Count; } }
 
         public int Push(object valor) { elementos.Add(valor); return elementos.Count; }
 

@@ -17,7 +17,6 @@ public sealed class UsuarioServidor
 /// <summary>A mail the account-recovery page would have sent (the stand-in only records it).</summary>
 public sealed class CorreoRecuperacion
 {
-    public string NombreUsuario;
     public string Correo;
     public string Idioma;
 }
@@ -204,7 +203,7 @@ public sealed class DatosServidor
         {
             UsuarioServidor u;
             if (!usuarios.TryGetValue(nombre, out u) || string.IsNullOrEmpty(u.Correo)) return false;
-            correosEnviados.Add(new CorreoRecuperacion { NombreUsuario = u.Nombre, Correo = u.Correo, Idioma = idioma });
+            correosEnviados.Add(new CorreoRecuperacion { Correo = u.Correo, Idioma = idioma });
             return true;
         }
     }

@@ -1,6 +1,7 @@
 // Stand-in for the Unity 4.6 engine: animation, sound, camera, rendering and GUI components.
 // Renderers, lights, materials and the like only hold what is set; animations and sounds play
-// for their clip's length; the Animator keeps parameters and the state last played.
+// for their clip's length; the Animator keeps parameters and the state last played, and moves a
+// character's root as its locomotion blend would.
 using System;
 using System.Collections.Generic;
 
@@ -39,8 +40,23 @@ namespace UnityEngine
         Dictionary<int, string> estados = new Dictionary<int, string>();
         internal Dictionary<int, string> capas = new Dictionary<int, string>();
 
+        // The speeds of the locomotion clips, given by the host (Motor.VelocidadRaiz).
+        internal string parametroRaiz;
+        internal float velocidadAndar, velocidadCorrer;
+
         public bool applyRootMotion { get; set; }
-        public Vector3 deltaPosition { get { return Vector3.zero; } }
+        /// <summary>The plainest root motion of a locomotion blend: forward along the object over the
+        /// frame, at the speed of the blend's parameter (0 stopped, 0.5 walking, 1 running).</summary>
+        public Vector3 deltaPosition
+        {
+            get
+            {
+                if (parametroRaiz == null) return Vector3.zero;
+                float p = Mathf.Clamp(GetFloat(parametroRaiz), 0, 1);
+                float v = p <= 0.5f ? velocidadAndar * p / 0.5f : Mathf.Lerp(velocidadAndar, velocidadCorrer, (p - 0.5f) / 0.5f);
+                return transform.forward * (v * Time.deltaTime);
+            }
+        }
         public Quaternion deltaRotation { get { return Quaternion.identity; } }
         public Vector3 pivotPosition { get { return transform.position; } }
 
@@ -174,11 +190,7 @@ namespace UnityEngine
     {
         Material material_;
         public bool enabled { get; set; } = true;
-        public Material material
-        {
-            get { return material_ ?? (material_ = new Material { name = name }); }
-            set { material_ = value; }
-        }
+        public Material material { get { return material_ ?? (material_ = new Material { name = name }); } }
     }
 
     public class MeshRenderer : Renderer { }

@@ -69,9 +69,6 @@ namespace UnityEngine
         internal const float Deg2Rad = 0.017453292f;
         internal const float Epsilon = 1.401298E-45f;
 
-        // Frame delta time used by the SmoothDamp family; the engine replaces it.
-        internal static Func<float> tiempoDelta = () => 0.02f;
-
         public static float Abs(float f) { return Math.Abs(f); }
         public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
         public static float Clamp(float value, float min, float max)
@@ -83,7 +80,6 @@ namespace UnityEngine
         public static float Lerp(float from, float to, float t) { return from + (to - from) * Clamp01(t); }
         public static float Min(float a, float b) { return a < b ? a : b; }
         internal static float Max(float a, float b) { return a > b ? a : b; }
-        internal static float Sqrt(float f) { return (float)Math.Sqrt(f); }
         internal static float Repeat(float t, float length) { return t - (float)Math.Floor(t / length) * length; }
         public static float PingPong(float t, float length)
         {
@@ -101,7 +97,7 @@ namespace UnityEngine
 
         public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime)
         {
-            return SmoothDamp(current, target, ref currentVelocity, smoothTime, float.PositiveInfinity, tiempoDelta());
+            return SmoothDamp(current, target, ref currentVelocity, smoothTime, float.PositiveInfinity, Time.deltaTime);
         }
 
         // Critically damped spring (Game Programming Gems 4 approximation), as Unity documents it.
@@ -130,7 +126,7 @@ namespace UnityEngine
         public static float SmoothDampAngle(float current, float target, ref float currentVelocity, float smoothTime)
         {
             target = current + DeltaAngle(current, target);
-            return SmoothDamp(current, target, ref currentVelocity, smoothTime, float.PositiveInfinity, tiempoDelta());
+            return SmoothDamp(current, target, ref currentVelocity, smoothTime, float.PositiveInfinity, Time.deltaTime);
         }
 
         public static float SmoothStep(float from, float to, float t)
@@ -392,8 +388,8 @@ namespace UnityEngine
 
         internal Ray(Vector3 origin, Vector3 direction) { m_Origin = origin; m_Direction = direction.Normalizado; }
 
-        public Vector3 origin { get { return m_Origin; } set { m_Origin = value; } }
-        public Vector3 direction { get { return m_Direction; } set { m_Direction = value.Normalizado; } }
+        public Vector3 origin { get { return m_Origin; } }
+        public Vector3 direction { get { return m_Direction; } }
     }
 
     [Serializable]
@@ -541,7 +537,7 @@ namespace UnityEngine
 
         public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime)
         {
-            float dt = Mathf.tiempoDelta();
+            float dt = Time.deltaTime;
             float vx = currentVelocity.x, vy = currentVelocity.y, vz = currentVelocity.z;
             Vector3 r = new Vector3(
                 Mathf.SmoothDamp(current.x, target.x, ref vx, smoothTime, float.PositiveInfinity, dt),

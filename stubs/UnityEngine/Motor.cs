@@ -67,7 +67,7 @@ namespace UnityEngine
         }
 
         /// <summary>Runs the host's scene building; Awake waits until it ends, as after a scene file loads.</summary>
-        public static void Construir(Action accion)
+        static void Construir(Action accion)
         {
             construyendo++;
             try { accion(); }
@@ -108,7 +108,9 @@ namespace UnityEngine
             Raton();
             foreach (MonoBehaviour m in Vivos()) if (m.iniciado && m.enabled) Llamar(m, "Update");
             Reanudar();
-            foreach (MonoBehaviour m in Vivos()) if (m.iniciado && m.enabled && m.GetComponent<Animator>() != null) Llamar(m, "OnAnimatorMove");
+            // A paused game (timeScale 0) does not advance the animators, so they move nothing.
+            if (Time.deltaTime > 0)
+                foreach (MonoBehaviour m in Vivos()) if (m.iniciado && m.enabled && m.GetComponent<Animator>() != null) Llamar(m, "OnAnimatorMove");
             foreach (MonoBehaviour m in Vivos()) if (m.iniciado && m.enabled) Llamar(m, "LateUpdate");
             foreach (MonoBehaviour m in Vivos()) if (m.iniciado && m.enabled) Llamar(m, "OnGUI");
             foreach (var p in porDestruir.ToArray())
@@ -406,16 +408,19 @@ namespace UnityEngine
         }
         /// <summary>The touches of the next frame (a still finger is set again each frame).</summary>
         public static void Toques(params Touch[] toques) { Input.toquesSiguientes = toques; }
-        public static void Raton(Vector3 posicion, bool pulsado) { Input.raton = posicion; Input.botonesRaton[0] = pulsado; }
-        public static void Tecla(KeyCode tecla, bool pulsada) { Input.Fijar(Input.teclas, tecla.ToString(), pulsada); }
         public static void Boton(string boton, bool pulsado) { Input.Fijar(Input.botones, boton, pulsado); }
-        public static void Eje(string eje, float valor) { Input.ejes[eje] = valor; }
         public static void Pantalla(int ancho, int alto) { Screen.ancho = ancho; Screen.alto = alto; }
         /// <summary>A collider's box (centre and size in its object's space).</summary>
         public static void Limites(Collider c, Vector3 centro, Vector3 tamano) { c.centro = centro; c.tamano = tamano; }
         /// <summary>A layer mask as the inspector sets one (bit n for layer n).</summary>
         public static LayerMask Mascara(int bits) { return new LayerMask { value = bits }; }
         public static void DuracionClip(Animation a, string clip, float segundos) { a.duraciones[clip] = segundos; }
+        /// <summary>The root speed of a character's locomotion clips: walking at the blend parameter's
+        /// 0.5, running at 1.</summary>
+        public static void VelocidadRaiz(Animator a, string parametro, float andar, float correr)
+        {
+            a.parametroRaiz = parametro; a.velocidadAndar = andar; a.velocidadCorrer = correr;
+        }
         public static void DuracionAudio(AudioClip clip, float segundos) { clip.duracion = segundos; }
         /// <summary>Names an Animator layer, so that its states hash as "Layer.State".</summary>
         public static void CapaAnimator(Animator a, int capa, string nombre) { a.capas[capa] = nombre; }

@@ -160,8 +160,8 @@ namespace UnityEngine
 
         public GameObject gameObject { get { return go; } }
         public Transform transform { get { return go.transform; } }
-        public override string name { get { return go != null ? go.name : base.name; } set { if (go != null) go.name = value; } }
-        public string tag { get { return go.tag; } set { go.tag = value; } }
+        public override string name { get { return go != null ? go.name : base.name; } }
+        public string tag { get { return go.tag; } }
         public bool active { get { return go.active; } set { go.active = value; } }
 
         public T GetComponent<T>() where T : Component { return go.GetComponent<T>(); }
@@ -284,15 +284,11 @@ namespace UnityEngine
         }
 
         public Vector3 eulerAngles { get { return rotation.AngulosEuler(); } set { rotation = Quaternion.Euler(value); } }
-        public Vector3 localEulerAngles { get { return rotLocal.AngulosEuler(); } set { rotLocal = Quaternion.Euler(value); } }
+        public Vector3 localEulerAngles { get { return rotLocal.AngulosEuler(); } }
 
-        public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
-        public Vector3 right
-        {
-            get { return rotation * new Vector3(1, 0, 0); }
-            set { rotation = Quaternion.FromToRotation(new Vector3(1, 0, 0), value); }
-        }
-        public Vector3 up { get { return rotation * Vector3.up; } set { rotation = Quaternion.FromToRotation(Vector3.up, value); } }
+        public Vector3 forward { get { return rotation * Vector3.forward; } }
+        public Vector3 right { get { return rotation * new Vector3(1, 0, 0); } }
+        public Vector3 up { get { return rotation * Vector3.up; } }
 
         internal Vector3 PuntoAMundo(Vector3 p) { return position + rotation * Vector3.Escalar(escalaGlobal, p); }
 

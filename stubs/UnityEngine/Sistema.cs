@@ -1,5 +1,5 @@
 // Stand-in for the Unity 4.6 engine: time, screen, input, application, PlayerPrefs and WWW.
-// Input is set by the host for each frame (Motor.Toques, Motor.Raton...), as a device would.
+// Input is set by the host for each frame (Motor.Toques, Motor.Boton...), as a device would.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -31,7 +31,7 @@ namespace UnityEngine.UI
     public class Selectable : MonoBehaviour
     {
         Image imagen;
-        public Image image { get { return imagen ?? (imagen = GetComponent<Image>()); } set { imagen = value; } }
+        public Image image { get { return imagen ?? (imagen = GetComponent<Image>()); } }
         public bool interactable { get; set; } = true;
         public SpriteState spriteState { get; set; }
     }
@@ -53,7 +53,9 @@ namespace UnityEngine.UI
 
     public class InputField : Selectable
     {
-        public string text { get; set; } = "";
+        string texto = "";
+        /// <summary>As in Unity, the field shows its text in its text component.</summary>
+        public string text { get { return texto; } set { texto = value; if (textComponent != null) textComponent.text = value; } }
         public Text textComponent { get; set; }
     }
 }

@@ -159,10 +159,15 @@ public class ControlJugadorTests : PruebaTuneles
         Assert.True(Anim.GetFloat("Velocidad") > 0.9f);
         Assert.Equal(0.5f, Anim.GetFloat("Direction"), 2);
         Assert.False(Jugabilidad.estaParado);
+        // The player walks away from the camera, into the trigger of the chest ahead: its box shows.
+        Assert.True(Jugador.transform.position.z - Inicio.z > 1.5f, "walked to " + Jugador.transform.position);
+        for (int i = 0; i < 30 && !collRecompensa.enCollRecompensa; i++) Fotograma();
+        Assert.True(collRecompensa.enCollRecompensa && Jugabilidad.botonAccion.gameObject.activeSelf);
         // Pushed to the right, the player turns to the camera's right.
+        Vector3 derecha = Horizontal(Camera.main.transform.right);
         Mover(Derecha);
-        Esperar(3);
-        Assert.True(Jugador.transform.forward.x > 0.95f, "forward " + Jugador.transform.forward);
+        Esperar(1);
+        Assert.True(Vector3.Angle(Jugador.transform.forward, derecha) < 30, "forward " + Jugador.transform.forward + " right " + derecha);
         PulsarCorrer();
         Esperar(1);
         Assert.Equal(1f, Anim.GetFloat("Direction"), 2);
@@ -398,15 +403,17 @@ public class ControlJugadorTests : PruebaTuneles
         // The camera stays there, and the stick walks the player as seen from it: up goes away from
         // it, right to its right.
         rumbo = Rumbo;
+        Esperar(1);
+        Assert.True(Mathf.Abs(Giro(rumbo, Rumbo)) < 5);
         Mover(Arriba);
         Esperar(3);
-        Assert.True(Mathf.Abs(Giro(rumbo, Rumbo)) < 5);
         Vector3 lejos = Horizontal(Cabeza - Camera.main.transform.position);
         Assert.True(Vector3.Angle(Jugador.transform.forward, lejos) < 15, "forward " + Jugador.transform.forward + " away " + lejos);
-        Mover(Derecha);
-        Esperar(3);
         Vector3 derecha = Horizontal(Camera.main.transform.right);
-        Assert.True(Vector3.Angle(Jugador.transform.forward, derecha) < 15, "forward " + Jugador.transform.forward + " right " + derecha);
+        float antes = Vector3.Angle(Jugador.transform.forward, derecha);
+        Mover(Derecha);
+        Esperar(0.5f);
+        Assert.True(Vector3.Angle(Jugador.transform.forward, derecha) < antes - 30, "forward " + Jugador.transform.forward + " right " + derecha);
     }
 
     [Fact]

@@ -39,7 +39,6 @@ public class CuentasTests : Juego
         foreach (char letra in texto)
         {
             campo.text += letra;
-            campo.textComponent.text = campo.text;
             if (alCambiar != null) Motor.Mensaje(c.gameObject, alCambiar);
         }
         if (alAcabar != null) Motor.Mensaje(c.gameObject, alAcabar);

@@ -91,6 +91,10 @@ public class PuertasPausaTests : PruebaTuneles
         Pausar();
         Assert.True(menuPausa.enPausa);
         Assert.Equal(0, Time.timeScale);
+        // Time stands still: the follow camera, still on its way to the shelf, stays where it is.
+        Vector3 camara = Camera.main.transform.position;
+        Motor.Segundos(1);
+        Assert.Equal(camara, Camera.main.transform.position);
         Assert.True(menuPausa.aao.activeSelf && pausa.menuPausaPrincipal.activeSelf);
         Assert.False(Jugabilidad.fondoCuadroInformativo.activeSelf || Jugabilidad.palancaJoystick.enabled);
         Assert.False(pausa.Cortina_Tela_1.enabled);
