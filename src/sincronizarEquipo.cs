@@ -140,6 +140,26 @@ public class sincronizarEquipo : MonoBehaviour {
         return null;
     }
     /// <summary>
+    /// For a weapon dropped in an armoury: null when the rack of its kind has room (the kind that
+    /// menuArmero.DimeDeQueTipoEsElArma sets in menuArmero's cogeArma flags), otherwise the rack's
+    /// name in the "No Tiene Espacio Armero ..." texts. A weapon no rack takes (bow, spear, stone)
+    /// gets the rack whose menu is open.
+    /// </summary>
+    private static string DameArmeroSinEspacio(string nombre) {
+        menuArmero.cogeArmaLigera = menuArmero.cogeArmaSemiPesada = menuArmero.cogeArmaPesada = false;
+        menuArmero.DimeDeQueTipoEsElArma(nombre);
+        if (menuArmero.cogeArmaLigera) {
+            return menuArmero.ArmasLigerasArmeroLlena() ? "Ligeras" : null;
+        }
+        if (menuArmero.cogeArmaSemiPesada) {
+            return menuArmero.ArmasSemiPesadasArmeroLlena() ? "SemiPesadas" : null;
+        }
+        if (menuArmero.cogeArmaPesada) {
+            return menuArmero.ArmasPesadasArmeroLlena() ? "Pesadas" : null;
+        }
+        return CollArmeroLigeras.estaDentroMenuArmeroLigeras ? "Ligeras" : CollArmeroSemiPesadas.estaDentroMenuArmeroSemiPesadas ? "SemiPesadas" : "Pesadas";
+    }
+    /// <summary>
     /// True when no open slot, 0 to numeroMaximoArmas, shows "Vacio Bolsa".
     /// </summary>
     public static bool BolsaLlena() {
@@ -261,7 +281,8 @@ public class sincronizarEquipo : MonoBehaviour {
     public void PulsaEnArma8() { HaPulsadoEnAlgunArma(8); }
     /// <summary>
     /// A tap on a weapon keeps the menu open (timer2 = 0) and does one of three things. Inside an
-    /// armoury menu it offers the weapon for dropping on a rack; in the weapons shop's sell view it
+    /// armoury menu it offers the weapon for dropping on a rack (a full rack, or none for its kind,
+    /// shows the rack's message and leaves the bag as it was); in the weapons shop's sell view it
     /// offers it for sale (main weapons are not bought there). In both the slot is blanked and bag
     /// taps stop until menuArmero or tiendaArmas confirms or cancels, which read the slot and name
     /// from tiendaArmas. Anywhere else the weapon is chosen and put in the hand. Empty slots do
@@ -278,6 +299,14 @@ public class sincronizarEquipo : MonoBehaviour {
             if (!permitirPulsarArmasBolsa || (!enArmero && dimeSiEsArmaPrincipal(nombre))) {
                 return;
             }
+            string armeroSinEspacio = enArmero ? DameArmeroSinEspacio(nombre) : null;
+            if (armeroSinEspacio != null) {
+                // As menuArmero tells of a bag with no room for a rack weapon; the weapon stays.
+                GameObject.Find("Sonido Error").GetComponent<AudioSource>().Play();
+                Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosVentanaEmegenteArmasArmeroIdiomas("No Tiene Espacio Armero " + armeroSinEspacio, SeleccionDeIdiomas.indiceIdioma);
+                Jugabilidad.MostrarVentanaEmergente();
+                return;
+            }
             tiendaArmas.posObjetoSeleccionadoVenta = indice;
             tiendaArmas.nombreObjetoSeleccionadoVenta = nombre;
             armasMenuBolsa[indice].image.sprite = DameTexturaArmaBolsa("Vacio Bolsa");
@@ -287,7 +316,6 @@ public class sincronizarEquipo : MonoBehaviour {
                 // opens the panel.
                 menuArmero.estaEnCogerArma = false;
                 menuArmero.estaEnSoltarArma = true;
-                menuArmero.DimeDeQueTipoEsElArma(nombre);
                 menuArmero.botonAtrasMenuGestionarEquipo.SetActive(false);
                 ((Animator)menuArmero.cortinaMenuArmero.GetComponent(typeof(Animator))).Play("Abrir Cortina Menus");
                 if (CollArmeroLigeras.primeraVezSoltarArma) {

@@ -3,8 +3,8 @@
 // rack CollArmero), T22 the shelf
 // (CollEstanteria, pocionesEstanteria: items bag <-> shelf), T23 the bed (CollCama) and T20 a
 // potion or fruit used from the item bag (pulsaEnBotonPocion), with the rules they rest on (first
-// free slot, full bag, full shelf, health never past the maximum). Taps in the world are touches
-// at the screen point where the camera sees the object, whose ray hits its collider.
+// free slot, full bag, full rack, full shelf, health never past the maximum). Taps in the world
+// are touches at the screen point where the camera sees the object, whose ray hits its collider.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -127,8 +127,11 @@ public class HabitacionPersonajeTests : PruebaTuneles
     {
         CargarTuneles();
         sincronizarEquipo.PonerArmaBolsaDesdeArmeros("Baston Ligero", 40);
+        sincronizarEquipo.PonerArmaBolsa("Martillo Ligero");
         Entrar(ArmeroLigeras);
         ElegirArma(1);
+        Confirmar();
+        ElegirArma(2);
         Confirmar();
         sincronizarEquipo.PonerArmaBolsa("Hoz Ligera");
         sincronizarEquipo.PonerArmaBolsa("Arco");
@@ -141,6 +144,35 @@ public class HabitacionPersonajeTests : PruebaTuneles
         Assert.True(estante.activeSelf);
         Assert.False(tuneles.menuCogerSoltarArmasArmero.activeSelf);
         Assert.Equal(new[] { "Llave Tubular", "Hoz Ligera", "Arco" }, Bolsa());
+
+        // Nor does a bag weapon go onto the full light rack (two places), nor a bow, which no rack takes.
+        Motor.Segundos(1f); // the error sound ends
+        ElegirArma(1);
+        Assert.Equal("No hay espacio suficiente en el Armero armas ligeras", Jugabilidad.textoCuadroInformativo.text);
+        Motor.Segundos(1f);
+        ElegirArma(2);
+        Assert.True(GameObject.Find("Sonido Error").audio.isPlaying);
+        Assert.False(tuneles.menuCogerSoltarArmasArmero.activeSelf);
+        Assert.Equal(new[] { "Llave Tubular", "Hoz Ligera", "Arco" }, Bolsa());
+        Assert.Equal("Baston Ligero", estante.renderer.material.mainTexture.name);
+    }
+
+    [Fact]
+    public void El_armero_de_semipesadas_lleno_deja_la_tercera_en_la_bolsa()
+    {
+        CargarTuneles();
+        sincronizarEquipo.PonerArmaBolsa("Maza SemiPesada");
+        sincronizarEquipo.PonerArmaBolsa("Guadana SemiPesada");
+        Entrar(ArmeroSemiPesadas);
+        foreach (int slot in new[] { 1, 2 })
+        {
+            ElegirArma(slot);
+            Confirmar();
+        }
+        sincronizarEquipo.PonerArmaBolsa("Hacha Barbara SemiPesada");
+        ElegirArma(1);
+        Assert.Equal("No hay espacio suficiente en el Armero armas Semipesadas", Jugabilidad.textoCuadroInformativo.text);
+        Assert.Equal(new[] { "Llave Tubular", "Hacha Barbara SemiPesada", "Vacio Bolsa" }, Bolsa());
     }
 
     [Fact]
