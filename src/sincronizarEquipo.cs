@@ -283,10 +283,10 @@ public class sincronizarEquipo : MonoBehaviour {
     /// A tap on a weapon keeps the menu open (timer2 = 0) and does one of three things. Inside an
     /// armoury menu it offers the weapon for dropping on a rack (a full rack, or none for its kind,
     /// shows the rack's message and leaves the bag as it was); in the weapons shop's sell view it
-    /// offers it for sale (main weapons are not bought there). In both the slot is blanked and bag
-    /// taps stop until menuArmero or tiendaArmas confirms or cancels, which read the slot and name
-    /// from tiendaArmas. Anywhere else the weapon is chosen and put in the hand. Empty slots do
-    /// nothing.
+    /// offers it for sale if the shop has a price for it (none for the main weapons, the bow, the
+    /// spear or the stone). In both the slot is blanked and bag taps stop until menuArmero or
+    /// tiendaArmas confirms or cancels, which read the slot and name from tiendaArmas. Anywhere
+    /// else the weapon is chosen and put in the hand. Empty slots do nothing.
     /// </summary>
     private void HaPulsadoEnAlgunArma(int indice) {
         timer2 = 0;
@@ -296,7 +296,7 @@ public class sincronizarEquipo : MonoBehaviour {
             return;
         }
         if (enArmero || tiendaArmas.vendiendoArma) {
-            if (!permitirPulsarArmasBolsa || (!enArmero && dimeSiEsArmaPrincipal(nombre))) {
+            if (!permitirPulsarArmasBolsa || (!enArmero && tiendaArmas.DamePrecioCompraVentaArmasBolsa(nombre, "Venta") == 0)) {
                 return;
             }
             string armeroSinEspacio = enArmero ? DameArmeroSinEspacio(nombre) : null;

@@ -158,9 +158,17 @@ public class TiendasTests : PruebaTuneles
         Assert.Equal(new[] { "Llave Tubular", "Vacio Bolsa", "Acero Doble SemiPesado" }, BolsaArmas());
         Assert.Equal(0f, sincronizarEquipo.vidaMenuArmas[1].fillAmount);
 
+        // Nor is a picked-up bow, which the shop has no price for.
+        sincronizarEquipo.PonerArmaBolsa("Arco");
+        TocarBolsa("PulsaEnArma1");
+        Assert.Equal("Vacio Bolsa", tiendaArmas.imagenObjeto.sprite.name);
+        Assert.True(tiendaArmas.botonAtrasMenu.image.enabled);
+        Assert.Equal(new[] { "Llave Tubular", "Arco", "Acero Doble SemiPesado" }, BolsaArmas());
+
         Tocar(armas, "HaPulsadoEnAtrasMenuArmas");
         Salir(armas, "HaPulsadoEnAtrasMenuArmas");
         Assert.Equal(200, Jugabilidad.ValorDineroDisponible);
+        Assert.Equal(new[] { "Llave Tubular", "Arco", "Acero Doble SemiPesado" }, BolsaArmas());
     }
 
     // ---- T17 potions and fruit ----
