@@ -101,6 +101,8 @@ public class sincronizarEquipo : MonoBehaviour {
     private static readonly string[] armasPrincipales = { "Llave Tubular", "Porra", "Tacon" };
     private GameObject armaEnMano;
     private bool armaPorRenderizar;
+    // expTotal as the scene starts, until the first blow of "Tutorial Final" adds to it (-1 then).
+    private int expTotalAntesDeGolpear;
 
     /// <summary>
     /// A character's own weapon never wears: its table duration is 0 and its bar stays full.
@@ -381,6 +383,7 @@ public class sincronizarEquipo : MonoBehaviour {
         if (valorMaximoSubirNivel <= 0) {
             valorMaximoSubirNivel = valorInicialMaximoSubirNivel;
         }
+        expTotalAntesDeGolpear = expTotal;
     }
     public void Update() {
         // menuArmero asks for its take/drop panel through this flag.
@@ -417,6 +420,16 @@ public class sincronizarEquipo : MonoBehaviour {
                 fraccion = 0;
             }
             vidaMenuArmas[armaSeleccionado].fillAmount = fraccion;
+        }
+        // The first blow that lands on the zombie of "Tutorial Final" (its hits add to expTotal)
+        // starts the tutorial's hitting part: cargarTutorial hints at the collected weapon until
+        // collCabezaMonigote shows the worn weapon's durability step, which clears
+        // golpeaZombieTutorialFinal, and the Accept of that step gives the strikes back for the
+        // experience points (PulsaEnAceptarBarraVida clears estaEnTutoPuntosExp).
+        if (expTotalAntesDeGolpear >= 0 && expTotal != expTotalAntesDeGolpear && Application.loadedLevelName == "Tutorial Final") {
+            expTotalAntesDeGolpear = -1;
+            golpeaZombieTutorialFinal = true;
+            estaEnTutoPuntosExp = true;
         }
         // Hits add to expRecogida; each full valorMaximoSubirNivel is one level more.
         if (valorMaximoSubirNivel > 0 && expRecogida >= valorMaximoSubirNivel) {

@@ -128,6 +128,12 @@ public class TutorialTests : Juego
         Motor.Fotograma();
         Motor.Fotograma();
     }
+    /// <summary>A tap on a weapon of the bag.</summary>
+    static void Elegir(int slot)
+    {
+        Motor.Mensaje(GameObject.Find("Botones Barra Vida"), "PulsaEnArma" + slot);
+        Motor.Fotograma();
+    }
     static readonly Vector2 Arriba = new Vector2(0, 1), Derecha = new Vector2(1, 0), Abajo = new Vector2(0, -1);
 
     /// <summary>A tap on an on-screen GUITexture button.</summary>
@@ -302,7 +308,8 @@ public class TutorialTests : Juego
         Panel("Tutorial de Interacción: Barra Herramientas");
         Empezar();
         Assert.True(cargarTutorial.barraVidaPersonaje.activeSelf);
-        Motor.Mensaje(GameObject.Find("Boton Aceptar Barra Vida"), "HaPulsadoEnBotonAceptarBarraVida");
+        GameObject aceptar = GameObject.Find("Boton Aceptar Barra Vida");
+        Motor.Mensaje(aceptar, "HaPulsadoEnBotonAceptarBarraVida");
         Motor.Segundos(2);
         Assert.True(Jugabilidad.moverPersonaje);
         Ir("collTirarArma");
@@ -318,28 +325,44 @@ public class TutorialTests : Juego
         Motor.Mensaje(tirada, "EsperarAAnimacionRecogerArma");
         Motor.Segundos(1.5f);
         Assert.Equal("Guillotina SemiPesada", sincronizarEquipo.armasMenuBolsa[1].image.sprite.name);
-        Motor.Mensaje(GameObject.Find("Botones Barra Vida"), "PulsaEnArma1");
-        Motor.Fotograma();
+        Elegir(1);
         Assert.NotNull(GameObject.Find("Guillotina SemiPesada(Clone)"));
+        // A blow with the character's own weapon: experience, no wear, and the hint to take the
+        // collected one.
+        Elegir(0);
         Accion();
-        int duracion = atributosArmas.DameAtributosArma("Guillotina SemiPesada", "Duracion");
+        int propia = sincronizarEquipo.vidaElementosEquipo[0];
         Golpear("Superior", Arriba, "Cabeza Zombie");
         Assert.Equal("+50", sincronizarEquipo.porcentajeExperiencia.text);
+        Assert.Equal(propia, sincronizarEquipo.vidaElementosEquipo[0]);
+        Assert.Equal(1, sincronizarEquipo.vidaMenuArmas[0].fillAmount);
+        Assert.True(cargarTutorial.textoEtiqueta.gameObject.activeSelf);
+        Assert.Equal("¡Selecciona el Arma Recogida!", cargarTutorial.textoEtiqueta.text);
+        Elegir(1);
+        Motor.Fotograma();
+        Assert.Equal("¡Golpea al Zombie!", cargarTutorial.textoEtiqueta.text);
+        // Its first blow wears it: the step that shows the weapon's durability bar.
+        int duracion = atributosArmas.DameAtributosArma("Guillotina SemiPesada", "Duracion");
+        Golpear("Superior", Arriba, "Cabeza Zombie");
+        Assert.Equal(Animator.StringToHash("Mostrar Vida Arma"),
+            cargarTutorial.canvasElementosTutorialFinal.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).nameHash);
+        Assert.False(Jugabilidad.baseGolpe.gameObject.activeSelf);
+        Assert.False(cargarTutorial.textoEtiqueta.gameObject.activeSelf);
+        // The panel's clip shows its Accept button; Accept gives the strikes back, for experience.
+        aceptar.GetComponent<Button>().image.enabled = true;
+        Motor.Mensaje(aceptar, "HaPulsadoEnBotonAceptarBarraVida");
+        Motor.Segundos(2);
+        Assert.False(cargarTutorial.canvasElementosTutorialFinal.activeSelf);
+        Assert.True(Jugabilidad.baseGolpe.gameObject.activeSelf);
+        Assert.Equal("¡Golpea al Zombie!", cargarTutorial.textoEtiqueta.text);
         Golpear("Derecho", Derecha, "Torso Zombie");
         Assert.Equal("+30", sincronizarEquipo.porcentajeExperiencia.text);
         Golpear("Inferior", Abajo, "Pierna Derecha Zombie");
         Assert.Equal("+10", sincronizarEquipo.porcentajeExperiencia.text);
-        Assert.Equal(90, sincronizarEquipo.expTotal);
+        Assert.Equal(140, sincronizarEquipo.expTotal);
         Assert.Equal(duracion - 9, sincronizarEquipo.vidaElementosEquipo[1]);
         Assert.Equal((duracion - 9f) / duracion, sincronizarEquipo.vidaMenuArmas[1].fillAmount, 3);
-        // The character's own weapon, back in the hand, does not wear.
-        int propia = sincronizarEquipo.vidaElementosEquipo[0];
-        Motor.Mensaje(GameObject.Find("Botones Barra Vida"), "PulsaEnArma0");
-        Motor.Fotograma();
-        Golpear("Superior", Arriba, "Cabeza Zombie");
-        Assert.Equal(140, sincronizarEquipo.expTotal);
-        Assert.Equal(propia, sincronizarEquipo.vidaElementosEquipo[0]);
-        Assert.Equal(1, sincronizarEquipo.vidaMenuArmas[0].fillAmount);
+        Assert.False(cargarTutorial.canvasElementosTutorialFinal.activeSelf); // the step shows once
         // The statistics scroll rolls up: the tutorial is over.
         Motor.Mensaje(GameObject.Find("Canvas Interfaz de Personaje"), "EventoRecogerPergaminoEstadisticas");
         Panel("Tutorial de Interacción: Finalizado");
