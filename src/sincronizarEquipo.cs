@@ -101,6 +101,8 @@ public class sincronizarEquipo : MonoBehaviour {
     private static readonly string[] armasPrincipales = { "Llave Tubular", "Porra", "Tacon" };
     private GameObject armaEnMano;
     private bool armaPorRenderizar;
+    // expTotal as the scene starts, until the first blow of "Tutorial Final" adds to it (-1 then).
+    private int expTotalAntesDeGolpear;
 
     /// <summary>
     /// A character's own weapon never wears: its table duration is 0 and its bar stays full.
@@ -138,6 +140,26 @@ public class sincronizarEquipo : MonoBehaviour {
             }
         }
         return null;
+    }
+    /// <summary>
+    /// For a weapon dropped in an armoury: null when the rack of its kind has room (the kind that
+    /// menuArmero.DimeDeQueTipoEsElArma sets in menuArmero's cogeArma flags), otherwise the rack's
+    /// name in the "No Tiene Espacio Armero ..." texts. A weapon no rack takes (bow, spear, stone)
+    /// gets the rack whose menu is open.
+    /// </summary>
+    private static string DameArmeroSinEspacio(string nombre) {
+        menuArmero.cogeArmaLigera = menuArmero.cogeArmaSemiPesada = menuArmero.cogeArmaPesada = false;
+        menuArmero.DimeDeQueTipoEsElArma(nombre);
+        if (menuArmero.cogeArmaLigera) {
+            return menuArmero.ArmasLigerasArmeroLlena() ? "Ligeras" : null;
+        }
+        if (menuArmero.cogeArmaSemiPesada) {
+            return menuArmero.ArmasSemiPesadasArmeroLlena() ? "SemiPesadas" : null;
+        }
+        if (menuArmero.cogeArmaPesada) {
+            return menuArmero.ArmasPesadasArmeroLlena() ? "Pesadas" : null;
+        }
+        return CollArmeroLigeras.estaDentroMenuArmeroLigeras ? "Ligeras" : CollArmeroSemiPesadas.estaDentroMenuArmeroSemiPesadas ? "SemiPesadas" : "Pesadas";
     }
     /// <summary>
     /// True when no open slot, 0 to numeroMaximoArmas, shows "Vacio Bolsa".
@@ -261,11 +283,12 @@ public class sincronizarEquipo : MonoBehaviour {
     public void PulsaEnArma8() { HaPulsadoEnAlgunArma(8); }
     /// <summary>
     /// A tap on a weapon keeps the menu open (timer2 = 0) and does one of three things. Inside an
-    /// armoury menu it offers the weapon for dropping on a rack; in the weapons shop's sell view it
-    /// offers it for sale (main weapons are not bought there). In both the slot is blanked and bag
-    /// taps stop until menuArmero or tiendaArmas confirms or cancels, which read the slot and name
-    /// from tiendaArmas. Anywhere else the weapon is chosen and put in the hand. Empty slots do
-    /// nothing.
+    /// armoury menu it offers the weapon for dropping on a rack (a full rack, or none for its kind,
+    /// shows the rack's message and leaves the bag as it was); in the weapons shop's sell view it
+    /// offers it for sale if the shop has a price for it (none for the main weapons, the bow, the
+    /// spear or the stone). In both the slot is blanked and bag taps stop until menuArmero or
+    /// tiendaArmas confirms or cancels, which read the slot and name from tiendaArmas. Anywhere
+    /// else the weapon is chosen and put in the hand. Empty slots do nothing.
     /// </summary>
     private void HaPulsadoEnAlgunArma(int indice) {
         timer2 = 0;
@@ -275,7 +298,15 @@ public class sincronizarEquipo : MonoBehaviour {
             return;
         }
         if (enArmero || tiendaArmas.vendiendoArma) {
-            if (!permitirPulsarArmasBolsa || (!enArmero && dimeSiEsArmaPrincipal(nombre))) {
+            if (!permitirPulsarArmasBolsa || (!enArmero && tiendaArmas.DamePrecioCompraVentaArmasBolsa(nombre, "Venta") == 0)) {
+                return;
+            }
+            string armeroSinEspacio = enArmero ? DameArmeroSinEspacio(nombre) : null;
+            if (armeroSinEspacio != null) {
+                // As menuArmero tells of a bag with no room for a rack weapon; the weapon stays.
+                GameObject.Find("Sonido Error").GetComponent<AudioSource>().Play();
+                Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosVentanaEmegenteArmasArmeroIdiomas("No Tiene Espacio Armero " + armeroSinEspacio, SeleccionDeIdiomas.indiceIdioma);
+                Jugabilidad.MostrarVentanaEmergente();
                 return;
             }
             tiendaArmas.posObjetoSeleccionadoVenta = indice;
@@ -287,7 +318,6 @@ public class sincronizarEquipo : MonoBehaviour {
                 // opens the panel.
                 menuArmero.estaEnCogerArma = false;
                 menuArmero.estaEnSoltarArma = true;
-                menuArmero.DimeDeQueTipoEsElArma(nombre);
                 menuArmero.botonAtrasMenuGestionarEquipo.SetActive(false);
                 ((Animator)menuArmero.cortinaMenuArmero.GetComponent(typeof(Animator))).Play("Abrir Cortina Menus");
                 if (CollArmeroLigeras.primeraVezSoltarArma) {
@@ -353,6 +383,7 @@ public class sincronizarEquipo : MonoBehaviour {
         if (valorMaximoSubirNivel <= 0) {
             valorMaximoSubirNivel = valorInicialMaximoSubirNivel;
         }
+        expTotalAntesDeGolpear = expTotal;
     }
     public void Update() {
         // menuArmero asks for its take/drop panel through this flag.
@@ -389,6 +420,16 @@ public class sincronizarEquipo : MonoBehaviour {
                 fraccion = 0;
             }
             vidaMenuArmas[armaSeleccionado].fillAmount = fraccion;
+        }
+        // The first blow that lands on the zombie of "Tutorial Final" (its hits add to expTotal)
+        // starts the tutorial's hitting part: cargarTutorial hints at the collected weapon until
+        // collCabezaMonigote shows the worn weapon's durability step, which clears
+        // golpeaZombieTutorialFinal, and the Accept of that step gives the strikes back for the
+        // experience points (PulsaEnAceptarBarraVida clears estaEnTutoPuntosExp).
+        if (expTotalAntesDeGolpear >= 0 && expTotal != expTotalAntesDeGolpear && Application.loadedLevelName == "Tutorial Final") {
+            expTotalAntesDeGolpear = -1;
+            golpeaZombieTutorialFinal = true;
+            estaEnTutoPuntosExp = true;
         }
         // Hits add to expRecogida; each full valorMaximoSubirNivel is one level more.
         if (valorMaximoSubirNivel > 0 && expRecogida >= valorMaximoSubirNivel) {
