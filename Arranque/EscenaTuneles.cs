@@ -34,7 +34,7 @@ public static class EscenaTuneles
     public static Vector3 Sala(int puerta) { return new Vector3(Puertas[puerta], 0, puerta == 5 ? 20 : 8); }
     public static readonly Vector3 EnEscaleras = new Vector3(220, 0, 8);
     public static readonly Vector3 ArmeroLigeras = new Vector3(10, 0, 14), ArmeroSemiPesadas = new Vector3(30, 0, 14),
-        Estanteria = new Vector3(10, 0, 26), Cama = new Vector3(30, 0, 26), ArmeroAntiguo = new Vector3(20, 0, 30);
+        ArmeroPesadas = new Vector3(20, 0, 20), Estanteria = new Vector3(10, 0, 26), Cama = new Vector3(30, 0, 26), ArmeroAntiguo = new Vector3(20, 0, 30);
     public static readonly Vector3 TiendaArmas = new Vector3(60, 0, 14), TiendaPociones = new Vector3(100, 0, 14),
         TiendaAmpliables = new Vector3(140, 0, 14), Estatua = new Vector3(180, 0, 14), Atril = new Vector3(220, 0, 36);
     public static readonly Vector3 Cofre = new Vector3(0, 0, 4), PuntoGuardar = new Vector3(80, 0, 0), Rayos = new Vector3(120, 0, 0);
@@ -227,9 +227,9 @@ public static class EscenaTuneles
 
     static void HabitacionPersonaje()
     {
-        // The armoury: menuArmero (on "CollArmeroLigeras") with the racks' art, the light and
-        // semi-heavy racks' zones with their camera points, each rack's places in a row the camera
-        // faces, and their slots and menus.
+        // The armoury: menuArmero (on "CollArmeroLigeras") with the racks' art, the three racks'
+        // zones with their camera points, each rack's places in a row the camera faces, and their
+        // slots and menus.
         GameObject ligeras = Motor.Objeto("CollArmeroLigeras");
         menuArmero armero = ligeras.AddComponent<menuArmero>();
         string[] armasYVacio = ConVacio(Armas);
@@ -245,7 +245,10 @@ public static class EscenaTuneles
         CollArmeroSemiPesadas semi = Zona(Motor.Objeto("CollArmeroSemiPesadas"), ArmeroSemiPesadas).AddComponent<CollArmeroSemiPesadas>();
         semi.posicionCamaraArmeroSemiPesadas = Lugar("Camara Armero SemiPesadas", ArmeroSemiPesadas + new Vector3(0, 3, -4));
         semi.lookAtArmeroSemiPesadas = Lugar("LookAt Armero SemiPesadas", ArmeroSemiPesadas + new Vector3(0, 1.5f, 6));
-        foreach (var (tipo, n, zona) in new[] { ("Ligera", 9, ArmeroLigeras), ("SemiPesada", 8, ArmeroSemiPesadas), ("Pesada", 4, ArmeroSemiPesadas + new Vector3(0, 2, 0)) })
+        CollArmeroPesadas pesadas = Zona(Motor.Objeto("CollArmeroPesadas"), ArmeroPesadas).AddComponent<CollArmeroPesadas>();
+        pesadas.posicionCamaraArmeroPesadas = Lugar("Camara Armero Pesadas", ArmeroPesadas + new Vector3(0, 3, -4));
+        pesadas.lookAtArmeroPesadas = Lugar("LookAt Armero Pesadas", ArmeroPesadas + new Vector3(0, 1.5f, 6));
+        foreach (var (tipo, n, zona) in new[] { ("Ligera", 9, ArmeroLigeras), ("SemiPesada", 8, ArmeroSemiPesadas), ("Pesada", 4, ArmeroPesadas) })
         {
             Escena.Objeto("Menu Armas " + tipo + "s Armero");
             for (int i = 0; i < n; i++)
