@@ -255,6 +255,7 @@ public class gestionarPartida : MonoBehaviour {
 		tiendaAmpliables.numeroStockSlotSemiPesadasArmero = PlayerPrefs.GetInt ("numeroStockSlotSemiPesadasArmero");
 		tiendaAmpliables.numeroStockSlotPesadasArmero = PlayerPrefs.GetInt("numeroStockSlotPesadasArmero");
 		Jugabilidad.ValorDineroDisponible = PlayerPrefs.GetInt ("ValorDineroDisponible");
+		Jugabilidad.dineroDisponible.text = Jugabilidad.ValorDineroDisponible.ToString("n0");
 		Jugabilidad.barraDuracionVidaPersonaje.maxValue = PlayerPrefs.GetInt("vidaMaximaPersonaje");
 		Jugabilidad.barraDuracionVidaPersonaje.value = PlayerPrefs.GetInt("vidaActualPersonaje");
 		// The life label and CollCama.vidaQueSube are copied from the bar after it is set.
@@ -277,6 +278,7 @@ public class gestionarPartida : MonoBehaviour {
 	/// </summary>
 	static public void CargarElementosPersonajeEscenarioDeCombate(){
 		Jugabilidad.ValorDineroDisponible = PlayerPrefs.GetInt ("ValorDineroDisponible");
+		Jugabilidad.dineroDisponible.text = Jugabilidad.ValorDineroDisponible.ToString("n0");
 		Jugabilidad.barraDuracionVidaPersonaje.maxValue = PlayerPrefs.GetInt("vidaMaximaPersonaje");
 		Jugabilidad.barraDuracionVidaPersonaje.value = PlayerPrefs.GetInt("vidaActualPersonaje");
 		sincronizarEquipo.numeroVidaActualPersonaje.text = "" + Jugabilidad.barraDuracionVidaPersonaje.value;

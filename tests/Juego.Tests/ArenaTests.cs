@@ -42,6 +42,7 @@ public class ArenaTests : Juego
         for (int i = 0; i < 3; i++) PlayerPrefs.SetString("objetosEquipo" + i, "Vacio Bolsa");
         PlayerPrefs.SetInt("vidaActualPersonaje", 300);
         PlayerPrefs.SetInt("vidaMaximaPersonaje", 300);
+        PlayerPrefs.SetInt("ValorDineroDisponible", 4321);
     }
 
     /// <summary>The arena's intro ends (the camera animation's event) and the fighter, on the sand,
@@ -237,6 +238,7 @@ public class ArenaTests : Juego
         Motor.Fotograma();
         Assert.Equal("Baston Ligero", Ranura(1).sprite.name);
         Assert.NotNull(GameObject.Find("Baston Ligero(Clone)"));
+        Assert.Equal(4321.ToString("n0"), GameObject.Find("Dinero Disponible").GetComponent<Text>().text);
         EmpezarCombateEnAccion();
 
         Golpe("Golpe Inferior Derecho", EscenasArena.PiernaDerecha);

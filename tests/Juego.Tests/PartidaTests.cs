@@ -156,6 +156,7 @@ public class PartidaTests : PruebaTuneles
         Assert.Equal("Espada Pesada", menuArmero.armasPesadasArmero[0].renderer.material.mainTexture.name);
         Assert.Equal(new[] { 20, 15 }, new[] { menuArmero.vidaArmasLigerasArmero[0], menuArmero.vidaArmasPesadasArmero[0] });
         Assert.Equal(4321, Jugabilidad.ValorDineroDisponible);
+        Assert.Equal(4321.ToString("n0"), Jugabilidad.dineroDisponible.text);
         Assert.Equal(new[] { 350f, 400f }, new[] { Jugabilidad.barraDuracionVidaPersonaje.value, Jugabilidad.barraDuracionVidaPersonaje.maxValue });
         Assert.Equal(new[] { 900, 11 }, new[] { ControlTablaEstadisticas.dineroGastado, ControlTablaEstadisticas.zombiesMatados });
         Assert.True(tiendaAmpliables.haCompradoCamaGrande);
