@@ -256,6 +256,10 @@ public class gestionarPartida : MonoBehaviour {
 		tiendaAmpliables.numeroStockSlotPesadasArmero = PlayerPrefs.GetInt("numeroStockSlotPesadasArmero");
 		Jugabilidad.ValorDineroDisponible = PlayerPrefs.GetInt ("ValorDineroDisponible");
 		Jugabilidad.dineroDisponible.text = Jugabilidad.ValorDineroDisponible.ToString("n0");
+		sincronizarEquipo.valorNivelPersonaje = PlayerPrefs.GetInt("valorNivelPersonaje");
+		sincronizarEquipo.valorMaximoSubirNivel = PlayerPrefs.GetInt("valorMaximoSubirNivel");
+		sincronizarEquipo.expRecogida = PlayerPrefs.GetInt("expRecogida");
+		sincronizarEquipo.expTotal = PlayerPrefs.GetInt("expTotal");
 		Jugabilidad.barraDuracionVidaPersonaje.maxValue = PlayerPrefs.GetInt("vidaMaximaPersonaje");
 		Jugabilidad.barraDuracionVidaPersonaje.value = PlayerPrefs.GetInt("vidaActualPersonaje");
 		// The life label and CollCama.vidaQueSube are copied from the bar after it is set.

@@ -79,6 +79,9 @@ public class PartidaTests : PruebaTuneles
     static void SeguirSinGuardar()
     {
         Jugabilidad.ValorDineroDisponible = 0;
+        sincronizarEquipo.valorNivelPersonaje = 9;
+        sincronizarEquipo.valorMaximoSubirNivel = sincronizarEquipo.expTotal = 9999;
+        sincronizarEquipo.expRecogida = 0;
         ControlTablaEstadisticas.dineroGastado = 5221;
         ControlTablaEstadisticas.zombiesMatados = 12;
         tiendaAmpliables.haCompradoCamaGrande = false;
@@ -157,6 +160,7 @@ public class PartidaTests : PruebaTuneles
         Assert.Equal(new[] { 20, 15 }, new[] { menuArmero.vidaArmasLigerasArmero[0], menuArmero.vidaArmasPesadasArmero[0] });
         Assert.Equal(4321, Jugabilidad.ValorDineroDisponible);
         Assert.Equal(4321.ToString("n0"), Jugabilidad.dineroDisponible.text);
+        Assert.Equal(new[] { 4, 1500, 250, 2750 }, new[] { sincronizarEquipo.valorNivelPersonaje, sincronizarEquipo.valorMaximoSubirNivel, sincronizarEquipo.expRecogida, sincronizarEquipo.expTotal });
         Assert.Equal(new[] { 350f, 400f }, new[] { Jugabilidad.barraDuracionVidaPersonaje.value, Jugabilidad.barraDuracionVidaPersonaje.maxValue });
         Assert.Equal(new[] { 900, 11 }, new[] { ControlTablaEstadisticas.dineroGastado, ControlTablaEstadisticas.zombiesMatados });
         Assert.True(tiendaAmpliables.haCompradoCamaGrande);
