@@ -278,11 +278,10 @@ public class seleccionPersonajes : MonoBehaviour {
 		// The language index comes from SeleccionDeIdiomas and must already be set when this scene
 		// starts.
 		this.CargarPergaminoSeleccionSegunIdioma(SeleccionDeIdiomas.indiceIdioma);
-		// Called before the index is reset below, so it uses whatever index a previous visit left.
-		this.CargarTablaPersonajeSegunIdiomaInicial(SeleccionDeIdiomas.indiceIdioma, "Mecanico Seleccion");
 		// Starts on the first character, with the other characters and both arrows hidden until
 		// ActivarBotonListo runs.
 		seleccionPersonajes.indicePersonaje = 0;
+		this.CargarTablaPersonajeSegunIdiomaInicial(SeleccionDeIdiomas.indiceIdioma, "Mecanico Seleccion");
 		this.numeroPersonajeSeleccionado.text = string.Empty + (seleccionPersonajes.indicePersonaje + 1) + "/" + this.personajes.Length;
 		this.policia.active = false;
 		this.modelo.active = false;

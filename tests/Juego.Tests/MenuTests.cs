@@ -232,6 +232,12 @@ public class MenuTests : Juego
         Assert.True(Motor.Hasta(() => Application.loadedLevelName != Seleccion, 200));
         Assert.Equal("Tutorial Movimientos 1", Application.loadedLevelName);
         Assert.Equal(1, PlayerPrefs.GetInt("indicePersonaje"));
+
+        // A second visit starts again on the first character, with its table.
+        Motor.Cargar(Seleccion);
+        Motor.Fotograma();
+        Assert.Equal("1/3", seleccion.numeroPersonajeSeleccionado.text);
+        Assert.Equal("tablaPersonajeFra 0", seleccion.tablaCaracteristicas.sprite.name);
     }
 
     [Fact]
