@@ -492,10 +492,12 @@ public class CollPergaminoHabilidades : MonoBehaviour
 		yield return new WaitForSeconds(1.2f);
 		Jugabilidad.canvasInterfazPersonaje.animation.Play("Desplegar Interfaz");
 		estaEnMenuHabilidades = false;
-		// Rolls back the pool to what it held on entering or at the last confirm. contVida,
-		// contFuerza and contAgilidad are not rolled back here; they are reloaded from PlayerPrefs
-		// or character defaults on the next entry.
+		// Rolls back the pool and the three stats (to their floors) to what they held on entering
+		// or at the last confirm.
 		valorPuntosHabilidadObtenidos = valorPuntosAlEntrarHabilidadObtenidos;
+		contVida = valorMinVida;
+		contFuerza = valorMinFuerza;
+		contAgilidad = valorMinAgilidad;
 		primeraVez = true;
 		tuneles.canvasMenuHabilidades.SetActive(false);
 		tuneles.menuHabilidades.SetActive(false);

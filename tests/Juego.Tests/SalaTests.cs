@@ -87,6 +87,8 @@ public class SalaTests : PruebaTuneles
         Assert.True(Jugabilidad.palancaJoystick.enabled);
         Assert.True(Jugabilidad.botonAccion.gameObject.activeSelf);
         Assert.Equal(11, PlayerPrefs.GetInt("vida"));
+        // ...and the counters that the coliseum's and the save point's saves send go back too.
+        Assert.Equal(new[] { 11, 21, 6 }, new[] { CollPergaminoHabilidades.contVida, CollPergaminoHabilidades.contFuerza, CollPergaminoHabilidades.contAgilidad });
         PulsarAccion();
         Motor.Segundos(2f);
         Assert.Equal(new[] { "5", "11", "21", "6" }, Puntos());
