@@ -98,7 +98,7 @@ public class PulsarEnBotonMovimientosEspeciales : MonoBehaviour {
 	public virtual void  gestoBtonB ( Vector2  SlidePos  ){
 		if(!Jugabilidad.enAccion){
 			botonRotarCamara.camaraMoviendose = true;
-			if(Input.GetTouch(botonRotarCamara.IdDedo).fingerId==botonRotarCamara.IdDedo){
+			if(System.Array.Exists(Input.touches, t => t.fingerId==botonRotarCamara.IdDedo)){
 				if(canSwipe==true){
 				if(SlidePos.x > desplaDerecha){
 						botonRotarCamara.activarCronometro = false;
@@ -138,7 +138,7 @@ public class PulsarEnBotonMovimientosEspeciales : MonoBehaviour {
 		// The keyboard run key also sets haTocadoBotonMovimientoEspecial, so teclaCorrer keeps
 		// this from reading a touch that may not exist.
 		if((haTocadoBotonMovimientoEspecial==variableTrue)&&(teclaCorrer==false)){
-			inicPos = Input.GetTouch(botonRotarCamara.IdDedo).deltaPosition;
+			inicPos = System.Array.Find(Input.touches, t => t.fingerId==botonRotarCamara.IdDedo).deltaPosition;
 			print ("inicPos"+inicPos);
 			canSwipe=true;
 			haTocadoBotonMovimientoEspecial = false;
@@ -146,7 +146,7 @@ public class PulsarEnBotonMovimientosEspeciales : MonoBehaviour {
 		if(seEstaMoviendoEnBotonMovimientoEspecial == variableTrue){
 			// Deltas are summed so gestoBtonB compares the total travel since the press against
 			// the thresholds, not the movement of a single frame.
-			desplazamiento=desplazamiento+Input.GetTouch(botonRotarCamara.IdDedo).deltaPosition;
+			desplazamiento=desplazamiento+System.Array.Find(Input.touches, t => t.fingerId==botonRotarCamara.IdDedo).deltaPosition;
 			gestoBtonB(desplazamiento);
 			seEstaMoviendoEnBotonMovimientoEspecial = false;
 		}

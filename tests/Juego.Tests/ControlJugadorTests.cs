@@ -383,9 +383,12 @@ public class ControlJugadorTests : PruebaTuneles
         Assert.InRange(Distancia, 1.58f, 1.68f);
         Assert.True(Vector3.Angle(Camera.main.transform.forward, Cabeza - Camera.main.transform.position) < 15);
 
-        // A finger dragged right on "Rotar Camara" takes the camera round the player's left.
+        // A finger dragged right on "Rotar Camara" takes the camera round the player's left, also
+        // when the thumb that was on the stick before it has lifted.
         float rumbo = Rumbo;
+        Pulsar("JoystickMovimiento", Palanca, "HaTocadoEnJoystick1");
         Pulsar("Rotar Camara", BotonRotar, "HaTocadoEnBotonRotarCamara");
+        SoltarPalanca();
         ArrastrarDerecha("Rotar Camara", 20, 15, "SeEstaMoviendoDentro");
         Soltar("Rotar Camara", "HaSalidoDeBotonRotarCamara");
         Esperar(1);
@@ -474,7 +477,10 @@ public class ControlJugadorTests : PruebaTuneles
         SoltarCorrer();
         Esperar(1);
         Assert.True(Mathf.Abs(Giro(rumbo, Rumbo)) < 2, "turned " + Giro(rumbo, Rumbo));
+        // The same, the thumb on the stick lifted first.
+        Pulsar("JoystickMovimiento", Palanca, "HaTocadoEnJoystick1");
         PulsarCorrer();
+        SoltarPalanca();
         ArrastrarDerecha(Correr, 10, 10, "SeEstaMoviendoDelBotonMovimientEspecial");
         Assert.True(botonRotarCamara.rotandoCamara);
         SoltarCorrer();
