@@ -445,7 +445,7 @@ public class menuPausa : MonoBehaviour
 	public IEnumerator enQueMenuEstoy()
     {
         // Opening requires both the flag and an inactive root object. A pause press while the menu
-        // is already open is ignored but the flag stays set until the next open.
+        // is already open is ignored; Continue clears its flag.
         if (haPulsadoBotonPausa == true && enMenuPausaPrincipal == false && aao.active == false)
         {
             enPausa = true;
@@ -488,6 +488,7 @@ public class menuPausa : MonoBehaviour
         if (haPulsadoEnContinuar == true && enMenuPausaPrincipal == true)
         {
             haPulsadoEnContinuar = false;
+            haPulsadoBotonPausa = false;
             aao.SetActive(false);
 
             enPausa = false;

@@ -95,6 +95,8 @@ public class PuertasPausaTests : PruebaTuneles
         Assert.False(Jugabilidad.fondoCuadroInformativo.activeSelf || Jugabilidad.palancaJoystick.enabled);
         Assert.False(pausa.Cortina_Tela_1.enabled);
         Assert.Equal("Continue", pausa.continuar.text);
+        // A second press on pause while paused does nothing, now or after Continue.
+        Pulsar("HaPulsadoEnBotonPausa");
 
         // Options, General: the language arrows step from the game's language (English) to French.
         Pulsar("HaPulsadoEnBotonOpciones");
