@@ -791,7 +791,10 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 		bool booleanRes = true;
 		yield return new WaitForSeconds (0.7f);
 		if (Time.timeScale < 1)
-			Time.timeScale = Time.timeScale + 0.1f;
+		{
+			Time.timeScale = Mathf.Min(Time.timeScale + 0.1f, 1);
+			Time.fixedDeltaTime = 0.02f * Time.timeScale;
+		}
 		else
 		{
 			if (disminuirSonido == booleanRes)
@@ -805,11 +808,11 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 	public IEnumerator SalirseDelBulllenTime()
 	{
 		yield return new WaitForSeconds (0.7f);
-		// Steps of 0.1 raise timeScale from 0.2 back to 1 in about 8 increments. Controls are
-		// restored only once the scale reaches 1.
+		// Steps of 0.1, capped at 1, raise timeScale from 0.2 back to 1 in about 8 increments.
+		// Controls are restored only once the scale reaches 1.
 		if (Time.timeScale < 1)
 		{
-			Time.timeScale = Time.timeScale + 0.1f;
+			Time.timeScale = Mathf.Min(Time.timeScale + 0.1f, 1);
 			Time.fixedDeltaTime = 0.02f * Time.timeScale;
 		}
 		else

@@ -227,7 +227,7 @@ public class ArenaTests : Juego
         // Slow motion, then the controls come back and the body is taken away.
         Assert.True(Motor.Hasta(() => ZombieVivo == null));
         Assert.True(Jugabilidad.moverPersonaje);
-        Assert.True(Time.timeScale >= 1);
+        Assert.Equal(new[] { 1f, 0.02f }, new[] { Time.timeScale, Time.fixedDeltaTime });
     }
 
     [Fact]
@@ -396,6 +396,7 @@ public class ArenaTests : Juego
         Assert.Equal(EscenasArena.Proximamente, Motor.EscenasCargadas[1]);
         Motor.Fotograma();
         Assert.Equal("Menu", Application.loadedLevelName);
+        Assert.Equal(new[] { 1f, 0.02f }, new[] { Time.timeScale, Time.fixedDeltaTime });
     }
 
     // ---- T33 ----
