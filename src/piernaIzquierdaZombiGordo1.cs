@@ -99,6 +99,7 @@ public class piernaIzquierdaZombiGordo1 : MonoBehaviour
 
           animZombie.Play("Recibir Golpe Inferior Derecho Pierna Izquierda Encorbado",0);
            Instantiate(sangre, sincronizarEquipo.DamePuntoSangreArma (nombreArma), Quaternion.identity);
+           Jugabilidad.contGolpe = 1;
            StartCoroutine (cabezaZombiGordo1.EnAnimacionGolpe());
 
        }
@@ -411,7 +412,7 @@ public class piernaIzquierdaZombiGordo1 : MonoBehaviour
 
    public void OnTriggerEnter(Collider collArma)
    {
-     // contGolpe must be 0, and most hit branches below set it to 1, so further trigger contacts
+     // contGolpe must be 0, and each hit branch above sets it to 1, so further trigger contacts
      // do nothing until it is reset to 0 again. The player must also be in a strike, both by
      // "enCualquierGolpe" and encajarGolpeDelPersonaje.
      if(Jugabilidad.encajarGolpeDelPersonaje == true && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe")== true && collArma.gameObject.tag == "Arma" && Jugabilidad.contGolpe == 0)

@@ -84,8 +84,9 @@ public class ArenaTests : Juego
     }
 
     /// <summary>A strike as the player lands it: the strike state plays on the arm layer, its
-    /// animation event opens the hit window, and the zombie's part meets the weapon in the hand.</summary>
-    static void Golpe(string golpe, Vector3 parte)
+    /// animation event opens the hit window, and the zombie's part meets the weapon in the hand
+    /// (as many times as told in the one swing).</summary>
+    static void Golpe(string golpe, Vector3 parte, int contactos = 1)
     {
         AnimJugador.Play(golpe + Jugabilidad.estadoArmaSeleccionada, 1);
         Motor.Fotograma();
@@ -93,9 +94,13 @@ public class ArenaTests : Juego
         GameObject zombie = ZombieVivo;
         Vector3 sitio = zombie.transform.position;
         Quaternion giro = zombie.transform.rotation = Quaternion.Euler(0, 180, 0);
-        zombie.transform.position = GameObject.FindWithTag("Arma").transform.position - giro * parte;
-        Motor.Fotograma();
-        if (ZombieVivo != null) ZombieVivo.transform.position = sitio;
+        for (int i = 0; i < contactos; i++)
+        {
+            if (i > 0) Motor.Fotograma();
+            zombie.transform.position = GameObject.FindWithTag("Arma").transform.position - giro * parte;
+            Motor.Fotograma();
+            if (ZombieVivo != null) ZombieVivo.transform.position = sitio;
+        }
         AnimJugador.Play("En Golpe" + Jugabilidad.estadoArmaSeleccionada, 1);
         Motor.Mensaje(Jugador, "DesactivarEncajarGolpe");
         Motor.Fotograma();
@@ -241,13 +246,15 @@ public class ArenaTests : Juego
         Assert.Equal(4321.ToString("n0"), GameObject.Find("Dinero Disponible").GetComponent<Text>().text);
         EmpezarCombateEnAccion();
 
-        Golpe("Golpe Inferior Derecho", EscenasArena.PiernaDerecha);
+        // A swing that meets the left leg twice counts once.
+        Golpe("Golpe Inferior Derecho", EscenasArena.PiernaIzquierda, 2);
         Assert.Equal(200f, VidaZombie);
+        Assert.Equal(10, sincronizarEquipo.expRecogida);
         Assert.Equal(3, sincronizarEquipo.vidaElementosEquipo[1]);
         Assert.Equal(0.03f, BarraArma(1).fillAmount, 4);
 
         // A hit on the other leg wears it as well.
-        Golpe("Golpe Inferior Izquierdo", EscenasArena.PiernaIzquierda);
+        Golpe("Golpe Inferior Izquierdo", EscenasArena.PiernaDerecha);
         Assert.Equal("Vacio Bolsa", Ranura(1).sprite.name);
         Assert.Equal(0f, BarraArma(1).fillAmount);
         Assert.Null(GameObject.Find("Baston Ligero(Clone)"));
