@@ -142,8 +142,9 @@ public class torsoZombiGordo : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			// Only left, right and lower swings have a death parameter here. Any other swing at
-			// zero health sets nothing in this branch.
+			// The dead flag is set first, as from behind. Only left, right and lower swings have a
+			// death parameter here.
+			cabezaZombiGordo.muerto = true;
 			if (SeltanixPersoanje.animPersonaje.GetCurrentAnimatorStateInfo(1).nameHash == UnityEngine.Animator.StringToHash("Locomotion2.Golpe Izquierdo"))
 			{
 				generalZombieGordo.animZombiGordo.SetBool("muerteTorsoIzquierdo", true);

@@ -315,9 +315,13 @@ public class ArenaTests : Juego
         Assert.Equal(212f, cabezaZombiGordo.vidaActualZombiGordo);
         Assert.False(cabezaZombiGordo.muerto);
 
-        for (int i = 0; i < 20 && cabezaZombiGordo.vidaActualZombiGordo > 0; i++) Toca(EscenasArena.Cabeza);
+        for (int i = 0; i < 20 && cabezaZombiGordo.vidaActualZombiGordo > 24; i++) Toca(EscenasArena.Cabeza);
+        Assert.False(cabezaZombiGordo.muerto);
+        // The killing blow: a left swing on the torso, from the front.
+        anim.Play("Golpe Izquierdo", 1);
+        Toca(EscenasArena.Torso);
+        Assert.True(zombie.GetComponent<Animator>().GetBool("muerteTorsoIzquierdo"));
         Assert.True(cabezaZombiGordo.muerto);
-        Assert.True(zombie.GetComponent<Animator>().GetBool("muerteCabezaSuperior"));
     }
 
     // ---- T31 ----
