@@ -1395,7 +1395,7 @@ public class Jugabilidad : MonoBehaviour
 		// Static fields keep their values when a scene loads, so the death flag is cleared before
 		// the reload or the new scene would start dead.
 		personajeMuerto = false;
-		Application.LoadLevel("Escenario de Combate Tutorial");
+		Application.LoadLevel(Application.loadedLevelName);
 	}
 	
 	public virtual IEnumerator DisparoLanza()

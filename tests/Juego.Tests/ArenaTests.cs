@@ -264,8 +264,8 @@ public class ArenaTests : Juego
     [Fact]
     public void T30_los_golpes_del_zombie_bajan_la_vida_y_la_muerte_recarga_la_arena()
     {
-        Cargar(EscenasArena.Tutorial, 1);
-        AbrirPuertaYSalirALaArena();
+        Cargar(EscenasArena.Pequeno, 1);
+        Motor.Mensaje(GameObject.Find("Main Camera"), "ActivarBotones");
 
         GolpeDelZombie(EscenasArena.ManoDerecha);
         Assert.Equal(250f, BarraVida.value);
@@ -278,7 +278,7 @@ public class ArenaTests : Juego
         Assert.Equal(Hash("Locomotion.Muerte Izquierda Personaje"), Estado(AnimJugador, 0));
 
         Assert.True(Motor.Hasta(() => Motor.EscenasCargadas.Count == 2));
-        Assert.Equal(EscenasArena.Tutorial, Application.loadedLevelName);
+        Assert.Equal(EscenasArena.Pequeno, Application.loadedLevelName);
         Motor.Fotograma();
         Assert.False(Jugabilidad.personajeMuerto);
         Assert.Equal(300f, BarraVida.value);
