@@ -6,12 +6,12 @@ public class PulsarEnBotonAccion : MonoBehaviour {
 	public Color color2;
 	public static bool haPulsadoEnBotonAccion;
 	/// <summary>
-	/// Only the two combat scenes and Tuneles forward the press to Jugabilidad; in other scenes the
-	/// press just sets the static flag.
+	/// Only the combat scenes (tutorial arena and coliseums) and Tuneles forward the press to
+	/// Jugabilidad; in other scenes the press just sets the static flag.
 	/// </summary>
 	public virtual void  HaPulsadoEnBotonAccion (){
 		haPulsadoEnBotonAccion=true;
-		if((Application.loadedLevelName == "Escenario de Combate Tutorial")||(Application.loadedLevelName == "Escenario de Combate")||(Application.loadedLevelName == "Tuneles")){
+		if((Application.loadedLevelName.StartsWith("Escenario de Combate"))||(Application.loadedLevelName == "Tuneles")){
 			Jugabilidad.ponerJoystickGolpesATrue=true;
 		}
 	}

@@ -146,6 +146,7 @@ public class ArenaTests : Juego
         EmpezarCombateEnAccion();
         Assert.True(CamaraPersonaje.empiezaElCombate);
         Assert.True(AnimJugador.GetBool("MovimientoEnAccion"));
+        Assert.True(Jugabilidad.baseGolpe.gameObject.activeSelf && Jugabilidad.palancaJoystick2.enabled);
     }
 
     [Fact]
