@@ -711,6 +711,7 @@ public class Jugabilidad : MonoBehaviour
 				animator.SetBool("arco",arco);
 				animator.SetBool("sinArmas",sinArmas);
 				animator.SetBool("lanza",lanza);
+				animator.SetBool("enDisparo",false);
 				if(!enAlgunColliderTutorial)botonAccion.gameObject.SetActive(true);
 				estaEnArco = false;
 			}
@@ -729,6 +730,7 @@ public class Jugabilidad : MonoBehaviour
 				animator.SetBool("arco",arco);
 				animator.SetBool("sinArmas",sinArmas);
 				animator.SetBool("lanza",lanza);
+				animator.SetBool("enDisparo",false);
 				if(!enAlgunColliderTutorial)botonAccion.gameObject.SetActive(true);
 				estaEnLanza = false;
 			}

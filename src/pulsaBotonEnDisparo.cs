@@ -33,12 +33,13 @@ public class pulsaBotonEnDisparo : MonoBehaviour
 			}
 			else if (touch.phase == TouchPhase.Ended && tocaBotonEnDisparo == true && botonEnDisparo.HitTest(touch.position))//comprueba si ha quitado el dedo del boton
 			{
-				// cont alternates between 0 and 1 to track whether the pose is on.
+				// cont alternates between 0 and 1 to track whether the pose is on. A weapon change
+				// takes the pose down without a tap, so cont is first read back from the animator.
+				cont = SeltanixPersoanje.animPersonaje.GetBool("enDisparo") ? 1 : 0;
 				if (cont == 0)
 				{
 					cont++;
-					// With neither spear nor bow equipped the toggle still flips cont but changes
-					// no pose.
+					// With neither spear nor bow equipped the tap changes no pose.
 					if (Jugabilidad.lanza == true || Jugabilidad.arco == true)
 					{
 						SeltanixPersoanje.animPersonaje.SetBool("enDisparo", true);

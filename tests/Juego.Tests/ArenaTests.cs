@@ -17,6 +17,14 @@ public class ArenaTests : Juego
     static int Hash(string estado) { return Animator.StringToHash(estado); }
     /// <summary>A finger on the middle of the fire button.</summary>
     static readonly Vector2 BotonDisparo = new Vector2(Prefabs.BotonDisparo.x + Prefabs.BotonDisparo.width / 2, Prefabs.BotonDisparo.y + Prefabs.BotonDisparo.height / 2);
+    /// <summary>A tap on the middle of the fire button.</summary>
+    static void TocarDisparo()
+    {
+        Motor.Toques(Motor.Toque(0, BotonDisparo, TouchPhase.Began));
+        Motor.Fotograma();
+        Motor.Toques(Motor.Toque(0, BotonDisparo, TouchPhase.Ended));
+        Motor.Fotograma();
+    }
 
     static void Cargar(string escena, int personaje)
     {
@@ -330,18 +338,14 @@ public class ArenaTests : Juego
     [Fact]
     public void T31_la_lanza_se_lanza_con_el_boton_de_disparo_y_se_clava_en_el_zombie()
     {
-        PartidaGuardada(1, ("Llave Tubular", 0), ("Lanza", 100), ("Vacio Bolsa", 0));
+        PartidaGuardada(1, ("Llave Tubular", 0), ("Lanza", 100), ("Arco", 100));
         Cargar(EscenasArena.Pequeno, 0);
         Motor.Fotograma();
         EmpezarCombateEnAccion();
         GameObject boton = GameObject.Find("Boton En Disparo");
         Assert.NotNull(boton);
 
-        Vector2 dedo = BotonDisparo;
-        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Began));
-        Motor.Fotograma();
-        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Ended));
-        Motor.Fotograma();
+        TocarDisparo();
         Assert.True(AnimJugador.GetBool("enDisparo"));
 
         Motor.Mensaje(Jugador, "DisparoLanza");
@@ -354,11 +358,17 @@ public class ArenaTests : Juego
         Assert.Null(lanza.GetComponent<collLanza>());
 
         // A second tap takes the aim down.
-        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Began));
-        Motor.Fotograma();
-        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Ended));
-        Motor.Fotograma();
+        TocarDisparo();
         Assert.False(AnimJugador.GetBool("enDisparo"));
+
+        // Aimed again and switched to the bow, the first tap draws the bow.
+        TocarDisparo();
+        Motor.Mensaje(GameObject.Find("Botones Barra Vida"), "PulsaEnArma2");
+        Motor.Segundos(0.1f);
+        Assert.False(AnimJugador.GetBool("enDisparo"));
+        TocarDisparo();
+        Assert.True(AnimJugador.GetBool("enDisparo"));
+        Assert.NotNull(GameObject.Find("Cuerda Tensada"));
     }
 
     [Fact]
@@ -369,11 +379,7 @@ public class ArenaTests : Juego
         Motor.Fotograma();
         Assert.NotNull(GameObject.Find("Flecha"));
         Assert.NotNull(GameObject.Find("Cuerda Floja"));
-        Vector2 dedo = BotonDisparo;
-        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Began));
-        Motor.Fotograma();
-        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Ended));
-        Motor.Fotograma();
+        TocarDisparo();
         Assert.NotNull(GameObject.Find("Cuerda Tensada"));
         Assert.Null(GameObject.Find("Cuerda Floja"));
     }
