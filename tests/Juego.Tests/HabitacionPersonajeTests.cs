@@ -261,6 +261,7 @@ public class HabitacionPersonajeTests : PruebaTuneles
         TocarObjeto(0);
         Assert.Equal("+" + OperacionCompraPociones.DameVidaQueAportaCadaObjeto("Pocion Azul"), pulsaEnBotonPocion.valorAumentado.text);
         Assert.Equal("Vacio Bolsa", pulsaEnBotonPocion.elementosMenuBolsa[0].image.sprite.name);
+        Assert.Equal(1, ControlTablaEstadisticas.pocionesTomadas);
         Motor.Segundos(4);
         Assert.InRange(Vida, 200, 201);
     }
@@ -280,5 +281,6 @@ public class HabitacionPersonajeTests : PruebaTuneles
         TocarObjeto(1);
         Assert.Equal("+300", pulsaEnBotonPocion.valorAumentado.text);
         Assert.Equal(new[] { "Vacio Bolsa", "Manzana", "Vacio Bolsa" }, Objetos());
+        Assert.Equal(1, ControlTablaEstadisticas.pocionesTomadas);
     }
 }
