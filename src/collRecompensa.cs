@@ -732,6 +732,7 @@ public class collRecompensa : MonoBehaviour
 			}
 			if (haPulsadoEnBotonAtrasMenuRecompensa == si)
 			{
+				ControlTablaEstadisticas.recompensasAdquiridas++;
 				if (arrayElementosRecompensa[0].activeSelf == si)
 				{
 					// The balance gets its final value at once. The on-screen figure catches up

@@ -186,6 +186,7 @@ public class SalaTests : PruebaTuneles
         int dinero = Jugabilidad.ValorDineroDisponible - 100000;
         Assert.Contains(dinero, Enumerable.Range(1, 9).Select(n => n * 1000));
         Assert.Equal(dinero.ToString("n0"), cofre.dineroDeRecompensa.text);
+        Assert.Equal(1, ControlTablaEstadisticas.recompensasAdquiridas);
         Assert.True(Motor.Hasta(() => !cofre.gameObject.activeSelf, 600));
         Assert.Equal((100000 + dinero).ToString("n0"), Jugabilidad.dineroDisponible.text);
     }
