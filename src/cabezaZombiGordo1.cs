@@ -1094,6 +1094,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 				Jugabilidad.ResetearEnGolpe();
 				Jugabilidad.animPersonaje.SetBool("MovimientoEnAccion",false);
 				collPuertaPrincipalColiseo1.estaMuertoZombie = true;
+				ControlTablaEstadisticas.zombiesMatados++;
 				pasos.audio.Stop();
 				vocalZombie.audio.Stop();
 				animZombie.enabled = false;

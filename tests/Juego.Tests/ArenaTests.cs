@@ -241,6 +241,7 @@ public class ArenaTests : Juego
         // Slow motion, then the controls come back and the body is taken away.
         Assert.True(Motor.Hasta(() => ZombieVivo == null));
         Assert.True(Jugabilidad.moverPersonaje);
+        Assert.Equal(1, ControlTablaEstadisticas.zombiesMatados);
         Assert.Equal(new[] { 1f, 0.02f }, new[] { Time.timeScale, Time.fixedDeltaTime });
     }
 
