@@ -68,7 +68,7 @@ public class ManoDerechaZombie : MonoBehaviour {
 		 if (Jugabilidad.barraDuracionVidaPersonaje.value > 0)
    			{
    				Jugabilidad.barraDuracionVidaPersonaje.value = Jugabilidad.barraDuracionVidaPersonaje.value - dano;
-   				if (Jugabilidad.barraDuracionVidaPersonaje.value <= 0) Jugabilidad.personajeMuerto = true;
+   				if (Jugabilidad.barraDuracionVidaPersonaje.value <= 0) { Jugabilidad.personajeMuerto = true; ControlTablaEstadisticas.vecesMuerto++; }
    			}
 	}
 	

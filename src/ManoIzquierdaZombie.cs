@@ -63,7 +63,7 @@ public class ManoIzquierdaZombie : MonoBehaviour {
 		 if (Jugabilidad.barraDuracionVidaPersonaje.value > 0)
    			{
    				Jugabilidad.barraDuracionVidaPersonaje.value = Jugabilidad.barraDuracionVidaPersonaje.value - dano;
-   				if (Jugabilidad.barraDuracionVidaPersonaje.value <= 0) Jugabilidad.personajeMuerto = true;
+   				if (Jugabilidad.barraDuracionVidaPersonaje.value <= 0) { Jugabilidad.personajeMuerto = true; ControlTablaEstadisticas.vecesMuerto++; }
    			}
 	}
 	

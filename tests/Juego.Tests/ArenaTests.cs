@@ -291,6 +291,7 @@ public class ArenaTests : Juego
         Assert.Equal(EscenasArena.Pequeno, Application.loadedLevelName);
         Motor.Fotograma();
         Assert.False(Jugabilidad.personajeMuerto);
+        Assert.Equal(1, ControlTablaEstadisticas.vecesMuerto);
         Assert.Equal(300f, BarraVida.value);
         Assert.NotNull(GameObject.Find("Policia(Clone)"));
     }
