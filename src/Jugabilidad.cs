@@ -27,6 +27,7 @@ public class Jugabilidad : MonoBehaviour
 	public Transform lookAtNormal;
 	private float xVelocity1,xVelocity2;
 	private float xVelocityEuler;
+	private float metrosRecorridos;
 	public static GameObject joystick;
 	public static GameObject JoystickBase;
 	public static GameObject botonesBarraVida;
@@ -2106,6 +2107,11 @@ public class Jugabilidad : MonoBehaviour
 				cuerpoRigido.velocity = new Vector3((smoothDesplazamientoX),cuerpoRigido.velocity.y,(smoothDesplazamientoZ));
 			}
 		}
+		// The statistics count the metres walked: the body's speed over the ground in each frame,
+		// added up and passed on in whole metres.
+		metrosRecorridos += new Vector3(cuerpoRigido.velocity.x, 0, cuerpoRigido.velocity.z).magnitude * Time.deltaTime;
+		ControlTablaEstadisticas.distanciaRecorrida += (int)metrosRecorridos;
+		metrosRecorridos -= (int)metrosRecorridos;
 	}
     
     

@@ -183,11 +183,14 @@ public class ControlJugadorTests : PruebaTuneles
         Assert.False(Jugabilidad.botonMovimientosEspeciales.image.enabled);
         // In action the stick moves the body itself, away from the camera.
         Vector3 antes = Jugador.transform.position, lejos = Horizontal(Cabeza - Camera.main.transform.position);
+        int metros = ControlTablaEstadisticas.distanciaRecorrida;
         Mover(Arriba);
         Esperar(1);
         SoltarPalanca();
         Vector3 movido = Jugador.transform.position - antes;
         Assert.True(movido.magnitude > 1 && Vector3.Angle(movido, lejos) < 20, "moved " + movido + ", away " + lejos);
+        // The statistics count the whole metres walked.
+        Assert.InRange(ControlTablaEstadisticas.distanciaRecorrida - metros, movido.magnitude - 1, movido.magnitude + 1);
 
         // The right stick pushed up and let go holds the strike up; the pad lets it fly.
         Apuntar(Arriba);
