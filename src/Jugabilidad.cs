@@ -27,6 +27,7 @@ public class Jugabilidad : MonoBehaviour
 	public Transform lookAtNormal;
 	private float xVelocity1,xVelocity2;
 	private float xVelocityEuler;
+	private float metrosRecorridos;
 	public static GameObject joystick;
 	public static GameObject JoystickBase;
 	public static GameObject botonesBarraVida;
@@ -711,6 +712,7 @@ public class Jugabilidad : MonoBehaviour
 				animator.SetBool("arco",arco);
 				animator.SetBool("sinArmas",sinArmas);
 				animator.SetBool("lanza",lanza);
+				animator.SetBool("enDisparo",false);
 				if(!enAlgunColliderTutorial)botonAccion.gameObject.SetActive(true);
 				estaEnArco = false;
 			}
@@ -729,6 +731,7 @@ public class Jugabilidad : MonoBehaviour
 				animator.SetBool("arco",arco);
 				animator.SetBool("sinArmas",sinArmas);
 				animator.SetBool("lanza",lanza);
+				animator.SetBool("enDisparo",false);
 				if(!enAlgunColliderTutorial)botonAccion.gameObject.SetActive(true);
 				estaEnLanza = false;
 			}
@@ -1395,7 +1398,7 @@ public class Jugabilidad : MonoBehaviour
 		// Static fields keep their values when a scene loads, so the death flag is cleared before
 		// the reload or the new scene would start dead.
 		personajeMuerto = false;
-		Application.LoadLevel("Escenario de Combate Tutorial");
+		Application.LoadLevel(Application.loadedLevelName);
 	}
 	
 	public virtual IEnumerator DisparoLanza()
@@ -2104,6 +2107,11 @@ public class Jugabilidad : MonoBehaviour
 				cuerpoRigido.velocity = new Vector3((smoothDesplazamientoX),cuerpoRigido.velocity.y,(smoothDesplazamientoZ));
 			}
 		}
+		// The statistics count the metres walked: the body's speed over the ground in each frame,
+		// added up and passed on in whole metres.
+		metrosRecorridos += new Vector3(cuerpoRigido.velocity.x, 0, cuerpoRigido.velocity.z).magnitude * Time.deltaTime;
+		ControlTablaEstadisticas.distanciaRecorrida += (int)metrosRecorridos;
+		metrosRecorridos -= (int)metrosRecorridos;
 	}
     
     

@@ -17,6 +17,14 @@ public class ArenaTests : Juego
     static int Hash(string estado) { return Animator.StringToHash(estado); }
     /// <summary>A finger on the middle of the fire button.</summary>
     static readonly Vector2 BotonDisparo = new Vector2(Prefabs.BotonDisparo.x + Prefabs.BotonDisparo.width / 2, Prefabs.BotonDisparo.y + Prefabs.BotonDisparo.height / 2);
+    /// <summary>A tap on the middle of the fire button.</summary>
+    static void TocarDisparo()
+    {
+        Motor.Toques(Motor.Toque(0, BotonDisparo, TouchPhase.Began));
+        Motor.Fotograma();
+        Motor.Toques(Motor.Toque(0, BotonDisparo, TouchPhase.Ended));
+        Motor.Fotograma();
+    }
 
     static void Cargar(string escena, int personaje)
     {
@@ -42,6 +50,7 @@ public class ArenaTests : Juego
         for (int i = 0; i < 3; i++) PlayerPrefs.SetString("objetosEquipo" + i, "Vacio Bolsa");
         PlayerPrefs.SetInt("vidaActualPersonaje", 300);
         PlayerPrefs.SetInt("vidaMaximaPersonaje", 300);
+        PlayerPrefs.SetInt("ValorDineroDisponible", 4321);
     }
 
     /// <summary>The arena's intro ends (the camera animation's event) and the fighter, on the sand,
@@ -83,8 +92,9 @@ public class ArenaTests : Juego
     }
 
     /// <summary>A strike as the player lands it: the strike state plays on the arm layer, its
-    /// animation event opens the hit window, and the zombie's part meets the weapon in the hand.</summary>
-    static void Golpe(string golpe, Vector3 parte)
+    /// animation event opens the hit window, and the zombie's part meets the weapon in the hand
+    /// (as many times as told in the one swing).</summary>
+    static void Golpe(string golpe, Vector3 parte, int contactos = 1)
     {
         AnimJugador.Play(golpe + Jugabilidad.estadoArmaSeleccionada, 1);
         Motor.Fotograma();
@@ -92,9 +102,13 @@ public class ArenaTests : Juego
         GameObject zombie = ZombieVivo;
         Vector3 sitio = zombie.transform.position;
         Quaternion giro = zombie.transform.rotation = Quaternion.Euler(0, 180, 0);
-        zombie.transform.position = GameObject.FindWithTag("Arma").transform.position - giro * parte;
-        Motor.Fotograma();
-        if (ZombieVivo != null) ZombieVivo.transform.position = sitio;
+        for (int i = 0; i < contactos; i++)
+        {
+            if (i > 0) Motor.Fotograma();
+            zombie.transform.position = GameObject.FindWithTag("Arma").transform.position - giro * parte;
+            Motor.Fotograma();
+            if (ZombieVivo != null) ZombieVivo.transform.position = sitio;
+        }
         AnimJugador.Play("En Golpe" + Jugabilidad.estadoArmaSeleccionada, 1);
         Motor.Mensaje(Jugador, "DesactivarEncajarGolpe");
         Motor.Fotograma();
@@ -140,6 +154,7 @@ public class ArenaTests : Juego
         EmpezarCombateEnAccion();
         Assert.True(CamaraPersonaje.empiezaElCombate);
         Assert.True(AnimJugador.GetBool("MovimientoEnAccion"));
+        Assert.True(Jugabilidad.baseGolpe.gameObject.activeSelf && Jugabilidad.palancaJoystick2.enabled);
     }
 
     [Fact]
@@ -226,7 +241,8 @@ public class ArenaTests : Juego
         // Slow motion, then the controls come back and the body is taken away.
         Assert.True(Motor.Hasta(() => ZombieVivo == null));
         Assert.True(Jugabilidad.moverPersonaje);
-        Assert.True(Time.timeScale >= 1);
+        Assert.Equal(1, ControlTablaEstadisticas.zombiesMatados);
+        Assert.Equal(new[] { 1f, 0.02f }, new[] { Time.timeScale, Time.fixedDeltaTime });
     }
 
     [Fact]
@@ -237,15 +253,18 @@ public class ArenaTests : Juego
         Motor.Fotograma();
         Assert.Equal("Baston Ligero", Ranura(1).sprite.name);
         Assert.NotNull(GameObject.Find("Baston Ligero(Clone)"));
+        Assert.Equal(4321.ToString("n0"), GameObject.Find("Dinero Disponible").GetComponent<Text>().text);
         EmpezarCombateEnAccion();
 
-        Golpe("Golpe Inferior Derecho", EscenasArena.PiernaDerecha);
+        // A swing that meets the left leg twice counts once.
+        Golpe("Golpe Inferior Derecho", EscenasArena.PiernaIzquierda, 2);
         Assert.Equal(200f, VidaZombie);
+        Assert.Equal(10, sincronizarEquipo.expRecogida);
         Assert.Equal(3, sincronizarEquipo.vidaElementosEquipo[1]);
         Assert.Equal(0.03f, BarraArma(1).fillAmount, 4);
 
         // A hit on the other leg wears it as well.
-        Golpe("Golpe Inferior Izquierdo", EscenasArena.PiernaIzquierda);
+        Golpe("Golpe Inferior Izquierdo", EscenasArena.PiernaDerecha);
         Assert.Equal("Vacio Bolsa", Ranura(1).sprite.name);
         Assert.Equal(0f, BarraArma(1).fillAmount);
         Assert.Null(GameObject.Find("Baston Ligero(Clone)"));
@@ -255,8 +274,8 @@ public class ArenaTests : Juego
     [Fact]
     public void T30_los_golpes_del_zombie_bajan_la_vida_y_la_muerte_recarga_la_arena()
     {
-        Cargar(EscenasArena.Tutorial, 1);
-        AbrirPuertaYSalirALaArena();
+        Cargar(EscenasArena.Pequeno, 1);
+        Motor.Mensaje(GameObject.Find("Main Camera"), "ActivarBotones");
 
         GolpeDelZombie(EscenasArena.ManoDerecha);
         Assert.Equal(250f, BarraVida.value);
@@ -269,9 +288,10 @@ public class ArenaTests : Juego
         Assert.Equal(Hash("Locomotion.Muerte Izquierda Personaje"), Estado(AnimJugador, 0));
 
         Assert.True(Motor.Hasta(() => Motor.EscenasCargadas.Count == 2));
-        Assert.Equal(EscenasArena.Tutorial, Application.loadedLevelName);
+        Assert.Equal(EscenasArena.Pequeno, Application.loadedLevelName);
         Motor.Fotograma();
         Assert.False(Jugabilidad.personajeMuerto);
+        Assert.Equal(1, ControlTablaEstadisticas.vecesMuerto);
         Assert.Equal(300f, BarraVida.value);
         Assert.NotNull(GameObject.Find("Policia(Clone)"));
     }
@@ -306,9 +326,13 @@ public class ArenaTests : Juego
         Assert.Equal(212f, cabezaZombiGordo.vidaActualZombiGordo);
         Assert.False(cabezaZombiGordo.muerto);
 
-        for (int i = 0; i < 20 && cabezaZombiGordo.vidaActualZombiGordo > 0; i++) Toca(EscenasArena.Cabeza);
+        for (int i = 0; i < 20 && cabezaZombiGordo.vidaActualZombiGordo > 24; i++) Toca(EscenasArena.Cabeza);
+        Assert.False(cabezaZombiGordo.muerto);
+        // The killing blow: a left swing on the torso, from the front.
+        anim.Play("Golpe Izquierdo", 1);
+        Toca(EscenasArena.Torso);
+        Assert.True(zombie.GetComponent<Animator>().GetBool("muerteTorsoIzquierdo"));
         Assert.True(cabezaZombiGordo.muerto);
-        Assert.True(zombie.GetComponent<Animator>().GetBool("muerteCabezaSuperior"));
     }
 
     // ---- T31 ----
@@ -316,18 +340,14 @@ public class ArenaTests : Juego
     [Fact]
     public void T31_la_lanza_se_lanza_con_el_boton_de_disparo_y_se_clava_en_el_zombie()
     {
-        PartidaGuardada(1, ("Llave Tubular", 0), ("Lanza", 100), ("Vacio Bolsa", 0));
+        PartidaGuardada(1, ("Llave Tubular", 0), ("Lanza", 100), ("Arco", 100));
         Cargar(EscenasArena.Pequeno, 0);
         Motor.Fotograma();
         EmpezarCombateEnAccion();
         GameObject boton = GameObject.Find("Boton En Disparo");
         Assert.NotNull(boton);
 
-        Vector2 dedo = BotonDisparo;
-        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Began));
-        Motor.Fotograma();
-        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Ended));
-        Motor.Fotograma();
+        TocarDisparo();
         Assert.True(AnimJugador.GetBool("enDisparo"));
 
         Motor.Mensaje(Jugador, "DisparoLanza");
@@ -340,11 +360,17 @@ public class ArenaTests : Juego
         Assert.Null(lanza.GetComponent<collLanza>());
 
         // A second tap takes the aim down.
-        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Began));
-        Motor.Fotograma();
-        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Ended));
-        Motor.Fotograma();
+        TocarDisparo();
         Assert.False(AnimJugador.GetBool("enDisparo"));
+
+        // Aimed again and switched to the bow, the first tap draws the bow.
+        TocarDisparo();
+        Motor.Mensaje(GameObject.Find("Botones Barra Vida"), "PulsaEnArma2");
+        Motor.Segundos(0.1f);
+        Assert.False(AnimJugador.GetBool("enDisparo"));
+        TocarDisparo();
+        Assert.True(AnimJugador.GetBool("enDisparo"));
+        Assert.NotNull(GameObject.Find("Cuerda Tensada"));
     }
 
     [Fact]
@@ -355,11 +381,7 @@ public class ArenaTests : Juego
         Motor.Fotograma();
         Assert.NotNull(GameObject.Find("Flecha"));
         Assert.NotNull(GameObject.Find("Cuerda Floja"));
-        Vector2 dedo = BotonDisparo;
-        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Began));
-        Motor.Fotograma();
-        Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Ended));
-        Motor.Fotograma();
+        TocarDisparo();
         Assert.NotNull(GameObject.Find("Cuerda Tensada"));
         Assert.Null(GameObject.Find("Cuerda Floja"));
     }
@@ -394,6 +416,7 @@ public class ArenaTests : Juego
         Assert.Equal(EscenasArena.Proximamente, Motor.EscenasCargadas[1]);
         Motor.Fotograma();
         Assert.Equal("Menu", Application.loadedLevelName);
+        Assert.Equal(new[] { 1f, 0.02f }, new[] { Time.timeScale, Time.fixedDeltaTime });
     }
 
     // ---- T33 ----

@@ -188,11 +188,14 @@ public class ControlJugadorTests : PruebaTuneles
         Assert.False(Jugabilidad.botonMovimientosEspeciales.image.enabled);
         // In action the stick moves the body itself, away from the camera.
         Vector3 antes = Jugador.transform.position, lejos = Horizontal(Cabeza - Camera.main.transform.position);
+        int metros = ControlTablaEstadisticas.distanciaRecorrida;
         Mover(Arriba);
         Esperar(1);
         SoltarPalanca();
         Vector3 movido = Jugador.transform.position - antes;
         Assert.True(movido.magnitude > 1 && Vector3.Angle(movido, lejos) < 20, "moved " + movido + ", away " + lejos);
+        // The statistics count the whole metres walked.
+        Assert.InRange(ControlTablaEstadisticas.distanciaRecorrida - metros, movido.magnitude - 1, movido.magnitude + 1);
 
         // The right stick pushed up and let go holds the strike up; the pad lets it fly.
         Apuntar(Arriba);
@@ -388,9 +391,12 @@ public class ControlJugadorTests : PruebaTuneles
         Assert.InRange(Distancia, 1.58f, 1.68f);
         Assert.True(Vector3.Angle(Camera.main.transform.forward, Cabeza - Camera.main.transform.position) < 15);
 
-        // A finger dragged right on "Rotar Camara" takes the camera round the player's left.
+        // A finger dragged right on "Rotar Camara" takes the camera round the player's left, also
+        // when the thumb that was on the stick before it has lifted.
         float rumbo = Rumbo;
+        Pulsar("JoystickMovimiento", Palanca, "HaTocadoEnJoystick1");
         Pulsar("Rotar Camara", BotonRotar, "HaTocadoEnBotonRotarCamara");
+        SoltarPalanca();
         ArrastrarDerecha("Rotar Camara", 20, 15, "SeEstaMoviendoDentro");
         Soltar("Rotar Camara", "HaSalidoDeBotonRotarCamara");
         Esperar(1);
@@ -481,7 +487,10 @@ public class ControlJugadorTests : PruebaTuneles
         SoltarCorrer();
         Esperar(1);
         Assert.True(Mathf.Abs(Giro(rumbo, Rumbo)) < 2, "turned " + Giro(rumbo, Rumbo));
+        // The same, the thumb on the stick lifted first.
+        Pulsar("JoystickMovimiento", Palanca, "HaTocadoEnJoystick1");
         PulsarCorrer();
+        SoltarPalanca();
         ArrastrarDerecha(Correr, 10, 10, "SeEstaMoviendoDelBotonMovimientEspecial");
         Assert.True(botonRotarCamara.rotandoCamara);
         SoltarCorrer();

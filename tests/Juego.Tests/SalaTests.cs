@@ -87,6 +87,8 @@ public class SalaTests : PruebaTuneles
         Assert.True(Jugabilidad.palancaJoystick.enabled);
         Assert.True(Jugabilidad.botonAccion.gameObject.activeSelf);
         Assert.Equal(11, PlayerPrefs.GetInt("vida"));
+        // ...and the counters that the coliseum's and the save point's saves send go back too.
+        Assert.Equal(new[] { 11, 21, 6 }, new[] { CollPergaminoHabilidades.contVida, CollPergaminoHabilidades.contFuerza, CollPergaminoHabilidades.contAgilidad });
         PulsarAccion();
         Motor.Segundos(2f);
         Assert.Equal(new[] { "5", "11", "21", "6" }, Puntos());
@@ -184,6 +186,7 @@ public class SalaTests : PruebaTuneles
         int dinero = Jugabilidad.ValorDineroDisponible - 100000;
         Assert.Contains(dinero, Enumerable.Range(1, 9).Select(n => n * 1000));
         Assert.Equal(dinero.ToString("n0"), cofre.dineroDeRecompensa.text);
+        Assert.Equal(1, ControlTablaEstadisticas.recompensasAdquiridas);
         Assert.True(Motor.Hasta(() => !cofre.gameObject.activeSelf, 600));
         Assert.Equal((100000 + dinero).ToString("n0"), Jugabilidad.dineroDisponible.text);
     }
