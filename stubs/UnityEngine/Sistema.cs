@@ -57,9 +57,7 @@ namespace UnityEngine
     {
         internal static Touch[] toquesSiguientes = new Touch[0];
         static Touch[] toques = new Touch[0];
-        internal static Vector3 raton;
-        internal static readonly bool[] botonesRaton = new bool[3];
-        static readonly bool[] botonesAntes = new bool[3];
+        static Vector3 raton;
         internal static readonly Dictionary<string, bool> teclas = new Dictionary<string, bool>();
         internal static readonly Dictionary<string, bool> botones = new Dictionary<string, bool>();
         internal static readonly Dictionary<string, float> ejes = new Dictionary<string, float>();
@@ -71,15 +69,17 @@ namespace UnityEngine
         {
             toquesSiguientes = toques = new Touch[0];
             raton = Vector3.zero;
-            Array.Clear(botonesRaton, 0, 3); Array.Clear(botonesAntes, 0, 3);
             teclas.Clear(); botones.Clear(); ejes.Clear(); antes.Clear();
         }
 
-        internal static void AlEmpezar() { toques = toquesSiguientes; toquesSiguientes = new Touch[0]; }
+        internal static void AlEmpezar()
+        {
+            toques = toquesSiguientes; toquesSiguientes = new Touch[0];
+            if (toques.Length > 0) raton = toques[0].position;
+        }
 
         internal static void AlTerminar()
         {
-            Array.Copy(botonesRaton, botonesAntes, 3);
             antes.Clear();
             foreach (var t in teclas) if (t.Value) antes.Add("k" + t.Key);
             foreach (var b in botones) if (b.Value) antes.Add("b" + b.Key);
@@ -91,9 +91,14 @@ namespace UnityEngine
         public static int touchCount { get { return toques.Length; } }
         public static Touch GetTouch(int i) { return toques[i]; }
 
+        // As on a phone, the first finger is also mouse button 0 (Unity's simulateMouseWithTouches):
+        // held while it is down, "down" in the frame it began, at its position (kept when it lifts).
         public static Vector3 mousePosition { get { return raton; } }
-        public static bool GetMouseButton(int b) { return botonesRaton[b]; }
-        public static bool GetMouseButtonDown(int b) { return botonesRaton[b] && !botonesAntes[b]; }
+        public static bool GetMouseButton(int b)
+        {
+            return b == 0 && toques.Length > 0 && toques[0].phase != TouchPhase.Ended && toques[0].phase != TouchPhase.Canceled;
+        }
+        public static bool GetMouseButtonDown(int b) { return b == 0 && toques.Length > 0 && toques[0].phase == TouchPhase.Began; }
 
         public static bool GetKey(KeyCode k) { return Pulsado(teclas, k.ToString()); }
         public static bool GetKeyDown(KeyCode k) { return GetKey(k) && !antes.Contains("k" + k); }
