@@ -61,7 +61,19 @@ public static class EscenasArena
         camara.rey = Escena.Objeto("Rey");
         Motor.DuracionClip(camara.rey.animation, "Rey levantandose", 2);
         GameObject.Find("Pos Camara Muerte Zombie").transform.position = new Vector3(2, 2, 2);
-        Motor.Objeto("Puerta_Zombie_2").AddComponent<Animator>();
+        // The zombies' cage: its clip ("Abrir Jaula 2", "Cerrar Jaula 2") sounds it by its events.
+        GameObject jaula = Motor.Objeto("Puerta_Zombie_2");
+        jaula.AddComponent<Animator>();
+        SonidoJaulas sonidoJaulas = jaula.AddComponent<SonidoJaulas>();
+        sonidoJaulas.sonidoJaula = Sonido("Sonido Jaula", jaula);
+        sonidoJaulas.sonidoJaulaAbriendose = Clip("Jaula Abriendose", 1.5f);
+        sonidoJaulas.sonidoJaulaCerrandose = Clip("Jaula Cerrandose", 1.5f);
+        // The crowd's stands: their texture swings up and down.
+        GameObject gradas = Motor.Objeto("Gradas Publico");
+        gradas.AddComponent<MeshRenderer>();
+        Publico publico = gradas.AddComponent<Publico>();
+        publico.tiempo = 0.5f;
+        publico.desplazamientoPublico = 0.1f;
 
         GameObject cortina = Escena.Objeto("Cortina");
         AutoGuardado auto = cortina.AddComponent<AutoGuardado>();
@@ -184,7 +196,7 @@ public static class EscenasArena
     }
 
     /// <summary>The tutorial arena's main door, the cage the zombie comes out of, the scenery it
-    /// shows and hides, and the arrow that points at the door.</summary>
+    /// shows and hides, the door's gears and the arrow that points at the door.</summary>
     static void Puerta(GameObject zombie)
     {
         GameObject exterior = Motor.Objeto("Objetos Exterior Escenario Tutorial");
@@ -211,6 +223,16 @@ public static class EscenasArena
         c.tiempoEsperaSinGolpe = 3;
         c.objetosInteriorEscenarioCombateTutorial = Motor.Objeto("Objetos Interior Escenario Tutorial");
         c.objetosPalcoExterior = Motor.Objeto("Objetos Palco Exterior");
+
+        // The door's machinery: five gears turning beside it.
+        RuedaDentada ruedas = Motor.Objeto("Mecanismo Puerta Principal Coliseo 1").AddComponent<RuedaDentada>();
+        for (int i = 1; i <= 5; i++)
+            typeof(RuedaDentada).GetField("rueda" + i).SetValue(ruedas, Punto("Rueda Dentada " + i, ruedas.gameObject, new Vector3(2.5f, 0.5f * i, -2.5f)));
+        ruedas.velocidadRueda1 = 30;
+        ruedas.velocidadRueda2 = -45;
+        ruedas.velocidadRueda3 = 30;
+        ruedas.velocidadRueda4 = -60;
+        ruedas.velocidadRueda5 = 90;
 
         GameObject flecha = Caja("Flecha Indicadora Puerta", null, new Vector3(0, 1, -3.5f), new Vector3(1, 2, 1), true);
         FlechaIndicadoraTutorial f = flecha.AddComponent<FlechaIndicadoraTutorial>();

@@ -425,18 +425,27 @@ public class ArenaTests : Juego
     public void T33_la_flecha_guia_hasta_la_puerta_y_el_publico_sigue_la_pelea()
     {
         Cargar(EscenasArena.Tutorial, 1);
-        // The arrow over the door bobs between its height and 0.4 below.
+        // The arrow over the door bobs between its height and 0.4 below, the gears beside the door
+        // turn at their speeds and the crowd's stands sway.
         Transform flecha = GameObject.Find("Modelo Flecha Indicadora").transform;
-        float y0 = flecha.localPosition.y;
+        Transform rueda = GameObject.Find("Rueda Dentada 2").transform;
+        float y0 = flecha.localPosition.y, giro = rueda.localEulerAngles.y, t0 = Time.time;
         Motor.Segundos(0.2f);
         Assert.InRange(flecha.localPosition.y, 0.6f, 1f);
         Assert.NotEqual(y0, flecha.localPosition.y);
+        Assert.Equal((giro - 45 * (Time.time - t0) + 360) % 360, rueda.localEulerAngles.y, 2);
+        Assert.InRange(GameObject.Find("Gradas Publico").renderer.material.mainTextureOffset.y, 0.01f, 0.1f);
 
         Caminar(new Vector3(0, 0, -3.5f));
         Motor.Fotograma();
         Assert.Null(GameObject.Find("Flecha Indicadora Puerta"));
 
         AbrirPuertaYSalirALaArena();
+        // The cage's clip sounds it opening.
+        Motor.Mensaje(GameObject.Find("Puerta_Zombie_2"), "SonidoAbriJaula");
+        AudioSource jaula = GameObject.Find("Sonido Jaula").audio;
+        Assert.Equal("Jaula Abriendose", jaula.clip.name);
+        Assert.True(jaula.isPlaying);
         GameObject zombie = ZombieVivo;
         AudioSource estadio = GameObject.Find("Sonido Estadio").audio;
         // The zombie's animation events: its steps, and the crowd's groan at a miss...
