@@ -23,7 +23,7 @@ public static class EscenasTutorial
         cargar.policia = Prefabs.Personaje("Policia");
         cargar.modelo = Prefabs.Personaje("Modelo");
         collSalida salida = Disparador<collSalida>("collSalida", new Vector3(0, 1, -1), new Vector3(3, 2, 4));
-        salida.flechaIndicadora = Prefabs.Prefab("Flecha Indicadora");
+        salida.flechaIndicadora = FlechaIndicadora();
         salida.llaveTubular = Prefabs.ArmaPrefab("Llave Tubular");
         salida.porra = Prefabs.ArmaPrefab("Porra");
         salida.tacon = Prefabs.ArmaPrefab("Tacon");
@@ -94,6 +94,20 @@ public static class EscenasTutorial
         Prefabs.Controles(golpes);
         if (golpes) Escena.Objetos("Franja Negra 1", "Franja Negra 2");
         Prefabs.Camara(new Vector3(0, 1.5f, 3));
+    }
+
+    /// <summary>The prefab of the arrow that points at the next place of a practice: a trigger the
+    /// player removes, with the arrow's model over it.</summary>
+    static GameObject FlechaIndicadora()
+    {
+        GameObject flecha = Prefabs.Prefab("Flecha Indicadora");
+        BoxCollider caja = flecha.AddComponent<BoxCollider>();
+        caja.isTrigger = true;
+        Motor.Limites(caja, Vector3.zero, new Vector3(1, 2, 1));
+        FlechaIndicadora f = flecha.AddComponent<FlechaIndicadora>();
+        f.flechaIndicadora = Prefabs.Punto("Modelo Flecha Indicadora", flecha, new Vector3(0, 2, 0));
+        f.timpoDestruir = 1;
+        return flecha;
     }
 
     /// <summary>The chained zombie dummy: its body parts are triggers for the weapon.</summary>

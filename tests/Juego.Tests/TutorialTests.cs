@@ -219,9 +219,21 @@ public class TutorialTests : Juego
     {
         Entrar(Golpes1);
         Panel("Tutorial de Golpes");
+        // An arrow bobs over the place of the next step.
+        GameObject flecha = GameObject.Find("Flecha Indicadora(Clone)");
+        Assert.Equal(GameObject.Find("collTutoAccion").transform.position, flecha.transform.position);
+        Transform modelo = GameObject.Find("Modelo Flecha Indicadora").transform;
+        float y0 = modelo.localPosition.y;
+        Motor.Segundos(0.2f);
+        Assert.InRange(modelo.localPosition.y, 1.6f, 2f);
+        Assert.NotEqual(y0, modelo.localPosition.y);
         Empezar();
         Ir("collTutoAccion");
         Panel("Tutorial de Golpes: Modo Acción");
+        // The player there removes it a second later; the next one points at the strikes' place.
+        Motor.Segundos(1);
+        Assert.True(flecha == null);
+        Assert.Equal(GameObject.Find("collTutoGolpes").transform.position, GameObject.Find("Flecha Indicadora(Clone)").transform.position);
         Assert.NotNull(GameObject.Find("Llave Tubular(Clone)"));
         Empezar();
         Accion();
