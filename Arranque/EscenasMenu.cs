@@ -71,6 +71,29 @@ public static class EscenasMenu
         GameObject salir = Pieza("Cara Salir", menu, Delante(paradaSalir, giroCaras, 3), 0.4f);
         menu.SetActive(false);
 
+        // The coliseum, whose main door the faces hang on, one below the other by three links: its
+        // clip, played when a game starts, fires libreriaCol's events (the pieces swing free, the
+        // door's dust rises). The dust is a prefab that its own clip removes (gd).
+        GameObject prefabs = Motor.Objeto("Prefabs");
+        prefabs.SetActive(false);
+        GameObject polvo = Pieza("Polvo Puerta Principal Coliseo 2", prefabs);
+        polvo.AddComponent<gd>();
+        libreriaCol coliseo = Pieza("Coliseo").AddComponent<libreriaCol>();
+        coliseo.menuPrincipal = menu;
+        coliseo.camaraPrincipal = camara;
+        coliseo.particulaPolvoPuerta = polvo;
+        coliseo.puntoInstanciaPolvoPuerta = Motor.Objeto("Punto Polvo Puerta", coliseo.gameObject).transform;
+        coliseo.puntoInstanciaPolvoPuerta.position = Delante(paradaSalir, giroCaras, 3) - new Vector3(0, 1, 0);
+        coliseo.angularDrag = 5;
+        coliseo.cara1 = nuevo.rigidbody;
+        coliseo.cara2 = queEs.rigidbody;
+        coliseo.cara3 = opciones.rigidbody;
+        coliseo.cara4 = salir.rigidbody;
+        coliseo.eslabon1 = Eslabon("Eslabon 1", nuevo, queEs);
+        coliseo.eslabon2 = Eslabon("Eslabon 2", queEs, opciones);
+        coliseo.eslabon3 = Eslabon("Eslabon 3", opciones, salir);
+        foreach (Rigidbody r in new[] { coliseo.cara1, coliseo.cara2, coliseo.cara3, coliseo.cara4 }) r.isKinematic = true;
+
         GameObject titulo = Escena.Objeto("Titulo");
         GameObject lanza = Escena.Objeto("Lanza");
         Motor.DuracionClip(lanza.animation, "Animacion Lanza", 4.5f);
@@ -95,6 +118,7 @@ public static class EscenasMenu
         aparicion.lanza = lanza;
         aparicion.titulo = titulo;
         aparicion.menuPrincipal = menu;
+        aparicion.coliseo = coliseo.gameObject;
         Escena.Rellenar(aparicion);
 
         GameObject atras = Escena.Objeto("Boton Atras");
@@ -120,6 +144,14 @@ public static class EscenasMenu
         acciones.valoresAudio = new[] { Motor.Recurso<Texture>("Sonido Si"), Motor.Recurso<Texture>("Sonido No") };
         acciones.valoresIdioma = new Texture[3];
         Escena.Rellenar(acciones);
+    }
+
+    /// <summary>A link of the chain between two faces, held still as they are.</summary>
+    static Rigidbody Eslabon(string nombre, GameObject arriba, GameObject abajo)
+    {
+        Rigidbody r = Pieza(nombre, arriba.transform.parent.gameObject, (arriba.transform.position + abajo.transform.position) * 0.5f, 0.1f).rigidbody;
+        r.isKinematic = true;
+        return r;
     }
 
     static void ConstruirSeleccion()

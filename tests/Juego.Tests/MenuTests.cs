@@ -124,6 +124,19 @@ public class MenuTests : Juego
 
         Tocar("Cara Nuevo Juego");
         Assert.True(aparicion.haPulsadoEnNuevoJuego);
+        // The coliseum's clip: the faces swing free on their chain and the door's dust rises, which
+        // its own clip removes; the swing is damped after 1.5 s.
+        Vector3 cara = acciones.botonNuevoJuego.transform.position;
+        Motor.Mensaje(aparicion.coliseo, "animacionMenu");
+        Motor.Mensaje(aparicion.coliseo, "ParticulasPolvoPuertaPrincipalColiseo2");
+        Motor.Fotograma();
+        Assert.NotEqual(cara, acciones.botonNuevoJuego.transform.position);
+        GameObject polvo = GameObject.Find("Polvo Puerta Principal Coliseo 2(Clone)");
+        Assert.Equal(GameObject.Find("Punto Polvo Puerta").transform.position, polvo.transform.position);
+        Motor.Mensaje(polvo, "DestruirObjectoEnAnimacion");
+        Motor.Segundos(1.5f);
+        Assert.Null(GameObject.Find("Polvo Puerta Principal Coliseo 2(Clone)"));
+        Assert.Equal(5f, acciones.botonSalir.rigidbody.angularDrag);
         Assert.True(Motor.Hasta(() => Application.loadedLevelName != Menu, 400));
         Assert.Equal(escena, Application.loadedLevelName);
         Assert.Equal(new[] { Menu, escena }, Motor.EscenasCargadas);
