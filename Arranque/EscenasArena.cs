@@ -78,7 +78,8 @@ public static class EscenasArena
         GameObject cortina = Escena.Objeto("Cortina");
         AutoGuardado auto = cortina.AddComponent<AutoGuardado>();
         auto.imagenAutoGuardado = Escena.Objeto("Imagen Auto Guardado").GetComponent<Image>();
-        auto.imagenCargando = Escena.Objeto("Imagen Cargando").GetComponent<Image>();
+        // Shown only by ActivarPantallaAutoGuandando in "Menu": hidden in the arenas.
+        auto.imagenCargando = Escena.Objeto("Imagen Cargando", null, false).GetComponent<Image>();
         auto.imagenAutoGuardadoEsp = Recurso<Sprite>("Auto Guardado Esp");
         auto.imagenAutoGuardadoIng = Recurso<Sprite>("Auto Guardado Ing");
         auto.imagenAutoGuardadoFra = Recurso<Sprite>("Auto Guardado Fra");

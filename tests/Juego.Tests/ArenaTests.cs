@@ -393,6 +393,7 @@ public class ArenaTests : Juego
     {
         SeleccionDeIdiomas.indiceIdioma = 1;
         Cargar(EscenasArena.Tutorial, 1);
+        Assert.Null(GameObject.Find("Imagen Cargando"));
         AbrirPuertaYSalirALaArena();
         GameObject accion = GameObject.Find("Boton Accion");
         Motor.Mensaje(accion, "HaPulsadoEnBotonAccion");
