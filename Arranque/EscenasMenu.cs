@@ -166,6 +166,8 @@ public static class EscenasMenu
         seleccion.mostrar_nombre = Pieza("Nombre Personaje");
         seleccion.numeroPersonajeSeleccionado = Escena.Objeto("Numero Personaje").GetComponent<Text>();
         Escena.Rellenar(seleccion, 3);
+        // The scene starts on the first character, with its name.
+        seleccion.mostrar_nombre.renderer.material.mainTexture = seleccion.nombre_mecanico;
     }
 
     /// <summary>The account canvas with its four forms, the fields and buttons in them, and the

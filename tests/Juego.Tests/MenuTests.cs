@@ -230,6 +230,8 @@ public class MenuTests : Juego
         Assert.Equal("1/3", seleccion.numeroPersonajeSeleccionado.text);
         Assert.Equal("pergaminoSeleccionPersonajeFra", seleccion.pergaminoSeleccionPersonaje.sprite.name);
         Motor.Mensaje(seleccion.gameObject, "ActivarBotonListo");   // event at the end of the camera's entry
+        Assert.True(seleccion.mostrar_nombre.renderer.enabled);
+        Assert.Equal("nombre_mecanico", seleccion.mostrar_nombre.renderer.material.mainTexture.name);
 
         Motor.Mensaje(seleccion.gameObject, "PulsaEnFlechaflechaDerechaDown");
         Motor.Mensaje(seleccion.gameObject, "PulsaEnFlechaflechaDerechaUp");
