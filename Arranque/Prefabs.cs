@@ -238,6 +238,8 @@ public static class Prefabs
         Slider barra = Escena.Objeto("Barra Vida Personaje").AddComponent<Slider>();
         barra.maxValue = 300;
         barra.value = 300;
+        // The life number starts as the bar does, at Jugabilidad.vidaPersonaje.
+        GameObject.Find("Numero Vida Actual Personaje").GetComponent<Text>().text = "300";
         for (int i = 0; i < slotsArmas; i++) Escena.Objetos("Arma " + i, "Vida Arma " + i);
         for (int i = 0; i < slotsObjetos; i++)
         {

@@ -288,6 +288,7 @@ public class HabitacionPersonajeTests : PruebaTuneles
     public void T20_una_pocion_de_la_bolsa_sube_la_vida_lo_que_aporta()
     {
         CargarTuneles();
+        Assert.Equal("300", sincronizarEquipo.numeroVidaActualPersonaje.text);
         Herido(100);
         pulsaEnBotonPocion.PonerObjetoBolsa("Pocion Azul");
         TocarObjeto(0);
