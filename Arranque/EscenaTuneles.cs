@@ -391,6 +391,8 @@ public static class EscenaTuneles
         atril.botonLupa = BotonPantalla("Boton Lupa", 400);
         atril.paginasTutorial = new Texture[5];
         for (int i = 0; i < 5; i++) atril.paginasTutorial[i] = Motor.Recurso<Texture>("Pagina " + (i + 1));
+        // The book's material shows page 1 until the first turn.
+        atril.atrilTutorial.renderer.material.mainTexture = atril.paginasTutorial[0];
         Escena.Rellenar(atril);
     }
 

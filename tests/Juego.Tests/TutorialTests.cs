@@ -397,6 +397,7 @@ public class TutorialTests : Juego
         Assert.False(Jugabilidad.moverPersonaje);
         Assert.True(atril.menuAtrilTutorial.activeSelf);
         Assert.Equal("1 / 5", atril.numeroPaginas.text);
+        Assert.Equal("Pagina 1", atril.atrilTutorial.renderer.material.mainTexture.name);
         Tocar(atril.flechaSiguiente);
         Assert.Equal("2 / 5", atril.numeroPaginas.text);
         Assert.Equal("Pagina 2", atril.atrilTutorial.renderer.material.mainTexture.name);
