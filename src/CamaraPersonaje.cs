@@ -147,7 +147,7 @@ public class CamaraPersonaje : MonoBehaviour
 		invertirEje = false;
 		empiezaElCombate = false;
 
-		if(Application.loadedLevelName == "Escenario de Combate Tutorial" || Application.loadedLevelName == "Escenario de Combate Coliseo Pequeño")
+		if(Application.loadedLevelName == "Escenario de Combate Tutorial" || Application.loadedLevelName.StartsWith("Escenario de Combate Coliseo"))
 			jaula2 = GameObject.Find("Puerta_Zombie_2");
 
 		personaje = (Transform)GameObject.FindWithTag("Player").GetComponent(typeof(Transform));
@@ -255,7 +255,7 @@ public class CamaraPersonaje : MonoBehaviour
 
 		cargarTutorial.activarRotarCamara = true;
 
-		if(Application.loadedLevelName == "Escenario de Combate Tutorial" || Application.loadedLevelName == "Escenario de Combate Coliseo Pequeño")
+		if(Application.loadedLevelName == "Escenario de Combate Tutorial" || Application.loadedLevelName.StartsWith("Escenario de Combate Coliseo"))
 			Jugabilidad.botonMovimientosEspeciales.image.enabled = true;
 
 		Jugabilidad.barraVidaPersonaje.active = true;

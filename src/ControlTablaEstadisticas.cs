@@ -184,7 +184,7 @@ public class ControlTablaEstadisticas : MonoBehaviour {
 		
 		// The flags are static, so scenes not listed here keep whatever values an earlier scene
 		// left.
-		if(Application.loadedLevelName=="Escenario de Combate Tutorial" || Application.loadedLevelName=="Escenario de Combate Coliseo Pequeño" || Application.loadedLevelName=="Tuneles")
+		if(Application.loadedLevelName=="Escenario de Combate Tutorial" || Application.loadedLevelName.StartsWith("Escenario de Combate Coliseo") || Application.loadedLevelName=="Tuneles")
 		{
 			puedePulsarBotonNivelPersonaje=true;
 			puedeMostrarEstadisticas=true;

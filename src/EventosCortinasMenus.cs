@@ -125,9 +125,9 @@ public class EventosCortinasMenus : MonoBehaviour
 	{
 		// Reads 0 when the key has never been saved.
 		juegoIniciado = PlayerPrefs.GetInt("juego_iniciado");
-		// The menu curtain is only looked up in these four scenes. In any other scene cortinaMenus
+		// The menu curtain is only looked up in these scenes. In any other scene cortinaMenus
 		// and animCortinaMenus keep whatever they held before.
-		if (((((Application.loadedLevelName == "Tutorial Final" || Application.loadedLevelName == "Escenario de Combate Tutorial") || Application.loadedLevelName == "Escenario de Combate Coliseo Pequeño") || Application.loadedLevelName == "Tuneles") ? 1 : 0) != 0) {
+		if (((((Application.loadedLevelName == "Tutorial Final" || Application.loadedLevelName == "Escenario de Combate Tutorial") || Application.loadedLevelName.StartsWith("Escenario de Combate Coliseo")) || Application.loadedLevelName == "Tuneles") ? 1 : 0) != 0) {
 			cortinaMenus = (Image)GameObject.Find("Cortina Menus").GetComponent(typeof(Image));
 			cortinaMenus.enabled = false;
 			animCortinaMenus = (Animator)GameObject.Find("Cortina Menus").GetComponent(typeof(Animator));

@@ -223,14 +223,14 @@ public class Jugabilidad : MonoBehaviour
 		if(Application.loadedLevelName == "Tutorial Final" || 
            Application.loadedLevelName == "Tuneles"||
            Application.loadedLevelName == "Escenario de Combate Tutorial" || 
-           Application.loadedLevelName == "Escenario de Combate Coliseo Pequeño"
+           Application.loadedLevelName.StartsWith("Escenario de Combate Coliseo")
            ) canvasInterfazPersonaje = GameObject.Find("Canvas Interfaz de Personaje");
 		if(PlayerPrefs.GetInt("juego_iniciado") == 1)
 		{
 			barraDuracionVidaPersonaje = (GameObject.Find("Barra Vida Personaje").GetComponent(typeof(Slider))as Slider);
 			barraDuracionVidaPersonaje.maxValue = vidaPersonaje;
 		}else if(Application.loadedLevelName == "Tutorial Final"||Application.loadedLevelName =="Escenario de Combate Tutorial"||
-		         Application.loadedLevelName =="Escenario de Combate Coliseo Pequeño" || Application.loadedLevelName == "Tuneles")
+		         Application.loadedLevelName.StartsWith("Escenario de Combate Coliseo") || Application.loadedLevelName == "Tuneles")
 		{
 			barraDuracionVidaPersonaje = (GameObject.Find("Barra Vida Personaje").GetComponent(typeof(Slider))as Slider);
 			barraDuracionVidaPersonaje.maxValue = vidaPersonaje;
@@ -373,7 +373,7 @@ public class Jugabilidad : MonoBehaviour
            Application.loadedLevelName == "Tutorial Golpes 2" || 
            Application.loadedLevelName == "Tutorial Final"||
            Application.loadedLevelName == "Tuneles" ||
-           Application.loadedLevelName =="Escenario de Combate Coliseo Pequeño")
+           Application.loadedLevelName.StartsWith("Escenario de Combate Coliseo"))
 		{
 			palancaJoystick2 = (GameObject.Find("Palanca Joystick 2").GetComponent(typeof(Image))as Image);
 			baseJoystick2 = (GameObject.Find("Joystick Base 2").GetComponent(typeof(Image))as Image);
@@ -396,7 +396,7 @@ public class Jugabilidad : MonoBehaviour
 		if(Application.loadedLevelName == "Tuneles" || 
            Application.loadedLevelName == "Tutorial Final" ||
            Application.loadedLevelName == "Escenario de Combate Tutorial"||
-           Application.loadedLevelName == "Escenario de Combate Coliseo Pequeño") 
+           Application.loadedLevelName.StartsWith("Escenario de Combate Coliseo")) 
 		{
             print("que su primooooooooo");
 			enAlgunColliderTutorial = true;

@@ -1116,7 +1116,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 			// salirseBulletTime, which hands over to the recovery branch below.
 			if (salirseBulletTime == false)
 			{
-				if (Application.loadedLevelName == "Escenario de Combate Tutorial" || Application.loadedLevelName == "Escenario de Combate Coliseo Pequeño")
+				if (Application.loadedLevelName == "Escenario de Combate Tutorial" || Application.loadedLevelName.StartsWith("Escenario de Combate Coliseo"))
 				{
 					BulletTime();
 				}
@@ -1151,7 +1151,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 					Libreria.AumentarDisminuirSonido(Coliseo.sonidoEstadioZona1,"Disminuir Sonido",0);
 					Libreria.AumentarDisminuirSonido(Coliseo.sonidoEstadioZona2,"Disminuir Sonido",0);
 				}
-				else if (Application.loadedLevelName == "Escenario de Combate Coliseo Pequeño")
+				else if (Application.loadedLevelName.StartsWith("Escenario de Combate Coliseo"))
 				{
 					StartCoroutine (SalirseDelBulllenTime());
 				}

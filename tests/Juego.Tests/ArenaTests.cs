@@ -135,7 +135,7 @@ public class ArenaTests : Juego
     [Fact]
     public void T29_el_coliseo_saca_al_luchador_elegido_y_un_zombie_nuevo()
     {
-        Cargar(EscenasArena.Pequeno, 2);
+        Cargar(EscenasArena.Mediano, 2);
 
         GameObject modelo = GameObject.Find("Modelo(Clone)");
         Assert.NotNull(modelo);
@@ -155,6 +155,10 @@ public class ArenaTests : Juego
         Assert.True(CamaraPersonaje.empiezaElCombate);
         Assert.True(AnimJugador.GetBool("MovimientoEnAccion"));
         Assert.True(Jugabilidad.baseGolpe.gameObject.activeSelf && Jugabilidad.palancaJoystick2.enabled);
+        // The weapon bag's unfolding clip plays its sound.
+        GameObject interfaz = GameObject.Find("Canvas Interfaz de Personaje");
+        Motor.Mensaje(interfaz, "SonidoDesplegarEquipoArmas");
+        Assert.Same(interfaz.GetComponent<EventosInterfazPersonaje>().sonidoDesplegarMenuEquipoArmas, GameObject.Find("Sonido Menu Equipo Armas").audio.clip);
     }
 
     [Fact]
@@ -217,7 +221,7 @@ public class ArenaTests : Juego
     [Fact]
     public void T30_los_golpes_quitan_vida_dan_experiencia_y_matan_al_zombie()
     {
-        Cargar(EscenasArena.Pequeno, 1);
+        Cargar(EscenasArena.Grande, 1);
         EmpezarCombateEnAccion();
         Assert.Equal(500f, VidaZombie);
 

@@ -5,6 +5,7 @@
 using System;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 using static EscenaTuneles;
 
@@ -250,5 +251,8 @@ public class SalaTests : PruebaTuneles
         Assert.Equal(NoTieneNivel, Jugabilidad.textoCuadroInformativo.text);
         Motor.Mensaje(coliseo.gameObject, "PulsaEnColiseoMediano");
         Assert.True(Motor.Hasta(() => Application.loadedLevelName == "Escenario de Combate Coliseo Mediano", 300));
+        // The arena loads the game just saved: its money on the HUD.
+        Motor.Fotograma();
+        Assert.Equal(100000.ToString("n0"), GameObject.Find("Dinero Disponible").GetComponent<Text>().text);
     }
 }
