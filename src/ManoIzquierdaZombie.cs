@@ -63,6 +63,7 @@ public class ManoIzquierdaZombie : MonoBehaviour {
 		 if (Jugabilidad.barraDuracionVidaPersonaje.value > 0)
    			{
    				Jugabilidad.barraDuracionVidaPersonaje.value = Jugabilidad.barraDuracionVidaPersonaje.value - dano;
+   				sincronizarEquipo.numeroVidaActualPersonaje.text = ("" + Mathf.RoundToInt(Jugabilidad.barraDuracionVidaPersonaje.value));
    				if (Jugabilidad.barraDuracionVidaPersonaje.value <= 0) { Jugabilidad.personajeMuerto = true; ControlTablaEstadisticas.vecesMuerto++; }
    			}
 	}

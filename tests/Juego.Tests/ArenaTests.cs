@@ -283,11 +283,13 @@ public class ArenaTests : Juego
 
         GolpeDelZombie(EscenasArena.ManoDerecha);
         Assert.Equal(250f, BarraVida.value);
+        Assert.Equal("250", sincronizarEquipo.numeroVidaActualPersonaje.text);
         Assert.Equal(Hash("Locomotion.Recibir Golpe Derecho"), Estado(AnimJugador, 0));
         for (int i = 0; i < 4; i++) GolpeDelZombie(EscenasArena.ManoDerecha);
         Assert.False(Jugabilidad.personajeMuerto);
         GolpeDelZombie(EscenasArena.ManoIzquierda);
         Assert.Equal(0f, BarraVida.value);
+        Assert.Equal("0", sincronizarEquipo.numeroVidaActualPersonaje.text);
         Assert.True(Jugabilidad.personajeMuerto);
         Assert.Equal(Hash("Locomotion.Muerte Izquierda Personaje"), Estado(AnimJugador, 0));
 
