@@ -703,8 +703,9 @@ public class CollPergaminoHabilidades : MonoBehaviour
 		PuedeDesplegarBotonConfirmar = false;
 		primeraVez = true;
 		guardadoProHabilidades = false;
-		// The pool starts at 8 on every scene load. It is replaced from PlayerPrefs on entering
-		// after a confirm in this session or in a resumed game.
+		// The pool starts at 8 on every scene load. It is replaced from PlayerPrefs when the hub
+		// loads a saved game (gestionarPartida.CargarElementosPersonaje) and on entering after a
+		// confirm in this session or in a resumed game.
 		valorPuntosHabilidadObtenidos = 8;
 		puntosHabilidadObtenidos.text = RuntimeServices.op_Addition(string.Empty, valorPuntosHabilidadObtenidos);
 		StartCoroutine(BucarElementosMenuHabilidades());

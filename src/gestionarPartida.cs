@@ -217,6 +217,10 @@ public class gestionarPartida : MonoBehaviour {
 		PlayerPrefs.SetInt("valorMaximoSubirNivel", sincronizarEquipo.valorMaximoSubirNivel);
 		PlayerPrefs.SetInt("expRecogida", sincronizarEquipo.expRecogida);
 		PlayerPrefs.SetInt("expTotal", sincronizarEquipo.expTotal);
+		PlayerPrefs.SetInt("valorPuntosHabilidadObtenidos", CollPergaminoHabilidades.valorPuntosHabilidadObtenidos);
+		PlayerPrefs.SetInt("vida", CollPergaminoHabilidades.contVida);
+		PlayerPrefs.SetInt("fuerza", CollPergaminoHabilidades.contFuerza);
+		PlayerPrefs.SetInt("agilidad", CollPergaminoHabilidades.contAgilidad);
 		// The life bar values are floats; the cast drops any fraction, so 37.8 is saved as 37.
 		PlayerPrefs.SetInt("vidaActualPersonaje", (int)Jugabilidad.barraDuracionVidaPersonaje.value);
 		PlayerPrefs.SetInt("vidaMaximaPersonaje", (int)Jugabilidad.barraDuracionVidaPersonaje.maxValue);
@@ -260,6 +264,10 @@ public class gestionarPartida : MonoBehaviour {
 		sincronizarEquipo.valorMaximoSubirNivel = PlayerPrefs.GetInt("valorMaximoSubirNivel");
 		sincronizarEquipo.expRecogida = PlayerPrefs.GetInt("expRecogida");
 		sincronizarEquipo.expTotal = PlayerPrefs.GetInt("expTotal");
+		CollPergaminoHabilidades.valorPuntosHabilidadObtenidos = PlayerPrefs.GetInt("valorPuntosHabilidadObtenidos");
+		CollPergaminoHabilidades.contVida = PlayerPrefs.GetInt("vida");
+		CollPergaminoHabilidades.contFuerza = PlayerPrefs.GetInt("fuerza");
+		CollPergaminoHabilidades.contAgilidad = PlayerPrefs.GetInt("agilidad");
 		Jugabilidad.barraDuracionVidaPersonaje.maxValue = PlayerPrefs.GetInt("vidaMaximaPersonaje");
 		Jugabilidad.barraDuracionVidaPersonaje.value = PlayerPrefs.GetInt("vidaActualPersonaje");
 		// The life label and CollCama.vidaQueSube are copied from the bar after it is set.

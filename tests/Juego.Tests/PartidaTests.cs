@@ -85,6 +85,7 @@ public class PartidaTests : PruebaTuneles
         ControlTablaEstadisticas.dineroGastado = 5221;
         ControlTablaEstadisticas.zombiesMatados = 12;
         tiendaAmpliables.haCompradoCamaGrande = false;
+        CollPergaminoHabilidades.contVida = CollPergaminoHabilidades.contFuerza = CollPergaminoHabilidades.contAgilidad = 0;
     }
 
     // Walks into the save point and opens its menu with the action button.
@@ -164,6 +165,8 @@ public class PartidaTests : PruebaTuneles
         Assert.Equal(new[] { 350f, 400f }, new[] { Jugabilidad.barraDuracionVidaPersonaje.value, Jugabilidad.barraDuracionVidaPersonaje.maxValue });
         Assert.Equal(new[] { 900, 11 }, new[] { ControlTablaEstadisticas.dineroGastado, ControlTablaEstadisticas.zombiesMatados });
         Assert.True(tiendaAmpliables.haCompradoCamaGrande);
+        // The skills that the next save sends.
+        Assert.Equal(new[] { 3, 5, 6, 2 }, new[] { CollPergaminoHabilidades.valorPuntosHabilidadObtenidos, CollPergaminoHabilidades.contVida, CollPergaminoHabilidades.contFuerza, CollPergaminoHabilidades.contAgilidad });
     }
 
     [Fact]
