@@ -562,7 +562,7 @@ public class pulsaEnBotonPocion : MonoBehaviour {
                     // This flag starts the gradual regeneration in RegenerarVidaConObjeto, which
                     // runs from Update.
                     haTomadoObjeto = true;
-                    ControlTablaEstadisticas.pocionesTomadas++;
+                    if (tipoObjecto != "Vacio Bolsa") ControlTablaEstadisticas.pocionesTomadas++;
                 }
             }
         }

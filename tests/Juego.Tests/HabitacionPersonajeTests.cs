@@ -296,6 +296,9 @@ public class HabitacionPersonajeTests : PruebaTuneles
         Assert.Equal(1, ControlTablaEstadisticas.pocionesTomadas);
         Motor.Segundos(4);
         Assert.InRange(Vida, 200, 201);
+        // An empty slot drinks nothing and counts nothing.
+        TocarObjeto(1);
+        Assert.Equal(1, ControlTablaEstadisticas.pocionesTomadas);
     }
 
     [Fact]
