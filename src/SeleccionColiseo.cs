@@ -492,6 +492,7 @@ public class SeleccionColiseo : MonoBehaviour
 	public virtual void Start()
 	{
        	enCollSeleccionColiseo = false;
+       	estaDentroMenuSeleccionColiseo = false;
        	menuSeleccionColiseo.SetActive(false);
 	}
 

@@ -220,6 +220,10 @@ public class SalaTests : PruebaTuneles
         Assert.NotNull(partida);
         Assert.Equal("100000", partida[Array.IndexOf(DatosServidor.Campos, "ValorDineroDisponible")]);
         Assert.Equal("Llave Tubular", partida[Array.IndexOf(DatosServidor.Campos, "armasEquipo")].Split(',')[0]);
+
+        // Back in the hub later in the session, the gate offers the fight again.
+        CargarTuneles();
+        EntrarEnSeleccionColiseo();
     }
 
     [Fact]
