@@ -84,7 +84,8 @@ public class PuertasPausaTests : PruebaTuneles
     {
         SeleccionDeIdiomas.indiceIdioma = 1;
         PartidaEmpezada();
-        // At the shelf of the character room (a saved game leaves the rooms on): its box shows.
+        // At the shelf of the character room (the saved game's load switches the rooms off, not
+        // the shelf's zone): its box shows.
         Caminar(Estanteria);
         Assert.True(Jugabilidad.fondoCuadroInformativo.activeSelf);
 
