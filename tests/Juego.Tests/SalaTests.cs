@@ -5,6 +5,7 @@
 using System;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 using static EscenaTuneles;
 
@@ -219,6 +220,10 @@ public class SalaTests : PruebaTuneles
         Assert.NotNull(partida);
         Assert.Equal("100000", partida[Array.IndexOf(DatosServidor.Campos, "ValorDineroDisponible")]);
         Assert.Equal("Llave Tubular", partida[Array.IndexOf(DatosServidor.Campos, "armasEquipo")].Split(',')[0]);
+
+        // Back in the hub later in the session, the gate offers the fight again.
+        CargarTuneles();
+        EntrarEnSeleccionColiseo();
     }
 
     [Fact]
@@ -250,5 +255,8 @@ public class SalaTests : PruebaTuneles
         Assert.Equal(NoTieneNivel, Jugabilidad.textoCuadroInformativo.text);
         Motor.Mensaje(coliseo.gameObject, "PulsaEnColiseoMediano");
         Assert.True(Motor.Hasta(() => Application.loadedLevelName == "Escenario de Combate Coliseo Mediano", 300));
+        // The arena loads the game just saved: its money on the HUD.
+        Motor.Fotograma();
+        Assert.Equal(100000.ToString("n0"), GameObject.Find("Dinero Disponible").GetComponent<Text>().text);
     }
 }
