@@ -44,6 +44,18 @@ public abstract class Juego : IDisposable
         return Servidor.Datos(servidor);
     }
 
+    /// <summary>Two taps of a finger on the screen: down for a frame, up for a frame, twice.</summary>
+    protected static void DosToques(Vector2 dedo)
+    {
+        for (int i = 0; i < 2; i++)
+        {
+            Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Began));
+            Motor.Fotograma();
+            Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Ended));
+            Motor.Fotograma();
+        }
+    }
+
     public void Dispose()
     {
         Motor.ServidorJuego = null;

@@ -199,14 +199,7 @@ public class PuertasPausaTests : PruebaTuneles
         Assert.StartsWith("En los interiores", t.textoExplicacionTuneles.text);
         Assert.False(t.botonAceptarExplicacionTuneles.gameObject.activeSelf);
         // Two taps while it types show the whole text and its Accept at once.
-        Vector2 dedo = new Vector2(640, 400);
-        for (int i = 0; i < 2; i++)
-        {
-            Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Began));
-            Motor.Fotograma();
-            Motor.Toques(Motor.Toque(0, dedo, TouchPhase.Ended));
-            Motor.Fotograma();
-        }
+        DosToques(new Vector2(640, 400));
         Assert.True(t.botonAceptarExplicacionTuneles.gameObject.activeSelf);
         Assert.Equal(LibreriaTextos.DameTextosExplicacionTunelesIdioma("Texto Explicacion", 0), t.textoExplicacionTuneles.text);
 

@@ -156,14 +156,7 @@ public class TutorialTests : Juego
         // Two taps on the scroll while its text types show the whole text and its button at once.
         Motor.Segundos(0.5f);
         Assert.False(cargarTutorial.botonInicio.image.enabled);
-        Vector2 pergamino = new Vector2(640, 500);
-        for (int i = 0; i < 2; i++)
-        {
-            Motor.Toques(Motor.Toque(0, pergamino, TouchPhase.Began));
-            Motor.Fotograma();
-            Motor.Toques(Motor.Toque(0, pergamino, TouchPhase.Ended));
-            Motor.Fotograma();
-        }
+        DosToques(new Vector2(640, 500));
         Assert.Equal("Aquí aprenderás todos los movimientos y golpes del personaje.", cargarTutorial.textoTutorial.text);
         Assert.True(cargarTutorial.botonInicio.image.enabled);
         Empezar();
