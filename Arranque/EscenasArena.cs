@@ -227,13 +227,12 @@ public static class EscenasArena
 
         // The door's machinery: five gears turning beside it.
         RuedaDentada ruedas = Motor.Objeto("Mecanismo Puerta Principal Coliseo 1").AddComponent<RuedaDentada>();
-        for (int i = 1; i <= 5; i++)
-            typeof(RuedaDentada).GetField("rueda" + i).SetValue(ruedas, Punto("Rueda Dentada " + i, ruedas.gameObject, new Vector3(2.5f, 0.5f * i, -2.5f)));
         ruedas.velocidadRueda1 = 30;
         ruedas.velocidadRueda2 = -45;
         ruedas.velocidadRueda3 = 30;
         ruedas.velocidadRueda4 = -60;
         ruedas.velocidadRueda5 = 90;
+        Escena.Rellenar(ruedas);
 
         GameObject flecha = Caja("Flecha Indicadora Puerta", null, new Vector3(0, 1, -3.5f), new Vector3(1, 2, 1), true);
         FlechaIndicadoraTutorial f = flecha.AddComponent<FlechaIndicadoraTutorial>();

@@ -435,7 +435,7 @@ public class ArenaTests : Juego
         // The arrow over the door bobs between its height and 0.4 below, the gears beside the door
         // turn at their speeds and the crowd's stands sway.
         Transform flecha = GameObject.Find("Modelo Flecha Indicadora").transform;
-        Transform rueda = GameObject.Find("Rueda Dentada 2").transform;
+        Transform rueda = GameObject.Find("rueda2").transform;
         float y0 = flecha.localPosition.y, giro = rueda.localEulerAngles.y, t0 = Time.time;
         Motor.Segundos(0.2f);
         Assert.InRange(flecha.localPosition.y, 0.6f, 1f);
