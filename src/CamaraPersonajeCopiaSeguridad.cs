@@ -425,6 +425,7 @@ public class CamaraPersonajeCopiaSeguridad : MonoBehaviour {
 							// While tocaPared stays true the orbit branch above is used on the
 							// next frame, so a blocked view keeps its orbit angle instead of being
 							// rebuilt from lookDir.
+							if(tocaPared==false) posSmooth=transform.position;
 							tocaPared=true;
 							
 							Quaternion rotacion =Quaternion.LookRotation(offsetPersonaje - transform.position);
@@ -440,8 +441,9 @@ public class CamaraPersonajeCopiaSeguridad : MonoBehaviour {
 							
 							Vector3 distacniaSuavizar=offsetPersonaje-rotacion * Vector3.forward *distancia;
 							
-							transform.position = Vector3.SmoothDamp(transform.position, distacniaSuavizar, ref 
+							posSmooth = Vector3.SmoothDamp(posSmooth, distacniaSuavizar, ref 
 							velocityCamSmooth,suavidadAcercamiento);//SmoothDamp acerca suavente
+							transform.position = posSmooth;
 						
 						}
 						else
