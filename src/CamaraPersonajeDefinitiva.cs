@@ -194,6 +194,7 @@ public virtual void AbrirJaula(){
 	collPuertaPrincipalColiseo1.puedeEntrar = false;
 	jaula2.GetComponent<Animator>().Play("Abrir Jaula 2");
 	CamaraPersonaje.perseguirPersonaje = false;
+	perseguirPersonaje = false;
 }
 //Este metodo sirve para activar personaje, analog y franjas cuando el personaje ha entrado en la habitacion de combate de nuevo
 public virtual void ActivarBotones(){	
@@ -205,6 +206,7 @@ public virtual void ActivarBotones(){
 	Jugabilidad.franjaNegra1.animation.Play("Animacion Franja Negra 1 Cerrar");
 	Jugabilidad.franjaNegra2.animation.Play("Animacion Franja Negra 2 Cerrar");
 	CamaraPersonaje.perseguirPersonaje = true;
+	perseguirPersonaje = true;
 	entraReposisionarCamara = true;
 
 	Jugabilidad.palancaJoystick.enabled = true;
