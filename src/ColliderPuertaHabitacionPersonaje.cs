@@ -89,13 +89,15 @@ public class ColliderPuertaHabitacionPersonaje : MonoBehaviour
 		public IEnumerator DesdeFuera()
 		{
 				puertaAbiertaDesdeFuera=false;
-				// Checked once at the start; if the player re-enters during the wait the room is
-				// still hidden afterwards.
+				// Checked once at the start; after the wait the room is hidden only if the door
+				// was not opened again meanwhile.
 				if (Jugabilidad.enHabitacionPersonaje == false) {
 						puerta1.animation.Play ("Cerrar Puerta Habitacion Personaje");
 						puerta1.audio.clip = cerrarPuerta;
 						puerta1.audio.Play ();
 						yield return new WaitForSeconds (2.5f);
+						if (puertaAbiertaDesdeFuera)
+							yield break;
 						habitacionPersonaje.SetActive (false);
 				menuArmero.ActivarDescativarSlotArmaLigeraArmero ("Desactivar");
 				menuArmero.ActivarDescativarSlotArmaSemiPesadasArmero ("Desactivar");
