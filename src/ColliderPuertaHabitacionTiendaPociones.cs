@@ -68,7 +68,8 @@ public class ColliderPuertaHabitacionTiendaPociones : MonoBehaviour
 						puerta3.audio.clip = cerrarPuerta;
 						puerta3.audio.Play ();
 						yield return new WaitForSeconds (2.5f);
-						habitacionTiendaPociones.SetActive (false);
+						if (puertaAbiertaDesdeFuera == false)
+							habitacionTiendaPociones.SetActive (false);
 				}
 
 		}
