@@ -82,7 +82,8 @@ public class ColliderPuertaHabitacionPuntosExperiencia : MonoBehaviour
 					puerta3.audio.clip = cerrarPuerta;
 					puerta3.audio.Play ();
 					yield return new WaitForSeconds (2.5f);
-					habitacionPuntosExperiencia.SetActive (false);
+					if (puertaAbiertaDesdeFuera == false)
+						habitacionPuntosExperiencia.SetActive (false);
 				}
 		}
        public void Update()

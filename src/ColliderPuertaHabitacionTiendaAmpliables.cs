@@ -50,7 +50,8 @@ public class ColliderPuertaHabitacionTiendaAmpliables : MonoBehaviour
 		    }
        	}
 	/// <summary>
-	/// The room is hidden 2.5 s after the close starts, once the animation has run.
+	/// The room is hidden 2.5 s after the close starts, once the animation has run, unless the door
+	/// was opened again meanwhile.
 	/// </summary>
 	public IEnumerator DesdeFuera()
 		{
@@ -63,7 +64,8 @@ public class ColliderPuertaHabitacionTiendaAmpliables : MonoBehaviour
 			puerta7.audio.clip = cerrarPuerta;
 			puerta7.audio.Play ();
 				yield return new WaitForSeconds (2.5f);
-				habitacionTiendaAmpliables.SetActive (false);
+				if (puertaAbiertaDesdeFuera == false)
+					habitacionTiendaAmpliables.SetActive (false);
 			}
 		}
 	/// <summary>

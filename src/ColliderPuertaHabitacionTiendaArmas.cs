@@ -68,6 +68,7 @@ public class ColliderPuertaHabitacionTiendaArmas : MonoBehaviour
 						puerta2.audio.clip = cerrarPuerta;
 						puerta2.audio.Play ();
 						yield return new WaitForSeconds (2.5f);
+						if (puertaAbiertaDesdeFuera == false)
 				habitacionTiendaArmas.SetActive (false);
 		}
 	}

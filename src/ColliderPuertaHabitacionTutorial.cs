@@ -83,7 +83,8 @@ public class ColliderPuertaHabitacionTutorial : MonoBehaviour
 						puerta4.audio.clip = cerrarPuerta;
 						puerta4.audio.Play ();
 						yield return new WaitForSeconds (2.5f);
-						habitacionTutorial.SetActive (false);
+						if (puertaAbiertaDesdeFuera == false)
+							habitacionTutorial.SetActive (false);
 				}
 		}
 		/// <summary>

@@ -257,6 +257,31 @@ public class PuertasPausaTests : PruebaTuneles
     }
 
     [Fact]
+    public void Una_puerta_abierta_otra_vez_mientras_se_cierra_deja_su_habitacion_encendida()
+    {
+        CargarTuneles();
+        foreach (Puerta p in puertas)
+        {
+            Caminar(p.pasillo);
+            Caminar(p.umbral);
+            PulsarAccion();
+            Motor.Mensaje(p.hoja, "Activar" + p.evento);
+            Caminar(p.pasillo);
+            Assert.True(p.hoja.animation.IsPlaying("Cerrar Puerta " + p.clip), p.clip);
+            // Back at the door before the 2.5 s of the close have gone: it opens again.
+            Caminar(p.umbral);
+            PulsarAccion();
+            Motor.Mensaje(p.hoja, "Activar" + p.evento);
+            Motor.Segundos(2.5f);
+            Assert.True(p.habitacion.activeSelf, p.clip);
+            Assert.All(p.contenido, c => Assert.True(Visible(c), c.name));
+            Caminar(p.pasillo);
+            Motor.Segundos(2.5f);
+            Motor.Mensaje(p.hoja, "Desactivar" + p.evento);
+        }
+    }
+
+    [Fact]
     public void Por_distancia_se_abre_una_puerta_a_la_vez_y_se_cierra_girando_al_alejarse()
     {
         CargarTuneles();
