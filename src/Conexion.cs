@@ -663,7 +663,7 @@ public class Conexion : MonoBehaviour
                     {
                         textoInformativo.text = LibreriaTextos.DameTextosInformativosIdioma("Datos Guardados", SeleccionDeIdiomas.indiceIdioma);
                         textoInformativo.animation.Play("Pop Texto Informacion Inicio Sesion");
-                        StartCoroutine_Auto(CargarDatosGuardados(usuario));
+                        yield return StartCoroutine_Auto(CargarDatosGuardados(usuario));
                         PlayerPrefs.SetInt("juego_iniciado", 1);
                         virus.SetActive(false);
 						((UnityEngine.Animator)cortina.GetComponent(typeof(UnityEngine.Animator))).Play("Fin Escena Cortina");
