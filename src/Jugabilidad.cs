@@ -208,6 +208,7 @@ public class Jugabilidad : MonoBehaviour
 	public float rotMinCintura;
 	public float rotMaxCintura;
 	public static bool estaParado;
+	private bool reiniciandoEscena;
 	// Use this for initialization
 	public virtual void Awake () {
 		cuerpoRigido = this.gameObject.GetComponent(typeof(Rigidbody)) as Rigidbody;
@@ -554,12 +555,10 @@ public class Jugabilidad : MonoBehaviour
 		   ||!EstaRecibiendoGolpe() && !personajeMuerto &&enAccion == true)
 		{
 			lookAtWeight = Mathf.SmoothDamp(lookAtWeight, 1, ref xVelocity1, 0.3f);
-			animator.SetLookAtPosition(puntoMira.position);
 		}else
 		{
 			lookAtWeight = Mathf.SmoothDamp(lookAtWeight, 0, ref xVelocity1, 0.3f);
 		}
-		animator.SetLookAtWeight(lookAtWeight,0.5f,1.0f);
 		// In action mode the aim point is raised to a local Y of 10; otherwise it stays at 0.
 		if(enAccion)
 		{
@@ -574,6 +573,12 @@ public class Jugabilidad : MonoBehaviour
 			posPuntoMira.y = y;
 			puntoMira.localPosition = posPuntoMira;
 		}
+	}
+
+	public virtual void OnAnimatorIK(int layerIndex)
+	{
+		animator.SetLookAtWeight(lookAtWeight,0.5f,1.0f);
+		animator.SetLookAtPosition(puntoMira.position);
 	}
 
 	public virtual void Update()
@@ -1291,7 +1296,11 @@ public class Jugabilidad : MonoBehaviour
 				golpeConManoIzquierdaZombie = false;
 			}
 			animator.SetLayerWeight(1, 0.0f);
-			StartCoroutine(ReiniciarEscenaCombateTuto());
+			if(!reiniciandoEscena)
+			{
+				reiniciandoEscena = true;
+				StartCoroutine(ReiniciarEscenaCombateTuto());
+			}
 		}
 		// Rounding means any Direccion below 0.5 in size counts as stopped.
 		if(Mathf.Round(animator.GetFloat("Direccion")) == 0)
