@@ -1045,7 +1045,9 @@ public class Jugabilidad : MonoBehaviour
 			if(Application.loadedLevelName == "Tuneles")ocultarPersonaje.active = false;
 			if(cargarTutorial.estaEnTutorialInteraccionObjectos == true)
 			{
-				ocultarArma = GameObject.Find(sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite.name);
+				GameObject armaEncontrada = GameObject.Find(sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite.name);
+				if(armaEncontrada != null)
+					ocultarArma = armaEncontrada;
 				ocultarArma.active = false;
 			}
 		}

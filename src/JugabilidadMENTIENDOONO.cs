@@ -1021,7 +1021,11 @@ public class JugabilidadMENTIENDOONO : MonoBehaviour
 			}
 			if (cargarTutorial.estaEnTutorialInteraccionObjectos == true)
 			{
-				ocultarArma = GameObject.Find(sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite.name);
+				GameObject armaEncontrada = GameObject.Find(sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite.name);
+				if (armaEncontrada != null)
+				{
+					ocultarArma = armaEncontrada;
+				}
 				ocultarArma.active = false;
 			}
 		}
