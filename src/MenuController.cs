@@ -64,9 +64,9 @@ public class MenuController : MonoBehaviour {
 			slidetime=0;
 			if(SlidePos.x<inicPos.x){
 				if(indiceOpc==0){
-					indOpcValAudio-=1;
+					indOpcValAudio=Mathf.Max(0, indOpcValAudio-1);
 				}else if(indiceOpc==1){
-					indOpcValIdioma-=1;
+					indOpcValIdioma=Mathf.Max(0, indOpcValIdioma-1);
 				}
 			}else if(SlidePos.x>inicPos.x){
 				if(indiceOpc==0){

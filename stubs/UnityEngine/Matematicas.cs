@@ -80,6 +80,7 @@ namespace UnityEngine
         public static float Lerp(float from, float to, float t) { return from + (to - from) * Clamp01(t); }
         public static float Min(float a, float b) { return a < b ? a : b; }
         internal static float Max(float a, float b) { return a > b ? a : b; }
+        public static int Max(int a, int b) { return a > b ? a : b; }
         internal static float Repeat(float t, float length) { return t - (float)Math.Floor(t / length) * length; }
         public static float PingPong(float t, float length)
         {
