@@ -50,7 +50,7 @@ public  class OperacionCompraPociones : MonoBehaviour{
 	public static GameObject cortinaMenuTiendaPociones;
 
 	public    void HaPulsadoEnFlechaDerechaMenu () {
-		// Only the caller's check keeps contObjetos below numeroMaximoObjetoParaVender; Update
+		// The delayed step checks the bound again, keeping contObjetos below numeroMaximoObjetoParaVender; Update
 		// reads both arrays with it every frame.
 		if(CollTiendaPociones.enCollTiendaPociones ==true)
 			if(contObjetos<numeroMaximoObjetoParaVender-1)
@@ -74,7 +74,10 @@ public  class OperacionCompraPociones : MonoBehaviour{
 	public    IEnumerator esperarAumentarIndiceFlechaIzquierda () {
 		( (Animator)tarjetaCompraVentaObjetos.GetComponent(typeof(Animator)) ).Play("Pulsa Flecha Izquierda Tiendas");
 		yield return new WaitForSeconds(0.12f);
-		contObjetos--;
+		if(contObjetos>0)
+			contObjetos--;
+		else
+			contObjetos = numeroMaximoObjetoParaVender-1;
 	}
 	
 	
@@ -92,7 +95,10 @@ public  class OperacionCompraPociones : MonoBehaviour{
 	public    IEnumerator esperarAumentarIndiceFlechaDerecha () {
 		( (Animator)tarjetaCompraVentaObjetos.GetComponent(typeof(Animator)) ).Play("Pulsa Flecha Derecha Tiendas");
 		yield return new WaitForSeconds(0.12f);
-		contObjetos++;
+		if(contObjetos<numeroMaximoObjetoParaVender-1)
+			contObjetos++;
+		else
+			contObjetos =0;
 	}
 	
 
