@@ -566,10 +566,10 @@ public class accionesMenu : UnityEngine.MonoBehaviour
             {
                 anguloRodillo = 0;
             }
-            // The roller angle picks the option: within ±35 or 320..360 is audio (0), 35..95 or
+            // The roller angle picks the option: within ±35, 320..360 or -360..-325 is audio (0), 35..95 or
             // -325..-295 is language (1), the rest is 2, which shows nothing. Boundaries like 35
             // and 95 match the earlier branch first, so the order of these tests decides ties.
-            if ((anguloRodillo >= -35 && anguloRodillo <= 35) || (anguloRodillo >= 320 && anguloRodillo <= 360))
+            if ((anguloRodillo >= -35 && anguloRodillo <= 35) || (anguloRodillo >= 320 && anguloRodillo <= 360) || (anguloRodillo >= -360 && anguloRodillo <= -325))
             {
                 indiceOpc = 0; //cambio a audio
                 letrasTablon.active = true;
