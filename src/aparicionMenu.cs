@@ -85,10 +85,11 @@ public class aparicionMenu : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {						
 				
-				// Both branches run every frame while their flag holds, so each frame starts a
-				// fresh coroutine; nothing here clears haPulsadoEnNuevoJuego once set.
+				// Both branches run while their flag holds; haPulsadoEnNuevoJuego is cleared as
+				// its coroutine starts, so that one starts only once per press.
 				bool tr=true;
 				if(haPulsadoEnNuevoJuego){
+					haPulsadoEnNuevoJuego=false;
 					StartCoroutine(PulsaNuevoJuego());
 				}
 				

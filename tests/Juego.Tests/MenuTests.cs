@@ -123,7 +123,8 @@ public class MenuTests : Juego
         Assert.Equal(rotulo, acciones.botonNuevoJuego.renderer.material.mainTexture.name);
 
         Tocar("Cara Nuevo Juego");
-        Assert.True(aparicion.haPulsadoEnNuevoJuego);
+        // The tap starts the new game once: the flag is cleared as its coroutine starts.
+        Assert.False(aparicion.haPulsadoEnNuevoJuego);
         // The coliseum's clip: the faces swing free on their chain and the door's dust rises, which
         // its own clip removes; the swing is damped after 1.5 s.
         Vector3 cara = acciones.botonNuevoJuego.transform.position;
