@@ -8,6 +8,7 @@ public class botonCamaraInvisible : MonoBehaviour {
 	
 	public GUITexture botonRotarCamara;
 	public bool tocaBotonRotarCamara;
+	private int dedoBotonRotarCamara = -1;
 	
 	public void Start () 
 	{
@@ -21,6 +22,7 @@ public class botonCamaraInvisible : MonoBehaviour {
 			if (touch.phase == TouchPhase.Began && this.botonRotarCamara.HitTest(touch.position))
 			{
 				tocaBotonRotarCamara = true;
+				dedoBotonRotarCamara = touch.fingerId;
 			}
 			
 			// Only keeps the flag set; a move off the button does not clear it.
@@ -29,8 +31,8 @@ public class botonCamaraInvisible : MonoBehaviour {
 				tocaBotonRotarCamara = true;
 			}
 			
-			// Any ending touch clears the flag, even one that did not start on the button.
-			if (touch.phase == TouchPhase.Ended && tocaBotonRotarCamara == true)
+			// Only the ending of the touch that started on the button clears the flag.
+			if (touch.phase == TouchPhase.Ended && tocaBotonRotarCamara == true && touch.fingerId == dedoBotonRotarCamara)
 			{
 				tocaBotonRotarCamara = false;
 			}
