@@ -227,6 +227,22 @@ public class cabezaZombiGordo : MonoBehaviour
 				Instantiate(sangre, cabeza.transform.position, Quaternion.identity);
 			}
 
+			if (SeltanixPersoanje.animPersonaje.GetCurrentAnimatorStateInfo(1).nameHash == Animator.StringToHash("Locomotion2.Golpe Inferior Izquierdo"))
+			{
+				generalZombieGordo.animZombiGordo.SetBool("muerteCabezaInferiorDerecho", true);
+				Instantiate(sangre, cabeza.transform.position, Quaternion.identity);
+			}
+			else if (SeltanixPersoanje.animPersonaje.GetCurrentAnimatorStateInfo(1).nameHash == Animator.StringToHash("Locomotion2.Golpe Inferior Derecho"))
+			{
+				generalZombieGordo.animZombiGordo.SetBool("muerteCabezaInferiorIzquierdo", true);
+				Instantiate(sangre, cabeza.transform.position, Quaternion.identity);
+			}
+			else if (SeltanixPersoanje.animPersonaje.GetCurrentAnimatorStateInfo(1).nameHash == Animator.StringToHash("Locomotion2.Golpe Inferior"))
+			{
+				generalZombieGordo.animZombiGordo.SetBool("muerteCabezaInferior", true);
+				Instantiate(sangre, cabeza.transform.position, Quaternion.identity);
+			}
+
 		}
 	}
 
