@@ -83,6 +83,7 @@ public class collAtrilTutorial : MonoBehaviour {
 	/// starts unzoomed.
 	/// </summary>
 	public virtual void SalirDeAtrilTutorial () {
+		StopAllCoroutines();
 		botonOk.image.enabled=false;
 		enMenuAtrilTutorial=false;
 		menuAtrilTutorial.active=false;

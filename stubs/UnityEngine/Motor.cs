@@ -234,6 +234,11 @@ namespace UnityEngine
             return c;
         }
 
+        internal static void Detener(MonoBehaviour dueno)
+        {
+            foreach (Coroutine c in rutinas) if (ReferenceEquals(c.dueno, dueno)) c.terminada = true;
+        }
+
         static void Paso(Coroutine c)
         {
             while (c.pila.Count > 0)

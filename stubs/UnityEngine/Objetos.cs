@@ -194,6 +194,7 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator rutina) { return Motor.Iniciar(this, rutina); }
         public Coroutine StartCoroutine_Auto(IEnumerator rutina) { return Motor.Iniciar(this, rutina); }
+        public void StopAllCoroutines() { Motor.Detener(this); }
     }
 
     public sealed class Coroutine
