@@ -11,9 +11,8 @@ public class collFlecha : MonoBehaviour
 	{
 		if (((Component)collEnemigo).gameObject.tag == "Enemigo")
 		{
-			// Looks the limb up by the collider's name, so the first object in the scene with that
-			// name gets the projectile.
-			estremidad = GameObject.Find(((UnityEngine.Object)collEnemigo).name);
+			// Uses the object of the collider that was hit, so the projectile sticks to that limb.
+			estremidad = ((Component)collEnemigo).gameObject;
 			((Component)this).rigidbody.isKinematic = true;
 			((Component)this).transform.parent = estremidad.transform;
 			// Removes only this script. The object stays parented to the limb, and the kinematic
