@@ -60,6 +60,7 @@ public class collJaulaZombies : MonoBehaviour
 		Jugabilidad.botonPociones.active = true;
 		Jugabilidad.numeroPociones.active = true;
 		Jugabilidad.botonMovimientosEspeciales.active = true;
+		enTransicion = false;
 	}
 
 	public virtual void SalirDeAtrilTutorial()
@@ -93,9 +94,10 @@ public class collJaulaZombies : MonoBehaviour
 			int j = 0;
 			for (; j < touchesLength; j++)
 			{
-				// The coroutine can start again on a later touch while one is still running.
-				if (touches[j].phase == TouchPhase.Ended && botonAccion.HitTest(touches[j].position) && !menuPausa.enPausa)
+				// The coroutine does not start again while one is still running.
+				if (touches[j].phase == TouchPhase.Ended && botonAccion.HitTest(touches[j].position) && !menuPausa.enPausa && !enTransicion)
 				{
+					enTransicion = true;
 					StartCoroutine(EntrarEnAtrilTutorial());
 				}
 			}
@@ -109,4 +111,5 @@ public class collJaulaZombies : MonoBehaviour
 	public bool haPulsacionEnAccion;
 	public Transform posicionPersonaje;
 	public Transform posicionEnemigo;
+	private bool enTransicion;
 }
