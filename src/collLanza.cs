@@ -12,7 +12,7 @@ public class collLanza : MonoBehaviour
 	{
 		if (((Component)collEnemigo).gameObject.tag == "Enemigo")
 		{
-			estremidad = GameObject.Find(((UnityEngine.Object)collEnemigo).name);
+			estremidad = ((Component)collEnemigo).gameObject;
 			((Component)this).rigidbody.isKinematic = true;
 			((Component)this).transform.parent = estremidad.transform;
 			UnityEngine.Object.Destroy((UnityEngine.Object)this);
