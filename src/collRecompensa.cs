@@ -19,6 +19,8 @@ public class collRecompensa : MonoBehaviour
 	/// </summary>
 	[NonSerialized]
 	public static bool enCollRecompensa = default(bool);
+	// True only while the player is inside this chest's own trigger.
+	private bool jugadorEnEsteCofre = default(bool);
 	public bool estaEnMenuRecompensa = default(bool);
 	public bool moverCamaraACofreTesoro = default(bool);
 	public bool haPulsadoEnBotonAtrasMenuRecompensa = default(bool);
@@ -89,6 +91,7 @@ public class collRecompensa : MonoBehaviour
 			}
 			((Animator) Jugabilidad.fondoCuadroInformativo.gameObject.GetComponent(typeof(Animator))).Play("Desplegar Cuadro Informativo");
 			enCollRecompensa = true;
+			jugadorEnEsteCofre = true;
 			Jugabilidad.enAlgunCollider = true;
 			EventosCortinasMenus.puedeActivarBotonAccion = true;
 			Jugabilidad.botonAccion.gameObject.SetActive(true);
@@ -101,6 +104,7 @@ public class collRecompensa : MonoBehaviour
 		{
 			((Animator) Jugabilidad.fondoCuadroInformativo.gameObject.GetComponent(typeof(Animator))).Play("Recoger Cuadro Informativo");
 			enCollRecompensa = false;
+			jugadorEnEsteCofre = false;
 			Jugabilidad.enAlgunCollider = false;
 			EventosCortinasMenus.puedeActivarBotonAccion = false;
 			Jugabilidad.botonAccion.gameObject.SetActive(false);
@@ -723,7 +727,7 @@ public class collRecompensa : MonoBehaviour
 				Jugabilidad.camaraPersonaje.transform.localPosition = Vector3.Lerp(Jugabilidad.camaraPersonaje.transform.localPosition, posicionCamaraCofreTesoro.transform.position, Time.deltaTime * 1);
 				Jugabilidad.camaraPersonaje.transform.rotation = Quaternion.Slerp(Jugabilidad.camaraPersonaje.transform.rotation, Quaternion.LookRotation(lookAtRecompensa.transform.position - Jugabilidad.camaraPersonaje.transform.position), Time.deltaTime * 4);
 			}
-			if (PulsarEnBotonAccion.haPulsadoEnBotonAccion == si)
+			if (PulsarEnBotonAccion.haPulsadoEnBotonAccion == si && jugadorEnEsteCofre)
 			{
 				StartCoroutine(EntrarEnCofreTesoro());
 				// The flag is reset in the same frame, so one press starts EntrarEnCofreTesoro
