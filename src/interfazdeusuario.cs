@@ -39,7 +39,7 @@ using UnityEngine;
 												// second finger never selects a slot.
 												var ray = Camera.main.ScreenPointToRay (Input.GetTouch (0).position);
 												// construye un rayo al tocar en la pantalla
-												if (Physics.Raycast (ray, out hit, 10000) && hit.collider.gameObject.name == objectosArmario [t].name) {//comprueba si choca algo
+												if (Physics.Raycast (ray, out hit, 10000) && hit.collider.gameObject.name == objectosArmario [t].name && !Estalleno (objectosInventario)) {//comprueba si choca algo
 														//devuelve true o false//distancia del rayo//y con el nombre del objeto
 														//aumenta el botones que dice la posicion si se pulsa al
 														//objeto correcto
@@ -92,10 +92,9 @@ using UnityEngine;
 				{
 						//si el objeto del armario no esta vacio pasalo al array del inventario
 						var u = 0;
-						// The loop stops only after a slot named "Vacio" is filled; with no such
-						// slot it walks past the array end and throws.
+						// The loop stops after a slot named "Vacio" is filled or at the array end.
 						var flag = 1;
-						while (true) {//valor con el que sale el bucle
+						while (u < objectosInventario.Length) {//valor con el que sale el bucle
 								// Matches on the texture name, so the vacio texture must be named
 								// "Vacio" for freed slots to be reused.
 								if (objectosInventario [u].renderer.material.mainTexture.name == "Vacio") {
@@ -114,7 +113,7 @@ using UnityEngine;
 								if (touch.phase == TouchPhase.Began) {
 										for (var j = 0; j < objectosInventario.Length; j ++) {
 												var ray = Camera.main.ScreenPointToRay (Input.GetTouch (0).position);
-												if (Physics.Raycast (ray, out hit, 10000) && hit.collider.gameObject.name == objectosInventario [j].name) {
+												if (Physics.Raycast (ray, out hit, 10000) && hit.collider.gameObject.name == objectosInventario [j].name && !Estalleno (objectosArmario)) {
 														// Inventory buttons shrink to 0.204 by 0.286 and
 														// reset to 0.232 by 0.326.
 														var orgX = 0.204f;
@@ -151,11 +150,11 @@ using UnityEngine;
 				 
 				public virtual void  IntroducirEnArmario (Texture textura)
 				{
-						// Same first-free-slot search as IntroducirEnIventario, with the same
-						// out-of-range throw when the locker has no "Vacio" slot.
+						// Same first-free-slot search as IntroducirEnIventario, stopping at the
+						// locker array end.
 						var x = 0;
 						var flag = 1;
-						while (true) {
+						while (x < objectosArmario.Length) {
 				
 								if (objectosArmario [x].renderer.material.mainTexture.name == "Vacio") {
 										objectosArmario [x].renderer.material.mainTexture = textura;
