@@ -16,6 +16,7 @@ public class ku : MonoBehaviour
 	public  GameObject slotArma;
 	public  float prueba;
 	public  float velocidad;
+	private  Vector3 ultimaPosicionRaton;
 	public ku()
 	{
 		valorScroll = 1.333333f;
@@ -69,9 +70,23 @@ public class ku : MonoBehaviour
 		}
 	}
 
+	public virtual  void  OnMouseDown()
+	{
+		ultimaPosicionRaton = Input.mousePosition;
+	}
+
 	public virtual  void  OnMouseDrag()
 	{
-		Vector2 desplazamientoToque = Input.GetTouch(0).deltaPosition;
+		Vector2 desplazamientoToque;
+		if (Input.touchCount > 0)
+		{
+			desplazamientoToque = Input.GetTouch(0).deltaPosition;
+		}
+		else
+		{
+			desplazamientoToque = Input.mousePosition - ultimaPosicionRaton;
+			ultimaPosicionRaton = Input.mousePosition;
+		}
 		// Vertical finger motion moves the handle along its local Z, scaled by 0.003 per pixel and
 		// inverted.
 		puntoScroll.transform.Translate(0, 0, - desplazamientoToque.y * 0.003f);
