@@ -1771,7 +1771,7 @@ public class menuArmero : MonoBehaviour {
 			{
 				// Occupied shelves keep their current weapon; only inactive shelves take the saved
 				// entry.
-				if(!armasLigerasArmero[i].active)
+				if(!armasLigerasArmero[i].active && armasLigerasGuardadasArmero != null && i < armasLigerasGuardadasArmero.Length)
 				{
 					PonerArmasLigerasBolsaEnArmeroGuardadas(armasLigerasGuardadasArmero[i],i);
 				}	
@@ -1812,7 +1812,7 @@ public class menuArmero : MonoBehaviour {
 		//Coloca en cada estante el arma correspondiente
 			for(int i = 0; i < numeroMaximoArmasSemiPesadasArmero+1; i++)
 			{
-				if(!armasSemiPesadasArmero[i].active)
+				if(!armasSemiPesadasArmero[i].active && armasSemiPesadasGuardadasArmero != null && i < armasSemiPesadasGuardadasArmero.Length)
 				{
 					PonerArmasSemiPesadasBolsaEnArmeroGuardadas(armasSemiPesadasGuardadasArmero[i],i);
 				}	
@@ -1853,7 +1853,7 @@ public class menuArmero : MonoBehaviour {
 		//Coloca en cada estante el arma correspondiente
 			for(int i = 0; i < numeroMaximoArmasPesadasArmero+1; i++)
 			{
-				if(!armasPesadasArmero[i].active)
+				if(!armasPesadasArmero[i].active && armasPesadasGuardadasArmero != null && i < armasPesadasGuardadasArmero.Length)
 				{
 					PonerArmasPesadasBolsaEnArmeroGuardadas(armasPesadasGuardadasArmero[i],i);
 				}	
