@@ -154,9 +154,9 @@ public class piernaDerechaZombiGordo : UnityEngine.MonoBehaviour
 	public virtual void quitarVidaEnGolpePiernaDerechaDelante(float dano)
 	{
 		bool flag = true;
-		// Damage is applied only while the player's animator reports a one-handed strike, although
-		// OnTriggerEnter also accepts two-handed strikes.
-		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == flag)
+		// Damage is applied while the player's animator reports a one-handed or two-handed strike,
+		// matching what OnTriggerEnter accepts.
+		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == flag || SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpeADosManos") == flag)
 		{
 			// Leg hits count triple: a weapon with damage 10 removes 30 life.
 			cabezaZombiGordo.vidaActualZombiGordo -= dano * 3f;
@@ -186,7 +186,7 @@ public class piernaDerechaZombiGordo : UnityEngine.MonoBehaviour
 	public virtual void quitarVidaEnGolpePiernaDerechaDetras(float dano)
 	{
 		bool flag = true;
-		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == flag)
+		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == flag || SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpeADosManos") == flag)
 		{
 			cabezaZombiGordo.vidaActualZombiGordo -= dano * 3f;
 			cabezaZombiGordo.porcentaVidaActual = (float)damePoercentaVida(cabezaZombiGordo.vidaActualZombiGordo);
