@@ -81,8 +81,9 @@ public class piernaDerechaZombiGordo : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				// At zero or below, only the death parameter is set here; no blood is spawned and
-				// no coroutine is started.
+				// At zero or below, the dead flag and the death parameter are set here; no blood is
+				// spawned and no coroutine is started.
+				cabezaZombiGordo.muerto = true;
 				if (SeltanixPersoanje.animPersonaje.GetCurrentAnimatorStateInfo(1).nameHash == UnityEngine.Animator.StringToHash("Locomotion2.Golpe Inferior Izquierdo")) generalZombieGordo.animZombiGordo.SetBool("muertePiernaDerechaInferiorIzquierdo", true);
 				else
 				{
@@ -140,7 +141,7 @@ public class piernaDerechaZombiGordo : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				// Unlike the front path, the death branch here also sets the shared death flag.
+				// As on the front path, the death branch also sets the shared death flag.
 				cabezaZombiGordo.muerto = true;
 				if (SeltanixPersoanje.animPersonaje.GetCurrentAnimatorStateInfo(1).nameHash == UnityEngine.Animator.StringToHash("Locomotion2.Golpe Inferior Izquierdo")) generalZombieGordo.animZombiGordo.SetBool("muertePiernaDerechaInferiorDerecho", true);
 				else

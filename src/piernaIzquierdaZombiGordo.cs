@@ -92,8 +92,9 @@ public class piernaIzquierdaZombiGordo : MonoBehaviour
             }
             else
             {
-                // Death branch. It only sets a bool and never resets it, so the death transition
-                // stays armed.
+                // Death branch. It sets the dead flag and a death bool and never resets them, so the
+                // death transition stays armed.
+                cabezaZombiGordo.muerto = true;
                 if (SeltanixPersoanje.animPersonaje.GetCurrentAnimatorStateInfo(1).nameHash == Animator.StringToHash("Locomotion2.Golpe Inferior Izquierdo"))
                 {
                     generalZombieGordo.animZombiGordo.SetBool(
