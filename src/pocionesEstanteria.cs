@@ -166,8 +166,8 @@ public class pocionesEstanteria : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Searches only slots 0 to 8. The count check runs once before the loop, so each free slot
-	/// among those nine is filled, however high numeroPociones is.
+	/// Searches only slots 0 to 8. Free slots among those nine are filled until numeroPociones
+	/// potions have been placed.
 	/// </summary>
 	virtual public void cargarPocionesGuardadas(int numeroPociones, string tipoPocion){
 		//Variable de contorl y nos guardamos el maximo de espacios en la estanteria
@@ -179,7 +179,7 @@ public class pocionesEstanteria : MonoBehaviour {
 		{	//Recorremos toda la estanteria hasta control
 			// A tipoPocion other than "Rojas", "Verdes" or "Azules" still turns the slot on,
 			// keeping whatever texture it had before.
-			for(var i=0;i<control;++i){
+			for(var i=0;i<control && numeroPocionesGuardadas<numeroPociones;++i){
 				//Si el hueco de la estanteria libre
 				if(objectosEstanteria[i].active==false)
 				{
