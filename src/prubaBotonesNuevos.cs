@@ -98,14 +98,14 @@ public void romperlotoooo8 () {
           canSwipe = false;
           slidetime = 0;
           // With 5 sprites, moving left from 0 wraps to 4 and moving right from 4 wraps to 0.
-          if (SlidePos.x < inicPos.x) {
+          if (SlidePos.x < 0) {
             if (cont == 0) {
              cont = texurasArmas.Length-1;
              } else {
              cont--;
              print("disminuir cont");	
             }
-          } else if (SlidePos.x > inicPos.x){
+          } else if (SlidePos.x > 0){
             if (cont == texurasArmas.Length-1) {
               cont = 0;
               	} else {
