@@ -9,6 +9,7 @@ public class pulsaBotonEnDisparo : MonoBehaviour
 	public Texture botonEnDisparoSinPulsar;
 	public static bool tocaBotonEnDisparo;
 	public int cont;
+	private int dedoEnDisparo = -1;
 	public virtual void Start()
 	{
 		tocaBotonEnDisparo = false;
@@ -26,6 +27,7 @@ public class pulsaBotonEnDisparo : MonoBehaviour
 			{
 				botonEnDisparo.guiTexture.texture = botonEnDisparoPulsado;//cambiar imagen que no se pulsa
 				tocaBotonEnDisparo = true;
+				dedoEnDisparo = touch.fingerId;
 			}
 			else if (touch.phase == TouchPhase.Moved && tocaBotonEnDisparo == true)
 			{
@@ -68,6 +70,15 @@ public class pulsaBotonEnDisparo : MonoBehaviour
 					botonEnDisparo.guiTexture.texture = botonEnDisparoSinPulsar;
 				}
 				// Shared static flag: any touch releasing here clears it for the next press.
+				tocaBotonEnDisparo = false;
+			}
+			else if ((touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) && tocaBotonEnDisparo == true && touch.fingerId == dedoEnDisparo)
+			{
+				// Released off the button: no toggle, restore the image for the current pose.
+				if (cont == 0)
+				{
+					botonEnDisparo.guiTexture.texture = botonEnDisparoSinPulsar;
+				}
 				tocaBotonEnDisparo = false;
 			}
 		}
