@@ -305,7 +305,7 @@ public class tiendaAmpliables : MonoBehaviour
 		// Repeated clicks within 0.12 s each start their own coroutine, and each one moves the
 		// index when it finishes.
 		yield return new WaitForSeconds(0.12f);
-		contAmpliables--;
+		contAmpliables = (contAmpliables > 0) ? (contAmpliables - 1) : (arrayAmpliables.Length - 1);
 	}
 
 	public virtual IEnumerator esperarAumentarIndiceFlechaIzquierda2()
@@ -321,7 +321,7 @@ public class tiendaAmpliables : MonoBehaviour
 		Animator component = (Animator)tarjetaCompraVentaAmpliables.GetComponent(typeof(Animator));
 		component.Play("Pulsa Flecha Derecha Tiendas");
 		yield return new WaitForSeconds(0.12f);
-		contAmpliables++;
+		contAmpliables = (contAmpliables < arrayAmpliables.Length - 1) ? (contAmpliables + 1) : 0;
 	}
 
 	public virtual IEnumerator esperarAumentarIndiceFlechaDerecha2()
