@@ -254,7 +254,7 @@ public class tiendaArmas : MonoBehaviour {
 	public virtual IEnumerator esperarAumentarIndiceFlechaIzquierda(){
 		tarjetaCompraVentaArmas.GetComponent<Animator>().Play("Pulsa Flecha Izquierda Tiendas");
 		yield return new WaitForSeconds(0.12f);
-		contArmas--;
+		contArmas = (contArmas > 0) ? (contArmas - 1) : (numeroMaximoObjetoParaVender - 1);
 		yield break;
 	}
 	
@@ -268,7 +268,7 @@ public class tiendaArmas : MonoBehaviour {
 	public virtual IEnumerator esperarAumentarIndiceFlechaDerecha(){
 		tarjetaCompraVentaArmas.GetComponent<Animator>().Play("Pulsa Flecha Derecha Tiendas");
 		yield return new WaitForSeconds(0.12f);
-		contArmas++;
+		contArmas = (contArmas + 1) % numeroMaximoObjetoParaVender;
 		yield break;
 	}
 	

@@ -171,6 +171,28 @@ public class TiendasTests : PruebaTuneles
         Assert.Equal(new[] { "Llave Tubular", "Arco", "Acero Doble SemiPesado" }, BolsaArmas());
     }
 
+    [Fact]
+    public void Dos_toques_rapidos_de_flecha_pasan_dos_armas_y_dan_la_vuelta()
+    {
+        CargarTuneles();
+        Entrar(TiendaArmas);
+        Tocar(armas, "HaPulsadoEnEntrarComprarArmas");
+        Tocar(armas, "PulsaEnEntrarCompraArmasPesadas");
+        Tocar(armas, "HaPulsadoEnFlechaDerechaMenuArmas");
+        Tocar(armas, "HaPulsadoEnFlechaDerechaMenuArmas");
+
+        // Both taps land within the card's 0.12 s, from the third of the four heavy ones and from
+        // the second: the index wraps and stays on the list.
+        Motor.Mensaje(armas.gameObject, "HaPulsadoEnFlechaDerechaMenuArmas");
+        Tocar(armas, "HaPulsadoEnFlechaDerechaMenuArmas");
+        Assert.Equal(0, tiendaArmas.contArmas);
+        Tocar(armas, "HaPulsadoEnFlechaDerechaMenuArmas");
+        Motor.Mensaje(armas.gameObject, "HaPulsadoEnFlechaIzquierdaMenuArmas");
+        Tocar(armas, "HaPulsadoEnFlechaIzquierdaMenuArmas");
+        Assert.Equal(3, tiendaArmas.contArmas);
+        Assert.Equal("Espada Pesada", tiendaArmas.imagenObjeto.sprite.name);
+    }
+
     // ---- T17 potions and fruit ----
 
     [Fact]
