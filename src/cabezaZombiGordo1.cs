@@ -748,7 +748,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 			if (collArma.gameObject.tag == ("Arma"))
 			{
 				//comprobar que el arma solo entre al zombie en el momento justo del golpe sino NO debera darle
-				if (Jugabilidad.contGolpe == 0)
+				if (Jugabilidad.contGolpe == 0 && !muerto)
 				{
 					if (!muerto)
 					{

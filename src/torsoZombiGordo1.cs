@@ -643,10 +643,10 @@ public class torsoZombiGordo1 : MonoBehaviour
     public virtual void OnTriggerEnter(Collider collArma)
     {
         bool verdadero = true;
-        if (Jugabilidad.encajarGolpeDelPersonaje == verdadero && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == verdadero && ((Component)collArma).gameObject.tag == "Arma" && Jugabilidad.contGolpe == 0)
+        if (Jugabilidad.encajarGolpeDelPersonaje == verdadero && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == verdadero && ((Component)collArma).gameObject.tag == "Arma" && Jugabilidad.contGolpe == 0 && !muerto)
         {
-            // The impact sound is skipped on a dead zombie. The rest of the hit (damage, animation
-            // branch, experience, wear) still runs.
+            // The impact sound is skipped on a dead zombie. A dead zombie takes no further hit
+            // (damage, animation branch, experience, wear).
             if (!muerto)
             {
                 torso.audio.clip = sonidoGolpeTorso;
