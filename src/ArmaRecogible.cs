@@ -438,8 +438,7 @@ public class ArmaRecogible : MonoBehaviour {
 /// UPDATE
 ///////////////////////
 	public void Update(){
-		bool cambio=true;
-		if(haChocadoSueloColiseo==cambio && primeraVez==cambio){ // Si entramos en contacto con el suelo hacemos que se suba de nuevo. Esto es debido a que el pivote del arma cojonuda esta en la
+		if(haChocadoSueloColiseo==true && primeraVez==true){ // Si entramos en contacto con el suelo hacemos que se suba de nuevo. Esto es debido a que el pivote del arma cojonuda esta en la
 																//parte del mango por eso cuando cae el arma cojonuda se cae mal. Con esto lo arreglamos.
 			// Para mover en vertical el objeto hay que hacer el vector de donde se mueve global para que vaya bien y no se pare, si le hacemos local no funciona.		
 			// Solo cojemos si estamos en el coliseo y nos hemos matado y estamos en el contador para que nos aparezca otra vez el arma.

@@ -292,7 +292,6 @@ public class CamaraPersonaje : MonoBehaviour
 
 	void LateUpdate ()//Unity3D: El metodo LateUpdate() se llama despues de acabar todos los Update() en este Frame
 	{
-		bool activo = true;
 
 		//ESCENARIO TUTORIAL 1 ////////////////////////////////////////////////////////////
 		if(Application.loadedLevelName == "Tutorial Movimientos 1"){
@@ -306,10 +305,10 @@ public class CamaraPersonaje : MonoBehaviour
 		}
 		//ESCENARIO TUTORIAL 1 ////////////////////////////////////////////////////////////
 
-		if (perseguirPersonaje == activo) 
+		if (perseguirPersonaje == true) 
 		{						
 			//Realiza la rotación de la camara
-			if (botonRotarCamara.camaraMoviendose == activo && botonRotarCamara.tocoBotonRotarCamara == activo) {
+			if (botonRotarCamara.camaraMoviendose == true && botonRotarCamara.tocoBotonRotarCamara == true) {
 				// Mouse delta is the change since the previous frame. This only works because
 				// lastpos is refreshed every frame below, even when the camera is not rotating, so
 				// a new drag never starts with a jump.
@@ -355,7 +354,7 @@ public class CamaraPersonaje : MonoBehaviour
 						alturaCamara = alturaCamaraNormal;
 						alturaLookAt = alturaLookAtPuertaPrincipal;
 					} else {
-						if (Jugabilidad.enAccion == activo) 
+						if (Jugabilidad.enAccion == true) 
 						{
 							distanciaCamaraActual = distanciaCamaraAccion;						
 							alturaCamara = alturaCamaraNormal;
@@ -428,7 +427,7 @@ public class CamaraPersonaje : MonoBehaviour
 
 			//La camara gira en torno a la espalda del personaje
 			if (Jugabilidad.enAccion == false){	
-				if (botonRotarCamara.rotandoCamara == activo) 
+				if (botonRotarCamara.rotandoCamara == true) 
 				{
 					suavidadAcercamiento = 0.1f;
 					// While the player rotates the camera, CamPos orbits at a fixed distance along
@@ -482,7 +481,7 @@ public class CamaraPersonaje : MonoBehaviour
 				desplazamientoCamaraActual = desplazamientoCamaraNormal;
 				desplazamientoLookAtActual = 0.2f;
 			}else{			
-				if(Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion") == activo) 
+				if(Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion") == true) 
 				{
 					desplazamientoCamaraActual = desplazamientoCamaraAccion;
 					desplazamientoLookAtActual = desplazamientoCamaraAccion;
@@ -507,7 +506,7 @@ public class CamaraPersonaje : MonoBehaviour
 		SmoothDesplazamientoCamara = Mathf.SmoothDamp (SmoothDesplazamientoCamara, desplazamientoCamaraActual, ref xSmoothDesplazamientoCamara, 0.4f);
 		SmoothDesplazamientoLookAt = Mathf.SmoothDamp (SmoothDesplazamientoLookAt, desplazamientoLookAtActual, ref xSmoothDesplazamientoLookAt, 0.3f);
 
-		if(Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion") == activo)
+		if(Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion") == true)
 		{
 			// The Animator float is damped. A turn driven by the drag uses
 			// agilidadRotarSobreSiMismo as damp time, and going back to zero uses 0.7 seconds.
@@ -517,7 +516,7 @@ public class CamaraPersonaje : MonoBehaviour
 				Jugabilidad.animPersonaje.SetFloat ("GirarseSobreSiMismo", delta.x, 0.7f, Time.deltaTime); 
 
 		}else{ //Lerp para que cuando salga de la acción la camara no se desplace bruscamente, sino poco a poco	
-			if(Jugabilidad.estaParado == false && PulsarEnBotonMovimientosEspeciales.corriendo == activo)
+			if(Jugabilidad.estaParado == false && PulsarEnBotonMovimientosEspeciales.corriendo == true)
 				desplazamientoCamaraNormal = Mathf.Lerp(desplazamientoCamaraNormal, 0, Jugabilidad.animPersonaje.GetFloat ("Direction") * lerpCambioCam);
 			else
 				desplazamientoCamaraNormal = Mathf.Lerp(desplazamientoCamaraNormal, 0.3f, lerpCambioCam);

@@ -53,7 +53,6 @@ void Start () {
 	
 void Update () {
 
-	bool akz = true;
 	if(dentroPuerta){
 		//Transformar el raton en dedos en uno. 
 		foreach (Touch vidA in Input.touches) {
@@ -63,7 +62,7 @@ void Update () {
 			if(vidA.phase == TouchPhase.Began && botonAccion.HitTest(vidA.position)){
 				haPulsadoEnBotonAccion = true;
 			}
-			if(vidA.phase == TouchPhase.Ended && botonAccion.HitTest(vidA.position) && haPulsadoEnBotonAccion == akz && menuPausa.enPausa == false){
+			if(vidA.phase == TouchPhase.Ended && botonAccion.HitTest(vidA.position) && haPulsadoEnBotonAccion == true && menuPausa.enPausa == false){
 				StartCoroutine(SiguienteEscena());
 			}	
 		}					

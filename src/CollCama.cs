@@ -71,10 +71,9 @@ public class CollCama : MonoBehaviour
     
     public static void ActivarCamasSegunAmpliables()
     {
-        bool b = true;
         // The same order as DamePocentageSubirVidaPersonajeSegunCama applies here: medium wins
         // over large, and with neither bought the small bed at index 0 is shown.
-        if (tiendaAmpliables.haCompradoCamaMediana == b)
+        if (tiendaAmpliables.haCompradoCamaMediana == true)
         {
             camasAmpliables[0].SetActive(false);
             camasAmpliables[1].SetActive(true);
@@ -82,7 +81,7 @@ public class CollCama : MonoBehaviour
         }
         else
         {
-            if (tiendaAmpliables.haCompradoCamaGrande == b)
+            if (tiendaAmpliables.haCompradoCamaGrande == true)
             {
                 camasAmpliables[0].SetActive(false);
                 camasAmpliables[1].SetActive(false);
@@ -205,15 +204,14 @@ public class CollCama : MonoBehaviour
     
     public virtual float DamePocentageSubirVidaPersonajeSegunCama()
     {
-        bool b = true;
         // The medium bed is checked before the large one. If both flags are true, 0.5 is returned.
-        if (tiendaAmpliables.haCompradoCamaMediana == b)
+        if (tiendaAmpliables.haCompradoCamaMediana == true)
         {
             return 0.5f;
         }
         else
         {
-            if (tiendaAmpliables.haCompradoCamaGrande == b)
+            if (tiendaAmpliables.haCompradoCamaGrande == true)
             {
                 return 1;
             }
@@ -231,8 +229,7 @@ public class CollCama : MonoBehaviour
     
     public virtual void RegenerarVida()
     {
-        bool b = true;
-        if (this.rVida2 == b)
+        if (this.rVida2 == true)
         {
             // Filling stops at whichever comes first, the target from EntrarEnCama or
             // vidaPersonaje itself, so the bar never passes vidaPersonaje. Reaching either one
@@ -255,8 +252,7 @@ public class CollCama : MonoBehaviour
     
     public virtual void Update()
     {
-        bool b = true;
-        if (this.moverCamaraACama == b)
+        if (this.moverCamaraACama == true)
         {
             // Using a fraction of the remaining distance each frame eases the camera in and slows
             // as it gets close, rather than moving at a fixed speed.
@@ -264,7 +260,7 @@ public class CollCama : MonoBehaviour
             Jugabilidad.camaraPersonaje.transform.rotation = Quaternion.Slerp(Jugabilidad.camaraPersonaje.transform.rotation, Quaternion.LookRotation(this.lookAtCama.transform.position - Jugabilidad.camaraPersonaje.transform.position), Time.deltaTime * 4);
         }
         // A press is ignored while paused or when the player is outside this trigger.
-        if (CollCama.enCollCama == b && PulsarEnBotonAccion.haPulsadoEnBotonAccion == b && !menuPausa.enPausa)
+        if (CollCama.enCollCama == true && PulsarEnBotonAccion.haPulsadoEnBotonAccion == true && !menuPausa.enPausa)
         {
             // Clearing the shared press flag at once means one press starts only one EntrarEnCama
             // coroutine.

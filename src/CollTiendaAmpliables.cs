@@ -174,10 +174,9 @@ public class CollTiendaAmpliables : MonoBehaviour {
 	/// it turns action and back presses into the entry and exit coroutines.
 	/// </summary>
 	public void Update () {
-		bool 	IsMovingCameraToCompreVenteMenu = true;
 		
 		//**TRANSICION DE CAMARA
-		if(moverCamaraAMenuAmpliables == IsMovingCameraToCompreVenteMenu && tiendaAmpliables.permiteMoverCamaraObjetosAmpliables == false ){ //La camara se mueve hacia el menu compra/venta ampliables, y no se puede mover hacia los objetos de la tienda
+		if(moverCamaraAMenuAmpliables == true && tiendaAmpliables.permiteMoverCamaraObjetosAmpliables == false ){ //La camara se mueve hacia el menu compra/venta ampliables, y no se puede mover hacia los objetos de la tienda
 		   	// Lerp with factor deltaTime*1 covers a fixed fraction of the remaining distance each
 		   	// frame. At 60 fps that is about 1.7%, so the camera slows down as it nears the target
 		   	// and never quite reaches it. The target is a world position written into

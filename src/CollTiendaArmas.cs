@@ -170,11 +170,10 @@ public class CollTiendaArmas : MonoBehaviour {
 	/// it turns action and back presses into the entry and exit coroutines.
 	/// </summary>
 	public void Update () {
-		bool 	IsMovingCameraToCompreVenteMenu = true;
 		
 		//**TRANSICION DE CAMARA
-		if(moverCamaraATiendaArmas == IsMovingCameraToCompreVenteMenu && tiendaArmas.permiteMoverCamaraMenuCompra == false || //La camara se mueve hacia el menu compra/venta armas, y no se puede mover hacia los objetos de la tienda 
-			tiendaArmas.estaEnMenuComprarArmas == IsMovingCameraToCompreVenteMenu && tiendaArmas.permiteMoverCamaraMenuCompra == false){ //La camara ya esta en el menú compra/venta de armas, y no se puede mover hacia los objetos de la tienda 
+		if(moverCamaraATiendaArmas == true && tiendaArmas.permiteMoverCamaraMenuCompra == false || //La camara se mueve hacia el menu compra/venta armas, y no se puede mover hacia los objetos de la tienda 
+			tiendaArmas.estaEnMenuComprarArmas == true && tiendaArmas.permiteMoverCamaraMenuCompra == false){ //La camara ya esta en el menú compra/venta de armas, y no se puede mover hacia los objetos de la tienda 
 		   	// Lerp with factor deltaTime*1 closes a fixed share of the remaining gap each frame,
 		   	// about 1.7% at 60 fps, so the camera approaches the target without ever reaching it
 		   	// exactly.

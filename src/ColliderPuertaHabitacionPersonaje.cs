@@ -39,7 +39,6 @@ public class ColliderPuertaHabitacionPersonaje : MonoBehaviour
         }
 		public void OnTriggerExit(Collider collplayer)
 	    {
-			bool isActive = true;
 			if (collplayer.gameObject.tag == "Player")
             {
 			   	enCollPuertaHabitacionPersonaje=false;
@@ -48,7 +47,7 @@ public class ColliderPuertaHabitacionPersonaje : MonoBehaviour
 				Jugabilidad.botonAccion.gameObject.SetActive (false);
 				// Closes only when the door was opened from this side and the player is now in the
 				// corridors, not when stepping back into the room.
-				if ((puertaAbiertaDesdeFuera==isActive)&&(Jugabilidad.enPasillos==isActive)) 
+				if ((puertaAbiertaDesdeFuera==true)&&(Jugabilidad.enPasillos==true)) 
 				{
 					StartCoroutine(DesdeFuera());
 				}
@@ -60,7 +59,6 @@ public class ColliderPuertaHabitacionPersonaje : MonoBehaviour
 		/// </summary>
 		public IEnumerator DesdeDentro()
 		{
-			bool isActive=true;
 			puerta1.animation.Play ("Cerrar Puerta Habitacion Personaje");
 			puerta1.audio.clip = cerrarPuerta;
 			puerta1.audio.Play ();
@@ -76,7 +74,7 @@ public class ColliderPuertaHabitacionPersonaje : MonoBehaviour
 
 			// If the player is still inside after the wait, the room is shown again and the
 			// corridors hidden instead.
-			if (Jugabilidad.enHabitacionPersonaje == isActive)
+			if (Jugabilidad.enHabitacionPersonaje == true)
 			{
 				pasillos.SetActive (false);
 				habitacionPersonaje.SetActive (true);
@@ -114,8 +112,7 @@ public class ColliderPuertaHabitacionPersonaje : MonoBehaviour
        /// </summary>
        public void Update()
        {
-			bool isActive=true;
-			if ((enCollPuertaHabitacionPersonaje == isActive) && (PulsarEnBotonAccion.haPulsadoEnBotonAccion == isActive) && (menuPausa.enPausa == false))
+			if ((enCollPuertaHabitacionPersonaje == true) && (PulsarEnBotonAccion.haPulsadoEnBotonAccion == true) && (menuPausa.enPausa == false))
             {
 					PulsarEnBotonAccion.haPulsadoEnBotonAccion = false;
 					// Both conditions block reopening a door that is already open or while inside.

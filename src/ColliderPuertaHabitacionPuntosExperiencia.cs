@@ -37,7 +37,6 @@ public class ColliderPuertaHabitacionPuntosExperiencia : MonoBehaviour
         }
 		public void OnTriggerExit(Collider collplayer)
 	    {
-			bool isActive = true;
 			if (collplayer.gameObject.tag == "Player")
             {
 			   	enCollPuertaHabitacionPuntosExperiencia=false;
@@ -46,7 +45,7 @@ public class ColliderPuertaHabitacionPuntosExperiencia : MonoBehaviour
 				Jugabilidad.botonAccion.gameObject.SetActive (false);
 				// The close starts only if this door was opened and the player has gone back to
 				// the corridors.
-				if ((puertaAbiertaDesdeFuera==isActive)&&(Jugabilidad.enPasillos==isActive)) 
+				if ((puertaAbiertaDesdeFuera==true)&&(Jugabilidad.enPasillos==true)) 
 				{
 					StartCoroutine(DesdeFuera());
 				}
@@ -57,14 +56,13 @@ public class ColliderPuertaHabitacionPuntosExperiencia : MonoBehaviour
 		/// </summary>
 		public IEnumerator DesdeDentro()
 		{
-			bool isActive=true;
 			puerta3.animation.Play ("Cerrar Puerta Habitacion Puntos Experiencia");
 			puerta3.audio.clip = cerrarPuerta;
 			puerta3.audio.Play ();
 			yield return new WaitForSeconds (2.5f);
 			puertaAbiertaDesdeDentro=false;
 			habitacionPuntosExperiencia.SetActive (false);
-			if (Jugabilidad.enHabitacionExperiencia == isActive)
+			if (Jugabilidad.enHabitacionExperiencia == true)
 			{
 				pasillos.SetActive (false);
 				habitacionPuntosExperiencia.SetActive (true);
@@ -88,9 +86,8 @@ public class ColliderPuertaHabitacionPuntosExperiencia : MonoBehaviour
 		}
        public void Update()
        {
-			bool isActive=true;
 			// Pressing while paused does nothing and leaves the press flag set.
-			if ((enCollPuertaHabitacionPuntosExperiencia == isActive) && (PulsarEnBotonAccion.haPulsadoEnBotonAccion == isActive) && (menuPausa.enPausa == false))
+			if ((enCollPuertaHabitacionPuntosExperiencia == true) && (PulsarEnBotonAccion.haPulsadoEnBotonAccion == true) && (menuPausa.enPausa == false))
             {
 					// Consumed before the open check, so a press on an open door is dropped.
 					PulsarEnBotonAccion.haPulsadoEnBotonAccion = false;

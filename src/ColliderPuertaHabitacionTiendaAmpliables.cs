@@ -35,7 +35,6 @@ public class ColliderPuertaHabitacionTiendaAmpliables : MonoBehaviour
         }
 		public void OnTriggerExit(Collider collplayer)
 	    {
-			bool isActive = true;
 			if (collplayer.gameObject.tag == "Player")
             {
 			   	enCollPuertaHabitacionTiendaAmpliables=false;
@@ -43,7 +42,7 @@ public class ColliderPuertaHabitacionTiendaAmpliables : MonoBehaviour
 				CamaraPersonaje.enPasillo = false;
 				Jugabilidad.botonAccion.gameObject.SetActive (false);
 				// Walking away without reaching the corridors leaves the door open.
-				if ((puertaAbiertaDesdeFuera==isActive)&&(Jugabilidad.enPasillos==isActive)) 
+				if ((puertaAbiertaDesdeFuera==true)&&(Jugabilidad.enPasillos==true)) 
 				{
 					StartCoroutine(DesdeFuera());
 				}
@@ -73,14 +72,13 @@ public class ColliderPuertaHabitacionTiendaAmpliables : MonoBehaviour
 	/// </summary>
 	public IEnumerator DesdeDentro()
 		{
-			bool isActive=true;
 			puerta7.animation.Play ("Cerrar Puerta Tienda Ampliables");
 			puerta7.audio.clip = cerrarPuerta;
 			puerta7.audio.Play ();
 			yield return new WaitForSeconds (2.5f);
 			puertaAbiertaDesdeDentro=false;
 			habitacionTiendaAmpliables.SetActive (false);
-			if (Jugabilidad.enHabitacionTiendaAmpliables == isActive)
+			if (Jugabilidad.enHabitacionTiendaAmpliables == true)
 			{
 				pasillos.SetActive (false);
 				habitacionTiendaAmpliables.SetActive (true);
@@ -88,10 +86,9 @@ public class ColliderPuertaHabitacionTiendaAmpliables : MonoBehaviour
 		}
         public void Update()
         {
-			bool isActive=true;
 			// Runs every frame; the door opens only on a press while in the trigger and not
 			// paused.
-			if ((enCollPuertaHabitacionTiendaAmpliables == isActive) && (PulsarEnBotonAccion.haPulsadoEnBotonAccion == isActive) && (menuPausa.enPausa == false))
+			if ((enCollPuertaHabitacionTiendaAmpliables == true) && (PulsarEnBotonAccion.haPulsadoEnBotonAccion == true) && (menuPausa.enPausa == false))
             {
 				PulsarEnBotonAccion.haPulsadoEnBotonAccion = false;
 				// A door already open from outside, or a player already inside, ignores the press.

@@ -40,7 +40,6 @@ public class ColliderPuertaHabitacionTiendaArmas : MonoBehaviour
         }
 		public void OnTriggerExit(Collider collplayer)
 	    {
-			bool isActive = true;
 			if (collplayer.gameObject.tag == "Player")
             {
 			   	enCollPuertaHabitacionTiendaArmas=false;
@@ -49,7 +48,7 @@ public class ColliderPuertaHabitacionTiendaArmas : MonoBehaviour
 				Jugabilidad.botonAccion.gameObject.SetActive (false);
 				// The close waits until the player is in the corridors, so a step back into the
 				// room keeps the door open.
-				if ((puertaAbiertaDesdeFuera==isActive)&&(Jugabilidad.enPasillos==isActive)) 
+				if ((puertaAbiertaDesdeFuera==true)&&(Jugabilidad.enPasillos==true)) 
 				{
 					StartCoroutine(DesdeFuera());
 				}
@@ -78,21 +77,19 @@ public class ColliderPuertaHabitacionTiendaArmas : MonoBehaviour
 	/// </summary>
 	public IEnumerator DesdeDentro()
 		{
-				bool isActive = true;
 						puerta2.animation.Play ("Cerrar Puerta Tienda Armas");
 						puerta2.audio.clip = cerrarPuerta;
 						puerta2.audio.Play ();
 						yield return new WaitForSeconds (2.5f);
 						puertaAbiertaDesdeDentro = false;
-						if (Jugabilidad.enHabitacionTiendaArmas == isActive) {
+						if (Jugabilidad.enHabitacionTiendaArmas == true) {
 								pasillos.SetActive (false);
 								habitacionTiendaArmas.SetActive (true);
 						}
 		}
         public void Update()
         {
-				bool isActive = true;
-				if ((enCollPuertaHabitacionTiendaArmas == isActive) && (PulsarEnBotonAccion.haPulsadoEnBotonAccion == isActive) && (menuPausa.enPausa == false)) {
+				if ((enCollPuertaHabitacionTiendaArmas == true) && (PulsarEnBotonAccion.haPulsadoEnBotonAccion == true) && (menuPausa.enPausa == false)) {
 						PulsarEnBotonAccion.haPulsadoEnBotonAccion = false;
 						// This check does not look at the open flag, so a press on an open door
 						// plays the open again.

@@ -40,7 +40,6 @@ public class ColliderPuertaHabitacionTiendaPociones : MonoBehaviour
         }
 		public void OnTriggerExit(Collider collplayer)
 	    {
-			bool isActive = true;
 				if (collplayer.gameObject.tag == "Player") {
 					print ("ha salido de pociones");
 						enCollPuertaHabitacionTiendaPociones = false;
@@ -49,7 +48,7 @@ public class ColliderPuertaHabitacionTiendaPociones : MonoBehaviour
 						CamaraPersonaje.enPasillo = false;
 							// The close runs only after the player is back in the corridors with
 							// this door open.
-							if ((puertaAbiertaDesdeFuera == isActive) && (Jugabilidad.enPasillos == isActive)) {
+							if ((puertaAbiertaDesdeFuera == true) && (Jugabilidad.enPasillos == true)) {
 						
 									StartCoroutine (DesdeFuera ());
 						}
@@ -79,7 +78,6 @@ public class ColliderPuertaHabitacionTiendaPociones : MonoBehaviour
 	/// </summary>
 	public IEnumerator DesdeDentro()
 		{
-			bool isActive=true;
 			puerta3.animation.Play ("Cerrar Puerta Tienda Pociones");
 			puerta3.audio.clip = cerrarPuerta;
 			puerta3.audio.Play ();
@@ -87,7 +85,7 @@ public class ColliderPuertaHabitacionTiendaPociones : MonoBehaviour
 			puertaAbiertaDesdeDentro=false;
 			OperacionCompraPociones.ActivarDescativarObjectoCompra("Desactivar") ;
 			habitacionTiendaPociones.SetActive (false);
-			if (Jugabilidad.enHabitacionTiendaPociones == isActive)
+			if (Jugabilidad.enHabitacionTiendaPociones == true)
 			{
 				pasillos.SetActive (false);
 				habitacionTiendaPociones.SetActive (true);
@@ -95,8 +93,7 @@ public class ColliderPuertaHabitacionTiendaPociones : MonoBehaviour
 		}
         public void Update()
         {
-			bool isActive=true;
-			if ((enCollPuertaHabitacionTiendaPociones == isActive) && (PulsarEnBotonAccion.haPulsadoEnBotonAccion == isActive) && (menuPausa.enPausa == false))
+			if ((enCollPuertaHabitacionTiendaPociones == true) && (PulsarEnBotonAccion.haPulsadoEnBotonAccion == true) && (menuPausa.enPausa == false))
             {
 				PulsarEnBotonAccion.haPulsadoEnBotonAccion = false;
 				// Neither an open door nor a player inside reopens the door.

@@ -53,7 +53,6 @@ public class ColliderPuertaHabitacionTutorial : MonoBehaviour
         }
 		public void OnTriggerExit(Collider collplayer)
 	    {
-			bool isActive = true;
 			if (collplayer.gameObject.tag == "Player")
             {
 			   	enCollPuertaHabitacionTutorial=false;
@@ -65,7 +64,7 @@ public class ColliderPuertaHabitacionTutorial : MonoBehaviour
 				else	
 					Jugabilidad.botonAccion.gameObject.SetActive(true);
 				CamaraPersonaje.enPasillo=false;
-				if ((puertaAbiertaDesdeFuera==isActive)&&(Jugabilidad.enPasillos==isActive)) 
+				if ((puertaAbiertaDesdeFuera==true)&&(Jugabilidad.enPasillos==true)) 
 				{
 					StartCoroutine(DesdeFuera());
 				}
@@ -93,14 +92,13 @@ public class ColliderPuertaHabitacionTutorial : MonoBehaviour
 		/// </summary>
 		public IEnumerator DesdeDentro()
 		{
-			bool isActive=true;
 			puerta4.animation.Play ("Cerrar Puerta Habitacion Tutorial");
 			puerta4.audio.clip = cerrarPuerta;
 			puerta4.audio.Play ();
 			yield return new WaitForSeconds (2.5f);
 			puertaAbiertaDesdeDentro=false;
 			habitacionTutorial.SetActive (false);
-			if (Jugabilidad.enHabitacionTutorial == isActive)
+			if (Jugabilidad.enHabitacionTutorial == true)
 			{
 				pasillos.SetActive (false);
 				habitacionTutorial.SetActive (true);
@@ -108,8 +106,7 @@ public class ColliderPuertaHabitacionTutorial : MonoBehaviour
 		}
        public void Update()
        {
-			bool isActive=true;
-			if ((enCollPuertaHabitacionTutorial == isActive) &&( PulsarEnBotonAccion.haPulsadoEnBotonAccion == isActive) &&( menuPausa.enPausa == false))
+			if ((enCollPuertaHabitacionTutorial == true) &&( PulsarEnBotonAccion.haPulsadoEnBotonAccion == true) &&( menuPausa.enPausa == false))
             {
 				PulsarEnBotonAccion.haPulsadoEnBotonAccion = false;
 				// Opening needs the player outside the room and the door not already open from

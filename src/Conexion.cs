@@ -760,14 +760,13 @@ public class Conexion : MonoBehaviour
 
     public virtual void Update()
     {
-        bool valor = true;
         if (Input.GetKeyDown(KeyCode.V))
         {
             print("Entra en pulsa a");
             VerificarDireccionDeCorreo(correoAVerificar);
         }
 
-		if (primeraVez == valor)
+		if (primeraVez == true)
 		{
 			StartCoroutine_Auto(EsperarAMostrarMenuGestionUsuario(2));
 			primeraVez = false;
@@ -845,8 +844,7 @@ public class Conexion : MonoBehaviour
 
     public static string ConvertirBooleanToString(bool valorBooleano)
     {
-        bool valorTrue = true;
-        if (valorBooleano == valorTrue)
+        if (valorBooleano == true)
         {
             return "true";
         }

@@ -220,11 +220,10 @@ public class ControlTablaEstadisticas : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool valor=true;
 		
-		if(puedeMostrarEstadisticas==valor)
+		if(puedeMostrarEstadisticas==true)
 		{
-			if(haPulsadoEnBotonNivelPersonaje==valor)
+			if(haPulsadoEnBotonNivelPersonaje==true)
 			{
 				// Turned back on here because EsperarCerrarCortina turns it off after closing.
 				EventosCortinasMenus.animCortinaMenus.enabled=true;
@@ -316,7 +315,7 @@ public class ControlTablaEstadisticas : MonoBehaviour {
 			
 			// The back button only counts while the set is active. The flag is cleared so the
 			// close coroutine starts only once.
-			if(pulsaEnBotonAtras.tocaBotonAtras && conjuntoEstadisticas.active==valor)
+			if(pulsaEnBotonAtras.tocaBotonAtras && conjuntoEstadisticas.active==true)
 			{
 				StartCoroutine(EsperarCerrarCortina());
 				pulsaEnBotonAtras.tocaBotonAtras=false;

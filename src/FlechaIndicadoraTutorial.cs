@@ -16,9 +16,8 @@ public class FlechaIndicadoraTutorial : MonoBehaviour {
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider collplayer)
 	{
-		bool valor=true;
 				
-		if(collplayer.gameObject.tag=="Player" && collTutoAccion.estaEnCollTutoAccion==valor)
+		if(collplayer.gameObject.tag=="Player" && collTutoAccion.estaEnCollTutoAccion==true)
 		{
 			Destroy(gameObject);
 			primeraVez=false;
@@ -37,15 +36,14 @@ public class FlechaIndicadoraTutorial : MonoBehaviour {
 	/// </summary>
 	public virtual void OnTriggerStay(Collider collplayer)
 	{
-		bool valor=true;
 		
-		if(collplayer.gameObject.tag=="Player" && Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion")==valor)
+		if(collplayer.gameObject.tag=="Player" && Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion")==true)
 		{
 			Destroy(gameObject);
 			primeraVez=false;
 		}
 		
-		if(collplayer.gameObject.tag=="Player" && collTutoAccion.estaEnCollTutoAccion==valor)
+		if(collplayer.gameObject.tag=="Player" && collTutoAccion.estaEnCollTutoAccion==true)
 		{
 			Destroy(gameObject);
 			primeraVez=false;

@@ -22,7 +22,6 @@ public class JoystickPalanca2 : MonoBehaviour
 	
 	public void Update ()
 	{
-		bool sueltaBoton = true;
 		
 		foreach (Touch i in Input.touches){ // para ver si hay algun toque en pantalla, recorremos todos los toques que haya                
 			// A press only counts if the touch starts on the button, and it sets arm agility to
@@ -33,7 +32,7 @@ public class JoystickPalanca2 : MonoBehaviour
 				sueltaBotonGolpe = false;
 			}
 			
-			if (i.phase == TouchPhase.Moved && tocaBotonGolpe == sueltaBoton) { // si se movio el pulso por la pantalla
+			if (i.phase == TouchPhase.Moved && tocaBotonGolpe == true) { // si se movio el pulso por la pantalla
 				tocaBotonGolpe = true;
 			}
 			

@@ -1875,9 +1875,8 @@ public class Jugabilidad : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator NoTeMuevas()
 	{
-		bool estaActivado = true;
 		
-		if(animator.GetBool("idlePerpetuen") == estaActivado)
+		if(animator.GetBool("idlePerpetuen") == true)
 		{
 			yield return new WaitForSeconds(1);
 			animator.SetBool("idlePerpetuen", false);

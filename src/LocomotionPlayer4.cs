@@ -71,7 +71,6 @@ public class LocomotionPlayer4 : MonoBehaviour {
 	
 	public virtual void Update () {
 		
-		bool controles = true;
 		
 		//Aqui le asigno los valores a speed y a direction para que funcione la animacion
 		joystickVertical = Input.GetAxis("Vertical");
@@ -109,7 +108,7 @@ public class LocomotionPlayer4 : MonoBehaviour {
 		{
 				animator.SetBool("enDisparoArco", true);
 		}
-		else if(Input.GetButtonUp("XPs3") && animator.GetBool("enDisparoArco") == controles)
+		else if(Input.GetButtonUp("XPs3") && animator.GetBool("enDisparoArco") == true)
 		{
 				// Rotates the player about world X by the raw right-stick value, a degree amount
 				// per release rather than per second.
@@ -126,10 +125,10 @@ public class LocomotionPlayer4 : MonoBehaviour {
 //		ESQUIVAR, CUERPO A TIERRA
 		//-------------------------
 		
-		if (Input.GetButtonDown("Circulo") && animator.GetBool("MovimientoEnAccion") == controles){
+		if (Input.GetButtonDown("Circulo") && animator.GetBool("MovimientoEnAccion") == true){
 				animator.SetBool("enEsquivar", true);
 		}else
-		if (Input.GetButtonUp("Circulo") && animator.GetBool("MovimientoEnAccion") == controles){
+		if (Input.GetButtonUp("Circulo") && animator.GetBool("MovimientoEnAccion") == true){
 					animator.SetBool("enEsquivar", false);
 		}
 		
@@ -149,7 +148,7 @@ public class LocomotionPlayer4 : MonoBehaviour {
 		if (Input.GetButtonDown("Cuadrado") && !animator.GetBool("MovimientoEnAccion")){
 				animator.SetBool("MovimientoEnAccion", true);
 					
-		}else if ((Input.GetButtonDown("Cuadrado") && animator.GetBool("MovimientoEnAccion") == controles)){
+		}else if ((Input.GetButtonDown("Cuadrado") && animator.GetBool("MovimientoEnAccion") == true)){
 			animator.SetBool("MovimientoEnAccion", false);
 		}
 		
@@ -189,7 +188,7 @@ public class LocomotionPlayer4 : MonoBehaviour {
 		
 		// enCualquierGolpe is true only while layer 1 is outside both hit states in this mode; the
 		// prints run every frame.
-		if (animator.GetBool("MovimientoEnAccion") == controles && !animator.GetBool("lanza")){
+		if (animator.GetBool("MovimientoEnAccion") == true && !animator.GetBool("lanza")){
 			
 			if (animator.GetCurrentAnimatorStateInfo(1).nameHash == Animator.StringToHash("Locomotion2.En Golpe Una Mano") || animator.GetCurrentAnimatorStateInfo(1).nameHash == Animator.StringToHash("Locomotion2.En Golpe Dos Manos")){
 				animator.SetBool("enCualquierGolpe",false);

@@ -24,8 +24,7 @@ public class PulsarEnBotonAccion : MonoBehaviour {
 	/// </summary>
 	public virtual void  Update (){
 		
-		bool variableTrue= true;
-		if(Jugabilidad.enAlgunCollider==variableTrue){
+		if(Jugabilidad.enAlgunCollider==true){
 			animBotonAccion.SetBool("Salir Animacion",false);
 			animBotonAccion.Play("Animar Resaltar Boton");
 		}else if(Jugabilidad.enAlgunCollider==false){

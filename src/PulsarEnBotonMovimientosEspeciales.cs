@@ -134,16 +134,15 @@ public class PulsarEnBotonMovimientosEspeciales : MonoBehaviour {
 		corriendo = false;
 	}
 	public virtual void  Update (){
-		bool variableTrue=true;
 		// The keyboard run key also sets haTocadoBotonMovimientoEspecial, so teclaCorrer keeps
 		// this from reading a touch that may not exist.
-		if((haTocadoBotonMovimientoEspecial==variableTrue)&&(teclaCorrer==false)){
+		if((haTocadoBotonMovimientoEspecial==true)&&(teclaCorrer==false)){
 			inicPos = System.Array.Find(Input.touches, t => t.fingerId==botonRotarCamara.IdDedo).deltaPosition;
 			print ("inicPos"+inicPos);
 			canSwipe=true;
 			haTocadoBotonMovimientoEspecial = false;
 		}
-		if(seEstaMoviendoEnBotonMovimientoEspecial == variableTrue){
+		if(seEstaMoviendoEnBotonMovimientoEspecial == true){
 			// Deltas are summed so gestoBtonB compares the total travel since the press against
 			// the thresholds, not the movement of a single frame.
 			desplazamiento=desplazamiento+System.Array.Find(Input.touches, t => t.fingerId==botonRotarCamara.IdDedo).deltaPosition;

@@ -161,9 +161,8 @@ public class ScriptPuertas : MonoBehaviour
 				
 				// This is always true, so the comparisons below are the same as testing
 				// puedeAbrirPuerta alone.
-				bool siVerdadero = true;
 				//PRIMER IF ABRIR PUERTA DE HABITACIÓN DE SELTANIX
-				if (distanciaHabitacionPersonajeAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enPasillos == true && puedeAbrirPuerta == siVerdadero)
+				if (distanciaHabitacionPersonajeAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enPasillos == true && puedeAbrirPuerta == true)
 				{
 						//Cogemos la puerta
 						puerta = puertaHabitacionPersonaje;
@@ -216,7 +215,7 @@ public class ScriptPuertas : MonoBehaviour
 						puedeCerraPuerta = true;
 				}
 				//SEGUNDO IF ABRIR PUERTA DE TIENDA DE ARMAS
-				else if (distanciaHabitacionTiendaArmasAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enPasillos == true && puedeAbrirPuerta == siVerdadero) 
+				else if (distanciaHabitacionTiendaArmasAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enPasillos == true && puedeAbrirPuerta == true) 
 				{
 						//Cogemos la puerta
 						puerta = puertaHabitacionTiendaArmas;
@@ -252,7 +251,7 @@ public class ScriptPuertas : MonoBehaviour
 				}
 				
 				//TERCER IF ABRIR PUERTA DE TIENDA DE POCIONES
-				else if (distanciaHabitacionTiendaPocionesAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enPasillos == true && puedeAbrirPuerta == siVerdadero) 
+				else if (distanciaHabitacionTiendaPocionesAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enPasillos == true && puedeAbrirPuerta == true) 
 				{
 						//Cogemos la puerta
 						puerta = puertaHabitacionTiendaPociones;
@@ -280,7 +279,7 @@ public class ScriptPuertas : MonoBehaviour
 				}
 				
 				//CUARTO IF TIENDA DE AMPLIABLES
-				else if (distanciaHabitacionTiendaAmpliablesAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enPasillos == true && puedeAbrirPuerta == siVerdadero) 
+				else if (distanciaHabitacionTiendaAmpliablesAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enPasillos == true && puedeAbrirPuerta == true) 
 				{
 						//Cogemos la puerta
 						puerta = puertaHabitacionTiendaAmpliables;
@@ -304,7 +303,7 @@ public class ScriptPuertas : MonoBehaviour
 				}
 				
 				//QUINTO IF PUERTA DE PUNTOS DE EXPERIENCIA
-				else if (distanciaHabitacionPuntosExperienciaAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enPasillos == true && puedeAbrirPuerta == siVerdadero) 
+				else if (distanciaHabitacionPuntosExperienciaAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enPasillos == true && puedeAbrirPuerta == true) 
 				{
 						//Cogemos la puerta
 						puerta = puertaHabitacionPuntosExperiencia;
@@ -333,7 +332,7 @@ public class ScriptPuertas : MonoBehaviour
 				}
 				
 				//SEXTO IF PUERTA DE PRACTICA
-				else if (distanciaHabitacionPracticaTutorialAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enPasillos == true && puedeAbrirPuerta == siVerdadero) 
+				else if (distanciaHabitacionPracticaTutorialAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enPasillos == true && puedeAbrirPuerta == true) 
 				{
 						//Cogemos la puerta
 						puerta = puertaHabitacionPracticaTutorial;
@@ -366,10 +365,9 @@ public class ScriptPuertas : MonoBehaviour
 		{
 				
 				// Always true, as in the hallway version.
-				bool siVerdadero = true;
 				
 				//PRIMER IF ABRIR PUERTA DE HABITACIÓN DE SELTANIX
-				if (distanciaHabitacionPersonajeAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enHabitacionPersonaje == true && puedeAbrirPuerta == siVerdadero)
+				if (distanciaHabitacionPersonajeAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enHabitacionPersonaje == true && puedeAbrirPuerta == true)
 				{
 						//Cogemos la puerta
 						puerta = puertaHabitacionPersonaje;
@@ -396,7 +394,7 @@ public class ScriptPuertas : MonoBehaviour
 						puedeCerraPuerta = true;
 				}
 				//SEGUNDO IF ABRIR PUERTA DE TIENDA DE ARMAS
-				else if (distanciaHabitacionTiendaArmasAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enHabitacionTiendaArmas == true && puedeAbrirPuerta == siVerdadero) 
+				else if (distanciaHabitacionTiendaArmasAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enHabitacionTiendaArmas == true && puedeAbrirPuerta == true) 
 				{
 						//Cogemos la puerta
 						puerta = puertaHabitacionTiendaArmas;
@@ -424,7 +422,7 @@ public class ScriptPuertas : MonoBehaviour
 				}
 				
 				//TERCER IF ABRIR PUERTA DE TIENDA DE POCIONES
-				else if (distanciaHabitacionTiendaPocionesAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enHabitacionTiendaPociones == true && puedeAbrirPuerta == siVerdadero) 
+				else if (distanciaHabitacionTiendaPocionesAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enHabitacionTiendaPociones == true && puedeAbrirPuerta == true) 
 				{
 						//Cogemos la puerta
 						puerta = puertaHabitacionTiendaPociones;
@@ -456,7 +454,7 @@ public class ScriptPuertas : MonoBehaviour
 				}
 				
 				//CUARTO IF TIENDA DE AMPLIABLES
-				else if (distanciaHabitacionTiendaAmpliablesAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enHabitacionTiendaAmpliables == true && puedeAbrirPuerta == siVerdadero) 
+				else if (distanciaHabitacionTiendaAmpliablesAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enHabitacionTiendaAmpliables == true && puedeAbrirPuerta == true) 
 				{
 						//Cogemos la puerta
 						puerta = puertaHabitacionTiendaAmpliables;
@@ -484,7 +482,7 @@ public class ScriptPuertas : MonoBehaviour
 				}
 				
 				//QUINTO IF PUERTA DE PUNTOS DE EXPERIENCIA
-				else if (distanciaHabitacionPuntosExperienciaAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enHabitacionExperiencia == true && puedeAbrirPuerta == siVerdadero) 
+				else if (distanciaHabitacionPuntosExperienciaAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enHabitacionExperiencia == true && puedeAbrirPuerta == true) 
 				{
 						//Cogemos la puerta
 						puerta = puertaHabitacionPuntosExperiencia;
@@ -512,7 +510,7 @@ public class ScriptPuertas : MonoBehaviour
 				}
 				
 				//SEXTO IF PUERTA DE PRACTICA
-				else if (distanciaHabitacionPracticaTutorialAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enHabitacionTutorial == true && puedeAbrirPuerta == siVerdadero) 
+				else if (distanciaHabitacionPracticaTutorialAPuerta < distanciaMinimaAbriPuerta && Jugabilidad.enHabitacionTutorial == true && puedeAbrirPuerta == true) 
 				{
 						//Cogemos la puerta
 						puerta = puertaHabitacionPracticaTutorial;
@@ -589,7 +587,6 @@ public class ScriptPuertas : MonoBehaviour
 		//Cosas que se hacen mientras el juego corre
 		public void Update() 
 		{
-				bool siVerdadero = true;
 				//Calculamos la distancia Vector 3 entre la posición de el personaje y el punto de cada puerta
 				distanciaHabitacionPersonajeAPuerta = Vector3.Distance(SeltanixPersoanje.espinadorsalPersonaje.transform.position, conjuntoPuertaHabitacionPersonaje.transform.position);
 				distanciaHabitacionTiendaArmasAPuerta = Vector3.Distance(SeltanixPersoanje.espinadorsalPersonaje.transform.position, conjuntoPuertaHabitacionTiendaArmas.transform.position);
@@ -618,7 +615,7 @@ public class ScriptPuertas : MonoBehaviour
 					QueHabitacionActivamosDesdeHabitacion();
 					
 				}
-				else if (puedeCerraPuerta == siVerdadero) QueHabitacionDesactivamosDesdePasillos();
+				else if (puedeCerraPuerta == true) QueHabitacionDesactivamosDesdePasillos();
 				//SI quiero cerrar la puerta de la habitación de Seltanix y estoy fuera
 				if (cerrandoPuertaHabitacionPersonaje == true)
 				{
@@ -628,7 +625,7 @@ public class ScriptPuertas : MonoBehaviour
 								// The first frame of the swing plays the closing sound and allows
 								// doors to open again. A door can therefore be reopened while it
 								// is still turning shut.
-								if (puedeSonarCerrarPuerta == siVerdadero)
+								if (puedeSonarCerrarPuerta == true)
 								{
 										puertaHabitacionPersonaje.audio.clip = cerrarPuerta;
 										puertaHabitacionPersonaje.audio.Play();
@@ -693,7 +690,7 @@ public class ScriptPuertas : MonoBehaviour
 						//Si la puerta aún no ha vuelto a su rotación inicial
 						if (puerta.transform.rotation != rotacionInicialPuertaHabitacionTiendaArmas)
 						{
-								if (puedeSonarCerrarPuerta == siVerdadero)
+								if (puedeSonarCerrarPuerta == true)
 								{
 										puertaHabitacionTiendaArmas.audio.clip = cerrarPuerta;
 										puertaHabitacionTiendaArmas.audio.Play();
@@ -746,7 +743,7 @@ public class ScriptPuertas : MonoBehaviour
 						//Si la puerta aún no ha vuelto a su rotación inicial
 						if (puerta.transform.rotation != rotacionInicialPuertaHabitacionTiendaPociones)
 						{
-								if (puedeSonarCerrarPuerta == siVerdadero)
+								if (puedeSonarCerrarPuerta == true)
 								{
 										puertaHabitacionTiendaPociones.audio.clip = cerrarPuerta;
 										puertaHabitacionTiendaPociones.audio.Play();
@@ -794,7 +791,7 @@ public class ScriptPuertas : MonoBehaviour
 						//Si la puerta aún no ha vuelto a su rotación inicial
 						if (puerta.transform.rotation != rotacionInicialPuertaHabitacionTiendaAmpliables)
 						{
-								if (puedeSonarCerrarPuerta == siVerdadero)
+								if (puedeSonarCerrarPuerta == true)
 								{
 										puertaHabitacionTiendaAmpliables.audio.clip = cerrarPuerta;
 										puertaHabitacionTiendaAmpliables.audio.Play();
@@ -839,7 +836,7 @@ public class ScriptPuertas : MonoBehaviour
 						//Si la puerta aún no ha vuelto a su rotación inicial
 						if (puerta.transform.rotation != rotacionInicialPuertaHabitacionPuntosExperiencia)
 						{
-								if (puedeSonarCerrarPuerta == siVerdadero)
+								if (puedeSonarCerrarPuerta == true)
 								{
 										puertaHabitacionPuntosExperiencia.audio.clip = cerrarPuerta;
 										puertaHabitacionPuntosExperiencia.audio.Play();
@@ -887,7 +884,7 @@ public class ScriptPuertas : MonoBehaviour
 						//Si la puerta aún no ha vuelto a su rotación inicial
 						if (puerta.transform.rotation != rotacionInicialPuertaHabitacionPracticaTutorial)
 						{
-								if (puedeSonarCerrarPuerta == siVerdadero)
+								if (puedeSonarCerrarPuerta == true)
 								{
 										puertaHabitacionPracticaTutorial.audio.clip = cerrarPuerta;
 										puertaHabitacionPracticaTutorial.audio.Play();

@@ -87,13 +87,12 @@ public class aparicionMenu : MonoBehaviour {
 				
 				// Both branches run while their flag holds; haPulsadoEnNuevoJuego is cleared as
 				// its coroutine starts, so that one starts only once per press.
-				bool tr=true;
 				if(haPulsadoEnNuevoJuego){
 					haPulsadoEnNuevoJuego=false;
 					StartCoroutine(PulsaNuevoJuego());
 				}
 				
-				if(menuActivado==tr){
+				if(menuActivado==true){
 				DondeToco();
 				enfocarCaraMenu();
 				// Started every frame while the menu is active; a fresh coroutine checks touches
@@ -130,7 +129,6 @@ public class aparicionMenu : MonoBehaviour {
 	
 	public virtual void DondeToco(){
 		
-		bool tr= true;
 		foreach (Touch touch in Input.touches) {
            if(touch.phase == TouchPhase.Ended){
              // Every ended touch raycasts from touch 0, not from the touch being looped over, so
@@ -143,7 +141,7 @@ public class aparicionMenu : MonoBehaviour {
 					
 							// Faces are found by GameObject name, so renaming a face in the scene
 							// breaks selection without any error.
-							if (hit.collider.gameObject.name == "Cara Nuevo Juego" && menuActivado==tr){
+							if (hit.collider.gameObject.name == "Cara Nuevo Juego" && menuActivado==true){
 								// Needs a Rigidbody on the face; hit.rigidbody is null otherwise.
 								// The force point drops the hit's z to 0.
 								hit.rigidbody.AddForceAtPosition(new Vector3(ffx,ffy,ffz),new Vector3(hit.point.x,hit.point.y,0), ForceMode.Impulse);
@@ -160,7 +158,7 @@ public class aparicionMenu : MonoBehaviour {
 								salirEstaSeleccionado=false;
 							}
 							
-							if (hit.collider.gameObject.name == "Cara Que Es" && menuActivado==tr){
+							if (hit.collider.gameObject.name == "Cara Que Es" && menuActivado==true){
 								hit.rigidbody.AddForceAtPosition(new Vector3(ffx,ffy,ffz),new Vector3(hit.point.x,hit.point.y,0), ForceMode.Impulse);
 								sonidoCambio.audio.Play();
 								llevarCamaraANuevoJuego=false;
@@ -173,7 +171,7 @@ public class aparicionMenu : MonoBehaviour {
 								salirEstaSeleccionado=false;
 							}
 							
-							if (hit.collider.gameObject.name == "Cara Opciones" && menuActivado==tr){
+							if (hit.collider.gameObject.name == "Cara Opciones" && menuActivado==true){
 								hit.rigidbody.AddForceAtPosition(new Vector3(ffx,ffy,ffz),new Vector3(hit.point.x,hit.point.y,0), ForceMode.Impulse);
 								sonidoCambio.audio.Play();
 								llevarCamaraANuevoJuego=false;
@@ -186,7 +184,7 @@ public class aparicionMenu : MonoBehaviour {
 								salirEstaSeleccionado=false;
 							}
 							
-							if (hit.collider.gameObject.name == "Cara Salir" && menuActivado==tr){
+							if (hit.collider.gameObject.name == "Cara Salir" && menuActivado==true){
 								hit.rigidbody.AddForceAtPosition(new Vector3(ffx,ffy,ffz),new Vector3(hit.point.x,hit.point.y,0), ForceMode.Impulse);
 								sonidoCambio.audio.Play();
 								llevarCamaraANuevoJuego=false;
@@ -263,7 +261,6 @@ public class aparicionMenu : MonoBehaviour {
 	/// </summary>
 	public virtual IEnumerator puedoEntrarEnCaraMenu(){
 		
-			bool tr= true;
 		foreach (Touch touch in Input.touches) {
            if(touch.phase == TouchPhase.Began){
 			   
@@ -271,7 +268,7 @@ public class aparicionMenu : MonoBehaviour {
 			
 						if (Physics.Raycast((Ray)ray, out hit, 10000)) {
 					
-							if (hit.collider.gameObject.name == "Cara Nuevo Juego" && nuevoJuegoEstaSeleccionado==tr){
+							if (hit.collider.gameObject.name == "Cara Nuevo Juego" && nuevoJuegoEstaSeleccionado==true){
 	
 								// Stops the camera easing so that the Animator enabled next is the
 								// only thing moving it.
@@ -289,7 +286,7 @@ public class aparicionMenu : MonoBehaviour {
 							
 							}
 							
-							if (hit.collider.gameObject.name == "Cara Que Es" && tutorialEstaSeleccionado==tr){
+							if (hit.collider.gameObject.name == "Cara Que Es" && tutorialEstaSeleccionado==true){
 	
 								sonidoEntrar.audio.Play();
 								((accionesMenu) GameObject.Find("Main camera").GetComponent(typeof(accionesMenu))).enTutorial=true;
@@ -297,7 +294,7 @@ public class aparicionMenu : MonoBehaviour {
 							
 							}
 							
-							if (hit.collider.gameObject.name == "Cara Opciones" && opcionesEstaSeleccionado==tr){
+							if (hit.collider.gameObject.name == "Cara Opciones" && opcionesEstaSeleccionado==true){
 								
 								sonidoEntrar.audio.Play();
 								((accionesMenu) GameObject.Find("Main camera").GetComponent(typeof(accionesMenu))).enOpciones=true;
@@ -305,7 +302,7 @@ public class aparicionMenu : MonoBehaviour {
 							
 							}
 							
-							if (hit.collider.gameObject.name == "Cara Salir" && salirEstaSeleccionado==tr){
+							if (hit.collider.gameObject.name == "Cara Salir" && salirEstaSeleccionado==true){
 	
 								cortina.GetComponent<Animator>().Play("Fin Escena Cortina");
 								sonidoEntrar.audio.Play();

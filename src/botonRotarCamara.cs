@@ -41,8 +41,7 @@ public class botonRotarCamara : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		bool tr=true;
-		if(activarCronometro==tr){
+		if(activarCronometro==true){
 			// Once tiempoRotarCamaraManual seconds pass after release, rotation mode ends.
 			if(cronometro(tiempoRotarCamaraManual)>=tiempoRotarCamaraManual){
 				rotandoCamara=false;

@@ -249,9 +249,8 @@ public class cabezaZombiGordo : MonoBehaviour
 	//dar golpe en la cabeza mientras el zombi esta encorbado
 	public virtual void  quitarVidaEnGolpeCabezaDelante(float dano)//dar golpe en la cabeza mientras el zombi esta encorbado
 	{
-		bool sieteCierto = true;
 		// Damage only counts while the player is inside an attack animation.
-		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == sieteCierto)
+		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true)
 		{
 			vidaActualZombiGordo -= dano * 5;
 			porcentaVidaActual = (float)damePoercentaVida(vidaActualZombiGordo);
@@ -280,8 +279,7 @@ public class cabezaZombiGordo : MonoBehaviour
 
 	public virtual void  quitarVidaEnGolpeCabezaDetras(float dano)//dar golpe en la cabeza mientras el zombi esta encorbado
 	{
-		bool sieteCierto = true;
-		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == sieteCierto)
+		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true)
 		{
 			vidaActualZombiGordo -= dano * 5;
 			porcentaVidaActual = (float)damePoercentaVida(vidaActualZombiGordo);
@@ -374,13 +372,12 @@ public class cabezaZombiGordo : MonoBehaviour
 	//verificar si el collider del arma esta colisionando con colider de la cabeza del zombi gordo
 	public virtual void OnTriggerEnter(Collider collArma)
 	{
-		bool sieteCierto = true;
-		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == sieteCierto && !torso.audio.isPlaying)
+		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true && !torso.audio.isPlaying)
 		{
 			torso.audio.Play();
 			// The vision check decides the hit side. A hit from outside the zombie's field of view
 			// uses the behind logic.
-			if (campoVisionZombieGordo.fueraCampoVisionZombie == sieteCierto)
+			if (campoVisionZombieGordo.fueraCampoVisionZombie == true)
 			{
 				StartCoroutine(leHaDadoAlZombiePorDetras());
 				// Life must be reduced before the animation methods run, because they read the
@@ -441,7 +438,6 @@ public class cabezaZombiGordo : MonoBehaviour
 	/// </summary>
 	public virtual void  Update()
 	{
-		bool siCierto = true;
 
 		// primeraVez is false only at first or for 1.5 seconds after being reset. Each frame in
 		// that window starts another copy of the coroutine.
@@ -461,7 +457,7 @@ public class cabezaZombiGordo : MonoBehaviour
 				// The body does not turn while a hit reaction is locked (3 seconds) or after
 				// death. suavidadLookAt 0.5 at 60 frames per second moves about 0.8 percent of the
 				// way per frame.
-				if (!muerto && enAnimacionGolpe != siCierto)
+				if (!muerto && enAnimacionGolpe != true)
 				generalZombieGordo.zombieGordo.transform.rotation = Quaternion.Slerp(generalZombieGordo.zombieGordo.transform.rotation, Quaternion.LookRotation(SeltanixPersoanje.personaje.transform.position - generalZombieGordo.zombieGordo.transform.position), Time.deltaTime * suavidadLookAt);
 				else if(muerto)  ((Rigidbody)generalZombieGordo.zombieGordo.GetComponent(typeof(Rigidbody))).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
 

@@ -287,17 +287,16 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 	/// </summary>
 	public static string dameArmaSeleccionada()
 	{
-		bool booleanRes = true;
 		string estadoArma = null;
-		if (unaMano == booleanRes)
+		if (unaMano == true)
 		{
 			estadoArma = " Una Mano";
 		}
-		if (dosManos == booleanRes)
+		if (dosManos == true)
 		{
 			estadoArma = " Dos Manos";
 		}
-		if (armasPesadas == booleanRes)
+		if (armasPesadas == true)
 		{
 			estadoArma = " Armas Pesadas";
 		}
@@ -306,7 +305,6 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 	
 	public void animacionesGolpeZombiDelante(float porcentaVidaZombi, string nombreArma)
 	{
-		bool booleanRes = true;
 		porcentaVidaActual = porcentaVidaZombi;
 		// Above half health the zombie walks upright and uses the "Andar" reactions; at or below
 		// half it stays hunched ("Encorbado"); at 0 or below the else branch kills it.
@@ -405,7 +403,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 			{
 				// The push direction flips with the walking flag: upright takes -11 on z and
 				// hunched takes +11, so the body falls the way its pose faces.
-				if (animZombie.GetBool("zombieAndar") == booleanRes)
+				if (animZombie.GetBool("zombieAndar") == true)
 					CaidaMuerte(nombreArma,0,0,-11);
 				else
 					CaidaMuerte(nombreArma,0,0,11);
@@ -546,8 +544,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 
 	public void quitarVidaEnGolpeCabezaDelante(float dano)
 	{
-		bool booleanRes = true;
-		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == booleanRes)
+		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true)
 		{
 			// Health is read back from the Animator float, not from vidaActualZombiGordo, so the
 			// Animator parameter is the source of truth. Each damage point costs 5 health, so an
@@ -581,8 +578,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 
 	public void quitarVidaEnGolpeCabezaDetras(float dano)
 	{
-		bool booleanRes = true;
-		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == booleanRes)
+		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true)
 		{
 			vidaActualZombiGordo = animZombie.GetFloat("VidaActualZombie") - (dano*5);
 			porcentaVidaActual = (float)damePoercentaVida(vidaActualZombiGordo);
@@ -739,9 +735,8 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 
 	public void OnTriggerEnter(Collider collArma)
 	{
-		bool booleanRes = true;
 		
-		if(Jugabilidad.encajarGolpeDelPersonaje == booleanRes && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == booleanRes)
+		if(Jugabilidad.encajarGolpeDelPersonaje == true && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true)
 		{
 			//confirmar que la colisión es del arma..
 			
@@ -760,7 +755,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 					// becomes "Porra", the key queArmaHaGolpeado expects; a name shorter than 7
 					// characters throws here.
 					aux = aux.Substring(0,aux.Length-7);
-					if (animZombie.GetBool("personajeNoVisible") == booleanRes)
+					if (animZombie.GetBool("personajeNoVisible") == true)
 					{
 						StartCoroutine (leHaDadoAlZombiePorDetras());
 						//zombi dañado por detras
@@ -788,7 +783,6 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 
 	public IEnumerator CargarEscenaProximamente()
 	{
-		bool booleanRes = true;
 		yield return new WaitForSeconds (0.7f);
 		if (Time.timeScale < 1)
 		{
@@ -797,7 +791,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 		}
 		else
 		{
-			if (disminuirSonido == booleanRes)
+			if (disminuirSonido == true)
 			{
 				ApagarEscenaCombateTutorial();
 				disminuirSonido = false;
@@ -891,7 +885,6 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 	}
 	
 	public void Update () {
-		bool booleanRes = true;
 		
 		// While the Animator flag is false a coroutine is started on every frame. Each one sets
 		// the flag back to false, and it only turns true 1.5 s after the last one started.
@@ -905,7 +898,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 		
 		if(Physics.Raycast(puntoRayoZombie.transform.position, zombie.transform.forward, out HitRay)) 
 		{
-			if (animZombie.GetBool("personajeNoVisible") == false && animZombie.GetBool("personajeNoVisible")==false && animZombie.GetBool("muerto")!=booleanRes && enAnimacionGolpe != booleanRes && animZombie.GetBool("enAtaqueZombie")!=booleanRes)
+			if (animZombie.GetBool("personajeNoVisible") == false && animZombie.GetBool("personajeNoVisible")==false && animZombie.GetBool("muerto")!=true && enAnimacionGolpe != true && animZombie.GetBool("enAtaqueZombie")!=true)
 			{
 				
 				zombie.transform.rotation = Quaternion.Slerp(zombie.transform.rotation,Quaternion.LookRotation(SeltanixPersoanje.personaje.transform.position - zombie.transform.position),Time.deltaTime * suavidadLookAt); 
@@ -918,7 +911,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 		// While the combat has started and the zombie is more than 3 units away and can see the
 		// player, a new value from 1 to 999 is sent every frame for the Animator's run transition.
 		// RandomRange excludes its upper bound.
-		if (CamaraPersonaje.empiezaElCombate == booleanRes && DistanciaJugador>3 && animZombie.GetBool("personajeNoVisible")!=booleanRes)
+		if (CamaraPersonaje.empiezaElCombate == true && DistanciaJugador>3 && animZombie.GetBool("personajeNoVisible")!=true)
 		{
 			int aux;
 			aux = dameAleatorio(1,1000);
@@ -934,7 +927,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 	  	{
 				vocalZombie.audio.loop = false;
 				vocalZombie.audio.clip = sondioZombieAtaqueNormal;
-				if (escucharSondioZombieAtaqueNormal == booleanRes)
+				if (escucharSondioZombieAtaqueNormal == true)
 				{
 					vocalZombie.audio.Play();
 					escucharSondioZombieVocalNormal = true;
@@ -952,7 +945,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 			vocalZombie.audio.loop = true;
 			vocalZombie.audio.clip = sondioZombieVocalNormal;
 				
-			if (escucharSondioZombieVocalNormal == booleanRes)
+			if (escucharSondioZombieVocalNormal == true)
 			{
 			
 				vocalZombie.audio.Play();
@@ -968,7 +961,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 			vocalZombie.audio.loop = true;
 			vocalZombie.audio.clip = sondioZombieVocalCorriendo;
 				
-			if (escucharSondioZombieVocalCorriendo == booleanRes)
+			if (escucharSondioZombieVocalCorriendo == true)
 			{
 						
 				vocalZombie.audio.Play();
@@ -987,7 +980,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 			vocalZombie.audio.loop = false;
 			vocalZombie.audio.clip = sondioZombieAtaquePeligroso;
 			
-			if (escucharSondioZombieAtaquePeligroso == booleanRes)
+			if (escucharSondioZombieAtaquePeligroso == true)
 			{
 			
 				vocalZombie.audio.Play();
@@ -1054,7 +1047,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 		}
 		
 		//establecer el valor booleano de la variable enAtaqueZombie, para que el zombi no sea golpeado por detras imposible
-		if (DistanciaJugador < 1.2f && animZombie.GetBool("personajeNoVisible") != booleanRes)
+		if (DistanciaJugador < 1.2f && animZombie.GetBool("personajeNoVisible") != true)
 		{
 			enAtaqueZombie = true;
 		}
@@ -1078,11 +1071,11 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 		
 		
 		
-		if (animZombie.GetBool("muerto") == booleanRes)
+		if (animZombie.GetBool("muerto") == true)
 		{
 			// descativaBotones makes this shutdown run only once, even though the death branch
 			// runs every frame after death.
-			if (descativaBotones == booleanRes)
+			if (descativaBotones == true)
 			{
 				Jugabilidad.palancaJoystick.enabled = false;
 				Jugabilidad.baseJoystick.enabled = false;
@@ -1137,7 +1130,7 @@ public class cabezaZombiGordo1 : MonoBehaviour {
 			// in practice, because the object is gone afterwards.
 			Destroy(zombie,7);
 			
-			if (salirseBulletTime == booleanRes)
+			if (salirseBulletTime == true)
 			{
 				print("Sale del bullentime");
 				if (Application.loadedLevelName == "Escenario de Combate Tutorial")

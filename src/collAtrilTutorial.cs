@@ -185,11 +185,10 @@ public class collAtrilTutorial : MonoBehaviour {
 	/// sound marks an arrow that cannot move from the first or last page.
 	/// </summary>
 	public virtual void CambiarDePagina () {
-		bool l=true;
 		foreach(var touch in Input.touches){
 			if(touch.phase == TouchPhase.Began){
 				if(flechaSiguiente.HitTest(touch.position)){
-					if(menuAtrilTutorial.active==l){
+					if(menuAtrilTutorial.active==true){
 						if(contNumeroPaginas==paginasTutorial.Length-1){
 							GameObject.Find("Sonido Error").audio.Play();
 						}else{
@@ -198,7 +197,7 @@ public class collAtrilTutorial : MonoBehaviour {
 					}
 				}
 				if(flechaFinal.HitTest(touch.position)){
-					if(menuAtrilTutorial.active==l){
+					if(menuAtrilTutorial.active==true){
 						if(contNumeroPaginas==paginasTutorial.Length-1){
 							GameObject.Find("Sonido Error").audio.Play();
 						}else{
@@ -207,7 +206,7 @@ public class collAtrilTutorial : MonoBehaviour {
 					}
 				}
 				if(flechaAnterior.HitTest(touch.position)){
-					if(menuAtrilTutorial.active==l){
+					if(menuAtrilTutorial.active==true){
 						if(contNumeroPaginas==0){
 							GameObject.Find("Sonido Error").audio.Play();
 						}else{
@@ -216,7 +215,7 @@ public class collAtrilTutorial : MonoBehaviour {
 					}
 				}
 				if(flechaPrincipio.HitTest(touch.position)){
-					if(menuAtrilTutorial.active==l){
+					if(menuAtrilTutorial.active==true){
 						if(contNumeroPaginas==0){
 							GameObject.Find("Sonido Error").audio.Play();
 						}else{
@@ -229,7 +228,7 @@ public class collAtrilTutorial : MonoBehaviour {
 			}
 			if(touch.phase == TouchPhase.Ended){
 				if(flechaPrincipio.HitTest(touch.position)){
-					if(menuAtrilTutorial.active==l){
+					if(menuAtrilTutorial.active==true){
 						// With 5 pages, pages 2 to 5 jump to page 1; on page 1 nothing changes.
 						if(contNumeroPaginas <= paginasTutorial.Length-1 && contNumeroPaginas>0){
 							contNumeroPaginas=0;
@@ -241,7 +240,7 @@ public class collAtrilTutorial : MonoBehaviour {
 					}
 				}
 				if(flechaFinal.HitTest(touch.position)){
-					if(menuAtrilTutorial.active==l){
+					if(menuAtrilTutorial.active==true){
 						if(contNumeroPaginas < paginasTutorial.Length-1){
 							contNumeroPaginas=paginasTutorial.Length-1;
 							atrilTutorial.renderer.material.mainTexture=paginasTutorial[contNumeroPaginas];
@@ -250,7 +249,7 @@ public class collAtrilTutorial : MonoBehaviour {
 					}
 				}
 				if(flechaSiguiente.HitTest(touch.position)){
-					if(menuAtrilTutorial.active==l){
+					if(menuAtrilTutorial.active==true){
 						if(contNumeroPaginas < paginasTutorial.Length-1){
 							contNumeroPaginas=contNumeroPaginas+1;
 							atrilTutorial.renderer.material.mainTexture=paginasTutorial[contNumeroPaginas];
@@ -259,7 +258,7 @@ public class collAtrilTutorial : MonoBehaviour {
 					}
 				}
 				if(flechaAnterior.HitTest(touch.position)){
-					if(menuAtrilTutorial.active==l){
+					if(menuAtrilTutorial.active==true){
 						if(contNumeroPaginas <= paginasTutorial.Length-1 && contNumeroPaginas>0){
 							contNumeroPaginas=contNumeroPaginas-1;
 							atrilTutorial.renderer.material.mainTexture=paginasTutorial[contNumeroPaginas];
@@ -284,29 +283,28 @@ public class collAtrilTutorial : MonoBehaviour {
 	}
 	
 	void Update () {
-		bool add=true;
-		if(moverCamaraAAtrilTutorial==add){
+		if(moverCamaraAAtrilTutorial==true){
 			// Moves at one unit per second toward the target's world position, even though it is
 			// set as a local position.
 			Jugabilidad.camaraPersonaje.transform.localPosition=Vector3.MoveTowards(Jugabilidad.camaraPersonaje.transform.localPosition,posicionCamaraAtrilTutorial.transform.position,Time.deltaTime*1);
 			Jugabilidad.camaraPersonaje.transform.LookAt(lookAtAtrilTutorial);
 		}
 		
-		if(enCollAtrilTutorial==add){
+		if(enCollAtrilTutorial==true){
 			// The action flag is cleared after use so one press starts the coroutine once.
-			if(PulsarEnBotonAccion.haPulsadoEnBotonAccion==add && menuPausa.enPausa==false){
+			if(PulsarEnBotonAccion.haPulsadoEnBotonAccion==true && menuPausa.enPausa==false){
 				Jugabilidad.moverPersonaje=false;
 				StartCoroutine(EntrarEnAtrilTutorial());
 				PulsarEnBotonAccion.haPulsadoEnBotonAccion=false;
 			}
 			
 			// Leaving is blocked while zoomed, so the back button cannot exit mid-pan.
-			if(pulsaEnBotonAtras.tocaBotonAtras==add && menuPausa.enPausa==false && estaEnLupa==false){
+			if(pulsaEnBotonAtras.tocaBotonAtras==true && menuPausa.enPausa==false && estaEnLupa==false){
 				SalirDeAtrilTutorial();
 				pulsaEnBotonAtras.tocaBotonAtras=false;
 			}
 			
-			if(enMenuAtrilTutorial==add){
+			if(enMenuAtrilTutorial==true){
 				CambiarDePagina();
 				ActivaDesactivarLupa();
 				float x;

@@ -199,7 +199,6 @@ public class collEntrada : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator TextoProgresivo(Text Objecto, string texto, float tiempo)
 	{
-		bool l = true;
 		string message = texto;
 		Objecto.text = string.Empty;
 		yield return new WaitForSeconds(0.2f);
@@ -226,13 +225,13 @@ public class collEntrada : MonoBehaviour
 		// offered.
 		if (Application.loadedLevelName == "Tutorial Movimientos 2" || Application.loadedLevelName == "Tutorial Golpes 2")
 		{
-			if (cargarTutorial.estaEnTutoFinalizado == l)
+			if (cargarTutorial.estaEnTutoFinalizado == true)
 			{
 				cargarTutorial.activarBotonSiguiente = true;
 				yield break;
 			}
 		}
-		if (cargarTutorial.estaEnTutoFinalizado == l)
+		if (cargarTutorial.estaEnTutoFinalizado == true)
 		{
 			cargarTutorial.activarBotonSiguiente = true;
 		}

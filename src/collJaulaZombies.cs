@@ -86,8 +86,7 @@ public class collJaulaZombies : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool i = true;
-		if (enCollJaulaZombie == i)
+		if (enCollJaulaZombie == true)
 		{
 			Touch[] touches = Input.touches;
 			int touchesLength = touches.Length;

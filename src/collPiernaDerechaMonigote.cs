@@ -23,17 +23,16 @@ public class collPiernaDerechaMonigote : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider collArma)
 	{
-		bool i = true;
-		if (Jugabilidad.encajarGolpeDelPersonaje == i && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == i && ((Component)collArma).gameObject.tag == "Arma")
+		if (Jugabilidad.encajarGolpeDelPersonaje == true && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true && ((Component)collArma).gameObject.tag == "Arma")
 		{
 			// The first weapon hit on any dummy part is reported only once, through the flag owned
 			// by the head script.
-			if (collCabezaMonigote.primeraVez2 == i)
+			if (collCabezaMonigote.primeraVez2 == true)
 			{
 				collPrimerGolpeZombie.haGolpeadoZombie = true;
 				collCabezaMonigote.primeraVez2 = false;
 			}
-			if (primeraVez == i && collPrimerGolpeZombie.resaltarPiernasZombie == i && HaRealizadoGolpeInferior() == i)
+			if (primeraVez == true && collPrimerGolpeZombie.resaltarPiernasZombie == true && HaRealizadoGolpeInferior() == true)
 			{
 				// Static flag, so a low hit on either leg sets it. The left-leg script writes this
 				// same field.

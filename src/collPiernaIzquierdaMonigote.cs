@@ -19,15 +19,14 @@ public class collPiernaIzquierdaMonigote : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider collArma)
 	{
-		bool i = true;
-		if (Jugabilidad.encajarGolpeDelPersonaje == i && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == i && ((Component)collArma).gameObject.tag == "Arma")
+		if (Jugabilidad.encajarGolpeDelPersonaje == true && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true && ((Component)collArma).gameObject.tag == "Arma")
 		{
-			if (collCabezaMonigote.primeraVez2 == i)
+			if (collCabezaMonigote.primeraVez2 == true)
 			{
 				collPrimerGolpeZombie.haGolpeadoZombie = true;
 				collCabezaMonigote.primeraVez2 = false;
 			}
-			if (primeraVez == i && collPrimerGolpeZombie.resaltarPiernasZombie == i && HaRealizadoGolpeInferior() == i)
+			if (primeraVez == true && collPrimerGolpeZombie.resaltarPiernasZombie == true && HaRealizadoGolpeInferior() == true)
 			{
 				collPiernaDerechaMonigote.saltarMenuTutoFinalizado = true;
 				primeraVez = false;

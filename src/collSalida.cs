@@ -74,7 +74,6 @@ public class collSalida : MonoBehaviour
 	
 	public IEnumerator CambiarToqueEscena(string nombreEscena)
 	{
-		bool cierto=true;
 		switch (nombreEscena) 
 		{
 		case "Tutorial Movimientos 1":
@@ -82,7 +81,7 @@ public class collSalida : MonoBehaviour
 			// trigger, the rotate button released, and haGirado180 still false. Setting
 			// haGirado180 to true afterwards both stops this block from repeating and unlocks the
 			// walking steps below.
-			if(dentroColliderRotarCamara==true && botonRotarCamara.haSoltado==cierto && haGirado180==false)
+			if(dentroColliderRotarCamara==true && botonRotarCamara.haSoltado==true && haGirado180==false)
 			{
 				cargarTutorial.activarRotarCamara=false;
 					cargarTutorial.abrirPergamino=true;
@@ -113,17 +112,17 @@ public class collSalida : MonoBehaviour
 				haGirado180=true;
 			}
 		
-			if(estaEnCollSalida==cierto)
+			if(estaEnCollSalida==true)
 			{
-				if(Simple_Joystick1.haPulsadoEnJoystick1==cierto && haGirado180==cierto && Jugabilidad.palancaJoystick.enabled==cierto)
+				if(Simple_Joystick1.haPulsadoEnJoystick1==true && haGirado180==true && Jugabilidad.palancaJoystick.enabled==true)
 				{
 					cargarTutorial.activarJoystickMovimientos=false;
 					contadorDeToques=0;
 					quitarTexto=false;
 				}
 			
-				if(estaEnTutoAndar==true && cargarTutorial.botonInicio.image.enabled==cierto 
-					&& PulsarEnBotonInicio.haPulsadoEnBotonInicio==cierto && haGirado180==cierto)
+				if(estaEnTutoAndar==true && cargarTutorial.botonInicio.image.enabled==true 
+					&& PulsarEnBotonInicio.haPulsadoEnBotonInicio==true && haGirado180==true)
 				{
 					estaEnTutoAndar=false;
 					contadorDeToques=0;
@@ -144,7 +143,7 @@ public class collSalida : MonoBehaviour
 
 				// The rotate-camera stage hands over to the walk stage. estaEnTutoAndar is set
 				// here so the next Start press reaches the walk block above.
-				if(estaEnTutoRotarCamara==true && PulsarEnBotonInicio.haPulsadoEnBotonInicio==cierto)
+				if(estaEnTutoRotarCamara==true && PulsarEnBotonInicio.haPulsadoEnBotonInicio==true)
 				{
 					cargarTutorial.activarRotarCamara=true;
 					contadorDeToques=0;
@@ -165,7 +164,7 @@ public class collSalida : MonoBehaviour
 				// camera-rotation explanation, and haPulsadoEnEmpezar keeps it from running a
 				// second time.
 				if(haGirado180==false && haPulsadoEnEmpezar==false
-					&& cargarTutorial.botonInicio.image.enabled==cierto  && PulsarEnBotonInicio.haPulsadoEnBotonInicio==cierto)
+					&& cargarTutorial.botonInicio.image.enabled==true  && PulsarEnBotonInicio.haPulsadoEnBotonInicio==true)
 				{
 					contadorDeToques=0;
 					quitarTexto=false;
@@ -200,15 +199,15 @@ public class collSalida : MonoBehaviour
 			break;
 		
 		case "Tutorial Movimientos 2":
-			if(haPulsadoEnEmpezar==cierto && empiezaTutorial==false)
+			if(haPulsadoEnEmpezar==true && empiezaTutorial==false)
 			{
 				cargarTutorial.activarRotarCamara=true;
 				empiezaTutorial=true;
 			}
 				
-			if(estaEnCollSalida==cierto)
+			if(estaEnCollSalida==true)
 			{
-				if(cargarTutorial.botonInicio.image.enabled==cierto  && PulsarEnBotonInicio.haPulsadoEnBotonInicio==cierto)
+				if(cargarTutorial.botonInicio.image.enabled==true  && PulsarEnBotonInicio.haPulsadoEnBotonInicio==true)
 				{
 					contadorDeToques=0;
 					quitarTexto=false;
@@ -262,17 +261,17 @@ public class collSalida : MonoBehaviour
 				// The countdown runs only while the timer text is visible, time is left, and fewer
 				// than 4 boxes have been touched. The welcome text allows touching 3 boxes, so the
 				// fourth touch ends the round here just as running out of time does.
-				if(cargarTutorial.tiempo.active==cierto && tiempoEspera>0 && MovimientoCaja.contCajaTocadas<4)
+				if(cargarTutorial.tiempo.active==true && tiempoEspera>0 && MovimientoCaja.contCajaTocadas<4)
 				{
 					cronometroInvertidoTutorial(30,5,cargarTutorial.tiempo);
 					cargarTutorial.tiempo.text=string.Format("{0:00}:{1:00}:{2:00}",minutos,segundos,milesimas);
 				}
 				else
 				{
-					if(collEntrada.estaEnCollEntrada==false && puedeReiniciar==cierto)
+					if(collEntrada.estaEnCollEntrada==false && puedeReiniciar==true)
 					{
 						cargarTutorial.activarRotarCamara=false;
-						if(reiniciarTutorial==cierto)
+						if(reiniciarTutorial==true)
 						{
 							cargarTutorial.abrirPergamino=true;
 							reiniciarTutorial=false;
@@ -330,7 +329,7 @@ public class collSalida : MonoBehaviour
 						// makes sure the typing coroutine starts only once, and
 						// activarBotonReiniciar lets the retry button appear once the typing
 						// finishes.
-						if(puedeMostrarTextoTutoMovi2Reinicio==cierto)
+						if(puedeMostrarTextoTutoMovi2Reinicio==true)
 						{
 							activarBotonReiniciar=true;
 							StartCoroutine(TextoProgresivo(cargarTutorial.textoTutorial,textoTutorial,0.05f));
@@ -347,7 +346,7 @@ public class collSalida : MonoBehaviour
 						cargarTutorial.tablaCajasTocadas.active=false;
 						cargarTutorial.valorNumeroCajasTocadas.active=false;
 
-						if(cargarTutorial.botonReinicio.image.enabled==cierto && PulsarEnBotonReinicio.haPulsadoEnBotonReinicio==cierto)
+						if(cargarTutorial.botonReinicio.image.enabled==true && PulsarEnBotonReinicio.haPulsadoEnBotonReinicio==true)
 						{
 							puedeReiniciar=false;
 							contadorDeToques=0;
@@ -383,12 +382,12 @@ public class collSalida : MonoBehaviour
 			break;
 						
 		case "Tutorial Golpes 1":
-			if(haPulsadoEnEmpezar==cierto && empiezaTutorial==false)
+			if(haPulsadoEnEmpezar==true && empiezaTutorial==false)
 			{
 				cargarTutorial.activarRotarCamara=true;
 				empiezaTutorial=true;
 			}
-			if(estaEnCollSalida==cierto && haPulsadoEnEmpezar==false &&cargarTutorial.botonInicio.image.enabled==cierto  && PulsarEnBotonInicio.haPulsadoEnBotonInicio==cierto)
+			if(estaEnCollSalida==true && haPulsadoEnEmpezar==false &&cargarTutorial.botonInicio.image.enabled==true  && PulsarEnBotonInicio.haPulsadoEnBotonInicio==true)
 			{
 				cargarTutorial.botonInicio.image.enabled=false;
 				cargarTutorial.pantallaTutorial.active=false;
@@ -408,14 +407,14 @@ public class collSalida : MonoBehaviour
 			break;
 						
 		case "Tutorial Golpes 2":
-			if(haPulsadoEnEmpezar==cierto && empiezaTutorial==false)
+			if(haPulsadoEnEmpezar==true && empiezaTutorial==false)
 			{
 				cargarTutorial.activarRotarCamara=true;
 				empiezaTutorial=true;
 			}
-			if(estaEnCollSalida==cierto)
+			if(estaEnCollSalida==true)
 			{
-				if(cargarTutorial.botonInicio.image.enabled==cierto  && PulsarEnBotonInicio.haPulsadoEnBotonInicio==cierto)
+				if(cargarTutorial.botonInicio.image.enabled==true  && PulsarEnBotonInicio.haPulsadoEnBotonInicio==true)
 				{	
 					puedeReiniciar=true;
 					cargarTutorial.pantallaTutorial.active=false;
@@ -474,7 +473,7 @@ public class collSalida : MonoBehaviour
 			
 				if(tiempoEspera>0)
 				{
-					if(cargarTutorial.tiempo.active==cierto)
+					if(cargarTutorial.tiempo.active==true)
 					{
 						cronometroInvertidoTutorial(60,5,cargarTutorial.tiempo);
 						cargarTutorial.tiempo.text=string.Format("{0:00}:{1:00}:{2:00}",minutos,segundos,milesimas);
@@ -483,13 +482,13 @@ public class collSalida : MonoBehaviour
 					// that goes past 3 never matches, and the round then ends only when the timer
 					// runs out.
 					if(collCabezaMonigote.contGolpeCabeza==3 && collTorsoMonigote.contGolpeTorso==3 && 
-						collPiernaDerechaMonigote.contGolpePiernas==3 && puedeReiniciar==cierto)
+						collPiernaDerechaMonigote.contGolpePiernas==3 && puedeReiniciar==true)
 					{
 						
 						cargarTutorial.activarRotarCamara=false;
 						Jugabilidad.botonAccion.active=false;
 						cargarTutorial.estaEnTutoFinalizado=true;
-						if(reiniciarTutorial==cierto)
+						if(reiniciarTutorial==true)
 						{
 							cargarTutorial.abrirPergamino=true;
 							reiniciarTutorial=false;
@@ -519,7 +518,7 @@ public class collSalida : MonoBehaviour
 
 						// The success panel is rebuilt on every frame. This flag keeps the typing
 						// coroutine from starting again each frame.
-						if(puedeMostrarTextoTutoGolpes2==cierto)
+						if(puedeMostrarTextoTutoGolpes2==true)
 						{
 							StartCoroutine(TextoProgresivo(cargarTutorial.textoTutorial,textoTutorial,0.05f));
 							puedeMostrarTextoTutoGolpes2=false;
@@ -539,8 +538,8 @@ public class collSalida : MonoBehaviour
 						cargarTutorial.valorNumeroGolpesTorso.active=false;
 						cargarTutorial.valorNumeroGolpesPiernas.active=false;
 
-						if(PulsarEnBotonSiguiente.haPulsadoEnBotonSiguiente==cierto &&
-							cargarTutorial.botonSiguiente.image.enabled==cierto)
+						if(PulsarEnBotonSiguiente.haPulsadoEnBotonSiguiente==true &&
+							cargarTutorial.botonSiguiente.image.enabled==true)
 						{
 							cargarTutorial.estaEnTutoFinalizado=false;
 							puedeReiniciar=false;
@@ -574,11 +573,11 @@ public class collSalida : MonoBehaviour
 				{
 					// tiempoEspera starts at 0.2 in Start, so this failure branch only fires once
 					// the countdown has actually run down to zero or below.
-					if(collEntrada.estaEnCollEntrada==false && tiempoEspera<=0 && puedeReiniciar==cierto)
+					if(collEntrada.estaEnCollEntrada==false && tiempoEspera<=0 && puedeReiniciar==true)
 					{
 						cargarTutorial.activarRotarCamara=false;
 						Jugabilidad.botonAccion.active=false;
-						if(reiniciarTutorial==cierto)
+						if(reiniciarTutorial==true)
 						{
 							cargarTutorial.abrirPergamino=true;
 							reiniciarTutorial=false;
@@ -606,7 +605,7 @@ public class collSalida : MonoBehaviour
 						}	
 						cargarTutorial.textoInicioFin.text= textoCabecera;
 						
-						if(puedeMostrarTextoTutoGolpes2Reinicio==cierto)
+						if(puedeMostrarTextoTutoGolpes2Reinicio==true)
 						{
 							activarBotonReiniciar=true;
 							StartCoroutine(TextoProgresivo(cargarTutorial.textoTutorial,textoTutorial,0.05f));
@@ -628,7 +627,7 @@ public class collSalida : MonoBehaviour
 						cargarTutorial.valorNumeroGolpesTorso.active=false;
 						cargarTutorial.valorNumeroGolpesPiernas.active=false;
 						
-						if(cargarTutorial.botonReinicio.image.enabled==cierto && PulsarEnBotonReinicio.haPulsadoEnBotonReinicio==cierto)
+						if(cargarTutorial.botonReinicio.image.enabled==true && PulsarEnBotonReinicio.haPulsadoEnBotonReinicio==true)
 						{
 							puedeReiniciar=false;
 							contadorDeToques=0;
@@ -662,7 +661,7 @@ public class collSalida : MonoBehaviour
 			break;
 			
 		case "Tutorial Final":
-			if(estaEnCollSalida==cierto && haPulsadoEnEmpezar==false && PulsarEnBotonInicio.haPulsadoEnBotonInicio==cierto)
+			if(estaEnCollSalida==true && haPulsadoEnEmpezar==false && PulsarEnBotonInicio.haPulsadoEnBotonInicio==true)
 			{
 				puedeMostrarTextoTutoMovi2Reinicio=false;
 				contadorDeToques=0;
@@ -911,12 +910,11 @@ public class collSalida : MonoBehaviour
 	
 	public void OnTriggerStay(Collider collplayer)
 	{
-		bool cierto=true;
 		Jugabilidad.enAlgunColliderTutorial=true;
 		
 		// OnTriggerStay fires every physics step. primeraVez makes sure the opening panel is set
 		// up only once, and it waits until the curtain animation has finished.
-		if(collplayer.gameObject.tag=="Player" && primeraVez==cierto && cargarTutorial.cortinaReproduciendose==false)
+		if(collplayer.gameObject.tag=="Player" && primeraVez==true && cargarTutorial.cortinaReproduciendose==false)
 		{
 			//FUNCION PARA CAMBIAR EN EL TUTORIAL LAS CARACTERÍSTICAS INICIALES DE LA ESCENA
 			CambiarInicioEscena(Application.loadedLevelName);
@@ -969,7 +967,6 @@ public class collSalida : MonoBehaviour
 	//MOSTRAR DE FORMA PROGRESIVA EL TEXTO DE INFORMACIÓN
 	public IEnumerator TextoProgresivo(UnityEngine.UI.Text Objecto, string texto, float tiempo)//sirve para ir mostrando poco a poco el texto del pergamino(es una medida informativa)
 	{
-		bool cierto=true;
 		Objecto.text=string.Empty;//inicialmente no tiene nada el string pergamino
 		string message = texto;//al string pergamino le asignaremos la variable texto de parametro
 		yield return new WaitForSeconds(0.2f);
@@ -996,13 +993,13 @@ public class collSalida : MonoBehaviour
 		// A finished tutorial offers Next. Otherwise Start is offered only when no Movimientos 1
 		// sub-stage is active and one of the "can show" flags is set. The two checks below cover
 		// the Movimientos 1 sub-stages separately.
-		if(cargarTutorial.estaEnTutoFinalizado==cierto)
+		if(cargarTutorial.estaEnTutoFinalizado==true)
 			cargarTutorial.activarBotonSiguiente=true;
-		else if(estaEnTutoRotarCamara==false && estaEnTutoAndar==false &&(puedeMostrarTextoTutoGolpes2Reinicio==cierto || puedeMostrarTextoTutoMovi2Reinicio==cierto))
+		else if(estaEnTutoRotarCamara==false && estaEnTutoAndar==false &&(puedeMostrarTextoTutoGolpes2Reinicio==true || puedeMostrarTextoTutoMovi2Reinicio==true))
 			cargarTutorial.activarBotonInicio=true;//para que pueda desaparecer el boton de inicio y dejar mover al personaje con su cámara
-		if(estaEnTutoRotarCamara==cierto && Application.loadedLevelName=="Tutorial Movimientos 1")
+		if(estaEnTutoRotarCamara==true && Application.loadedLevelName=="Tutorial Movimientos 1")
 			cargarTutorial.activarBotonInicio=true;//para que pueda desaparecer el boton de inicio y dejar mover al personaje con su cámara
-		else if(estaEnTutoAndar==cierto && Application.loadedLevelName=="Tutorial Movimientos 1")
+		else if(estaEnTutoAndar==true && Application.loadedLevelName=="Tutorial Movimientos 1")
 			cargarTutorial.activarBotonInicio=true;//para que pueda desaparecer el boton de inicio y dejar mover al personaje con su cámara
 			
 		if(activarBotonReiniciar==true)
@@ -1045,7 +1042,6 @@ public class collSalida : MonoBehaviour
 	// Update is called once per frame
 	public void Update () 
 	{
-		bool cierto=true;
 		
 		// Update starts a new CambiarToqueEscena coroutine every frame, so several copies can be
 		// running at once. Each branch has to clear its own trigger flag (haPulsadoEnBotonInicio,
@@ -1070,7 +1066,7 @@ public class collSalida : MonoBehaviour
 		// Once puedeDisminuir is set before a scene change, this keeps lowering the ambient volume
 		// every frame until the new scene loads. In Movimientos 2 it lowers the box sounds as
 		// well.
-		if(cargarTutorial.puedeDisminuir==cierto)
+		if(cargarTutorial.puedeDisminuir==true)
 		{
 			if(Application.loadedLevelName=="Tutorial Movimientos 2")
 				Libreria.AumentarDisminuirSonido(cargarTutorial.sonidoCajasMovimientos2,"Disminuir Sonido",0);

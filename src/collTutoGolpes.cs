@@ -85,10 +85,9 @@ public class collTutoGolpes : MonoBehaviour
     /// </summary>
     public virtual IEnumerator CambiarToqueEscena(string nombreEscena)
     {
-        bool verdadero = true;
         string escena = nombreEscena;
         if (escena == "Tutorial Golpes 1")
-            if (estaEnCollTutoGolpes == verdadero && ((Behaviour)((Selectable)cargarTutorial.botonInicio).image).enabled == verdadero && PulsarEnBotonInicio.haPulsadoEnBotonInicio == verdadero)
+            if (estaEnCollTutoGolpes == true && ((Behaviour)((Selectable)cargarTutorial.botonInicio).image).enabled == true && PulsarEnBotonInicio.haPulsadoEnBotonInicio == true)
             {
                 // Resets the skip-tap count so taps from this screen don't carry into the next
                 // text.
@@ -147,8 +146,7 @@ public class collTutoGolpes : MonoBehaviour
     /// </summary>
     public virtual IEnumerator menuRealizarGolpe()
     {
-        bool verdadero = true;
-        if (iniciarMenuRealizarGolpes == verdadero)
+        if (iniciarMenuRealizarGolpes == true)
         {
             // Switching the flags tells TextoProgresivo to play the hit hand animation instead of
             // the prepare one.
@@ -199,7 +197,7 @@ public class collTutoGolpes : MonoBehaviour
         }
         // Runs each time this coroutine is started, so the start-button press is caught while the
         // hit panel is open.
-        if (((Behaviour)((Selectable)cargarTutorial.botonInicio).image).enabled == verdadero && PulsarEnBotonInicio.haPulsadoEnBotonInicio == verdadero)
+        if (((Behaviour)((Selectable)cargarTutorial.botonInicio).image).enabled == true && PulsarEnBotonInicio.haPulsadoEnBotonInicio == true)
         {
             collSalida.contadorDeToques = 0;
             quitarTexto = false;
@@ -317,23 +315,21 @@ public class collTutoGolpes : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerStay(Collider collplayer)
     {
-        bool verdadero = true;
         collDeBloqueo.gameObject.SetActive(true);
-        if (((Component)collplayer).gameObject.tag == "Player" && primeraVez == verdadero && Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion") == verdadero)
+        if (((Component)collplayer).gameObject.tag == "Player" && primeraVez == true && Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion") == true)
         {
             CambiarInicioEscena(Application.loadedLevelName);
             estaEnCollTutoGolpes = true;
             primeraVez = false;
         }
-        else if (((Component)collplayer).gameObject.tag == "Player" && primeraVez == verdadero)
+        else if (((Component)collplayer).gameObject.tag == "Player" && primeraVez == true)
             MostrarEtiqueta(Application.loadedLevelName);
     }
 
     public virtual void OnTriggerExit(Collider collplayer)
     {
-        bool verdadero = true;
         // Hides the label only while the lesson hasn't started yet.
-        if (((Component)collplayer).gameObject.tag == "Player" && primeraVez == verdadero)
+        if (((Component)collplayer).gameObject.tag == "Player" && primeraVez == true)
         {
             ((Component)cargarTutorial.etiquetaInformativa).active = false;
             ((Component)cargarTutorial.textoEtiqueta).active = false;
@@ -347,7 +343,6 @@ public class collTutoGolpes : MonoBehaviour
     /// </summary>
     public virtual IEnumerator TextoProgresivo(Text Objecto, string texto, float tiempo)
     {
-        bool verdadero = true;
         string message = texto;
         Objecto.text = string.Empty;
         // Short delay so the tap that opened the panel isn't counted as a skip.
@@ -369,24 +364,24 @@ public class collTutoGolpes : MonoBehaviour
             }
         estaEnTexto = false;
         collSalida.contadorDeToques = 0;
-        if (prepararGolpe == verdadero)
+        if (prepararGolpe == true)
         {
             cargarTutorial.nombreAnimacionManoIndicadora1 = "Animacion Preparando Golpe";
             cargarTutorial.activarManoIndicadora1 = true;
         }
-        else if (realizarGolpe == verdadero)
+        else if (realizarGolpe == true)
         {
             cargarTutorial.nombreAnimacionManoIndicadora1 = "Animacion Golpe";
             cargarTutorial.activarManoIndicadora1 = true;
         }
         // Waits 1.5 s after the text is complete before showing the next button.
         yield return new WaitForSeconds(1.5f);
-        if ((Application.loadedLevelName == "Tutorial Movimientos 2" || Application.loadedLevelName == "Tutorial Golpes 2") && cargarTutorial.estaEnTutoFinalizado == verdadero)
+        if ((Application.loadedLevelName == "Tutorial Movimientos 2" || Application.loadedLevelName == "Tutorial Golpes 2") && cargarTutorial.estaEnTutoFinalizado == true)
         {
             cargarTutorial.activarBotonReinicio = true;
             cargarTutorial.activarBotonSiguiente = true;
         }
-        else if (cargarTutorial.estaEnTutoFinalizado == verdadero)
+        else if (cargarTutorial.estaEnTutoFinalizado == true)
             cargarTutorial.activarBotonSiguiente = true;
         else
             cargarTutorial.activarBotonInicio = true;
@@ -428,11 +423,10 @@ public class collTutoGolpes : MonoBehaviour
 
     public virtual void Update()
     {
-        bool verdadero = true;
         StartCoroutine_Auto(CambiarToqueEscena(Application.loadedLevelName));
-        if (Jugabilidad.primeraVezEstaEnGolpe == verdadero && Application.loadedLevelName == "Tutorial Golpes 1" && activarMenu == verdadero)
+        if (Jugabilidad.primeraVezEstaEnGolpe == true && Application.loadedLevelName == "Tutorial Golpes 1" && activarMenu == true)
             StartCoroutine_Auto(menuRealizarGolpe());
-        if (collPrimerGolpeZombie.puedeGolpearZombie == verdadero && !collPrimerGolpeZombie.haGolpeadoZombie)
+        if (collPrimerGolpeZombie.puedeGolpearZombie == true && !collPrimerGolpeZombie.haGolpeadoZombie)
         {
             ((Component)cargarTutorial.etiquetaInformativa).active = true;
             ((Component)cargarTutorial.textoEtiqueta).active = true;

@@ -186,12 +186,11 @@ public class menuArmero : MonoBehaviour {
 	/// </summary>
 	public static  IEnumerator MostrarArmasACogerOSoltarEnArmero()
 	{
-		bool simboloCierto = true;
 		bool simboloDiferencia = false;
 		
 		// The panel appears half a second after the tap, not in the same frame.
 		yield return new WaitForSeconds(0.5f);
-		if(estaEnCogerArma==simboloCierto)
+		if(estaEnCogerArma==true)
 		{
 			
 			textoComprarVender.text = LibreriaTextos.DameTextosCogerSoltarArmasIdiomas("Coger",SeleccionDeIdiomas.indiceIdioma);
@@ -216,7 +215,7 @@ public class menuArmero : MonoBehaviour {
 			permitirCogerArma = simboloDiferencia;
 				
 		}
-		else if (estaEnSoltarArma == simboloCierto)
+		else if (estaEnSoltarArma == true)
 		{
 			
 			
@@ -1740,13 +1739,12 @@ public class menuArmero : MonoBehaviour {
 	//Guarda el array de texturas de las armas ligeras
 	public static void GuardarArmeroArmasLigeras()
 	{
-		bool simboloCierto = true;
 		armasLigerasGuardadasArmero = new string [(numeroMaximoArmasLigerasArmero+1)];
 			
 			for(int i = 0; i < numeroMaximoArmasLigerasArmero+1; i++)
 			{
 				
-				if(armasLigerasArmero[i].active == simboloCierto && armasLigerasArmero[i].renderer.material.mainTexture.name != "Vacio Bolsa")
+				if(armasLigerasArmero[i].active == true && armasLigerasArmero[i].renderer.material.mainTexture.name != "Vacio Bolsa")
 				{
 					armasLigerasGuardadasArmero[i] = armasLigerasArmero[i].renderer.material.mainTexture.name;
 				}
@@ -1783,13 +1781,12 @@ public class menuArmero : MonoBehaviour {
 	//Guarda el array de texturas de las armas semipesadas
 	public static void GuardarArmeroArmasSemiPesadas()
 	{
-		bool simboloCierto = true;
 		armasSemiPesadasGuardadasArmero = new string [(numeroMaximoArmasSemiPesadasArmero+1)];
 			
 			for(int i = 0; i < numeroMaximoArmasSemiPesadasArmero+1; i++)
 			{
 				
-				if(armasSemiPesadasArmero[i].active == simboloCierto && armasSemiPesadasArmero[i].renderer.material.mainTexture.name != "Vacio Bolsa")
+				if(armasSemiPesadasArmero[i].active == true && armasSemiPesadasArmero[i].renderer.material.mainTexture.name != "Vacio Bolsa")
 				{
 					armasSemiPesadasGuardadasArmero[i] = armasSemiPesadasArmero[i].renderer.material.mainTexture.name;
 				}
@@ -1824,13 +1821,12 @@ public class menuArmero : MonoBehaviour {
 	//Guarda el array de texturas de las armas pesadas
 	public static void GuardarArmeroArmasPesadas()
 	{
-		bool simboloCierto = true;
 		armasPesadasGuardadasArmero = new string [(numeroMaximoArmasPesadasArmero+1)];
 			
 			for(int i = 0; i < numeroMaximoArmasPesadasArmero+1; i++)
 			{
 				
-				if(armasPesadasArmero[i].active == simboloCierto && armasPesadasArmero[i].renderer.material.mainTexture.name != "Vacio Bolsa")
+				if(armasPesadasArmero[i].active == true && armasPesadasArmero[i].renderer.material.mainTexture.name != "Vacio Bolsa")
 				{
 					armasPesadasGuardadasArmero[i] = armasPesadasArmero[i].renderer.material.mainTexture.name;
 				}

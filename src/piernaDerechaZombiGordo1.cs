@@ -163,8 +163,7 @@ public class piernaDerechaZombiGordo1 : MonoBehaviour
     /// </summary>
     public virtual void quitarVidaEnGolpePiernaDerechaDelante(float dano)
     {
-        bool valido = true;
-        if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == valido)
+        if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true)
         {
             // Life comes from the animator, not from the field, so every body part that writes
             // "VidaActualZombie" shares one pool. For example, damage 20 removes 60.
@@ -193,8 +192,7 @@ public class piernaDerechaZombiGordo1 : MonoBehaviour
     /// </summary>
     public virtual void quitarVidaEnGolpePiernaDerechaDetras(float dano)
     {
-        bool valido = true;
-        if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == valido)
+        if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true)
         {
             vidaActualZombiGordo = animZombie.GetFloat("VidaActualZombie") - dano * 3f;
             porcentaVidaActual = (float)damePoercentaVida(vidaActualZombiGordo);
@@ -278,11 +276,10 @@ public class piernaDerechaZombiGordo1 : MonoBehaviour
     
     public virtual void OnTriggerEnter(Collider collArma)
     {
-        bool valido = true;
         // All four gates must hold. The player must be able to land a hit and be mid-strike, the
         // collider must be tagged "Arma", and no hit may have been taken since contGolpe was last
         // cleared.
-        if (((Jugabilidad.encajarGolpeDelPersonaje == valido && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == valido) && RuntimeServices.EqualityOperator(((Component)collArma).gameObject.tag, "Arma")) && Jugabilidad.contGolpe == 0)
+        if (((Jugabilidad.encajarGolpeDelPersonaje == true && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true) && RuntimeServices.EqualityOperator(((Component)collArma).gameObject.tag, "Arma")) && Jugabilidad.contGolpe == 0)
         {
             torso.audio.clip = sonidoGolpePiernas;
             torso.audio.Play();
@@ -292,7 +289,7 @@ public class piernaDerechaZombiGordo1 : MonoBehaviour
             nameArma = nameArma.Substring(0, nameArma.Length - 7);
             // "personajeNoVisible" is written by campoVisionZombieGordo1, so behind versus in
             // front follows the player's position in the last frame it ran.
-            if (animZombie.GetBool("personajeNoVisible") == valido)
+            if (animZombie.GetBool("personajeNoVisible") == true)
             {
                 StartCoroutine_Auto(leHaDadoAlZombiePorDetras());
                 // Life has to be reduced first, because the reaction reads vidaActualZombiGordo to

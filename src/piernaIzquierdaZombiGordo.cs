@@ -191,8 +191,7 @@ public class piernaIzquierdaZombiGordo : MonoBehaviour
     /// </summary>
     public virtual void quitarVidaEnGolpePiernaIzquierdaDelante(float dano)
     {
-        bool booleano = true;
-        if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == booleano || SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpeADosManos") == booleano)
+        if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true || SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpeADosManos") == true)
         {
             cabezaZombiGordo.vidaActualZombiGordo -= dano * 3.00f;
             // The percentage is recomputed right after the subtraction, so the threshold below
@@ -230,8 +229,7 @@ public class piernaIzquierdaZombiGordo : MonoBehaviour
     /// </summary>
     public virtual void quitarVidaEnGolpePiernaIzquierdaDetras(float dano)
     {
-        bool booleano = true;
-        if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == booleano || SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpeADosManos") == booleano)
+        if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true || SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpeADosManos") == true)
         {
             cabezaZombiGordo.vidaActualZombiGordo -= dano * 3.00f;
             cabezaZombiGordo.porcentaVidaActual = (float) damePoercentaVida(cabezaZombiGordo.vidaActualZombiGordo);
@@ -378,8 +376,7 @@ public class piernaIzquierdaZombiGordo : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider collArma)
     {
-        bool booleano = true;
-        if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == booleano)
+        if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true)
         {
             // The hit sound doubles as a cooldown. While it is still playing, further trigger
             // contacts from the same swing are ignored, so a blade passing through several frames
@@ -394,7 +391,7 @@ public class piernaIzquierdaZombiGordo : MonoBehaviour
                     cabezaZombiGordo.porcentaVidaZombi);
                 // Being outside the zombie's field of view counts as a hit from behind, and the
                 // mirrored methods are used.
-                if (campoVisionZombieGordo.fueraCampoVisionZombie == booleano)
+                if (campoVisionZombieGordo.fueraCampoVisionZombie == true)
                 {
                     StartCoroutine(cabezaZombiGordo.leHaDadoAlZombiePorDetras());
                     // Order matters here: health is reduced first, and only then is the percentage

@@ -90,18 +90,17 @@ public class pocionesEstanteria : MonoBehaviour {
 	public static void GuardarObjetosEstanteria ()
 	{
 		//Variable de control Boolena
-		bool condicion=true;
 		//Ponemos el tamaño que tenga la estanteria
 		objetosGuardadoEstanteria=new string[maximoObjetosEstanteria+1];
 		//Recorremos el tamaño de la estanteria
 		for(var i=0;i<=(maximoObjetosEstanteria);++i)
 		{
 			//Comprobamos si el objeto esta activado y si no esta vacio
-			if(objectosEstanteria[i].active== condicion && objectosEstanteria[i].renderer.material.mainTexture.name!="Vacio Bolsa" )
+			if(objectosEstanteria[i].active== true && objectosEstanteria[i].renderer.material.mainTexture.name!="Vacio Bolsa" )
 			{
 				
 				//SI ES UNA POCION
-				if(DimeSiEsPocionOFruta(objectosEstanteria[i].renderer.material.mainTexture.name)== condicion)
+				if(DimeSiEsPocionOFruta(objectosEstanteria[i].renderer.material.mainTexture.name)== true)
 				{
 						objetosGuardadoEstanteria[i]=objectosEstanteria[i].renderer.material.mainTexture.name;		
 				}

@@ -22,23 +22,22 @@ public void Start () {
 }
 
 public void Update () {
-	bool True = true;
 
-	if (haTocadoEnBotonMostrarArma == True) {
+	if (haTocadoEnBotonMostrarArma == true) {
 		// The start point is a per-frame mouse delta, not a screen position, because lastpos holds
 		// the previous frame's mouse position.
 		inicPos = Input.mousePosition - (Vector3)lastpos;
 		haTocadoEnBotonMostrarArma = false;
 	} 
 	
-	if (seEstaMoviendoEnBotonMostrarArma == True) {
+	if (seEstaMoviendoEnBotonMostrarArma == true) {
 		gestoCambiarArma(Input.mousePosition - (Vector3)lastpos);
 		seEstaMoviendoEnBotonMostrarArma = false;
 	}
 	
 	// A swipe only becomes possible after a release, so each press-drag-release changes the weapon
 	// at most once.
-	if (haSoltadoBotonMostrarArma == True) {
+	if (haSoltadoBotonMostrarArma == true) {
 		canSwipe = true;
 		haSoltadoBotonMostrarArma = false;
 	}

@@ -53,10 +53,9 @@ public class pulsaEnBotonPocion : MonoBehaviour {
     /// numeroMaximoElementosBolsa + 1 entries.
     /// </summary>
     public static void GuardarObjetosEquipo() {
-        bool activo = true;
         objetosEquipoGuardadas = new string[numeroMaximoElementosBolsa + 1];
         for (int i = 0; i < numeroMaximoElementosBolsa + 1; i++) {
-            if (elementosMenuBolsa[i].active == activo && elementosMenuBolsa[i].image.sprite.name != "Vacio Bolsa") {
+            if (elementosMenuBolsa[i].active == true && elementosMenuBolsa[i].image.sprite.name != "Vacio Bolsa") {
                 objetosEquipoGuardadas[i] = elementosMenuBolsa[i].image.sprite.name;
             }
             else {
@@ -282,11 +281,10 @@ public class pulsaEnBotonPocion : MonoBehaviour {
     /// "Vacio Bolsa" sprite makes the result false; if every slot holds an item, it stays true.
     /// </summary>
     public static bool BolsaLlena() {
-        bool activo = true;
         bool llena = true;
         int i = 0;
         while (i <= numeroMaximoElementosBolsa && llena != false) {
-            if (elementosMenuBolsa[i].gameObject.activeSelf == activo) {
+            if (elementosMenuBolsa[i].gameObject.activeSelf == true) {
                 if (elementosMenuBolsa[i].image.sprite.name == "Vacio Bolsa") {
                     llena = false;
                 }
@@ -303,8 +301,7 @@ public class pulsaEnBotonPocion : MonoBehaviour {
     /// offered for sale. Anywhere else, the item is consumed to restore health.
     /// </summary>
     public new void HaPulsadoEnAlgunObjecto(string tipoObjecto, int pocicionObjecto) {
-        bool verdadero = true;
-        if (CollEstanteria.estaDentroEstanteria == verdadero) {
+        if (CollEstanteria.estaDentroEstanteria == true) {
             if (elementosMenuBolsa[pocicionObjecto].image.sprite.name != "Vacio Bolsa") {
                 // The hint about picking items up is shown only once: after primeraVezSoltarObjeto
                 // is cleared here, it does not appear again.
@@ -337,7 +334,7 @@ public class pulsaEnBotonPocion : MonoBehaviour {
                                                         // message are shown instead.
                                                         elementosMenuBolsa[pocicionObjecto].image.sprite = texturaVacia;
                                                     }
-                                                    else if (pocionesEstanteria.estanteriaLlena() == verdadero) {
+                                                    else if (pocionesEstanteria.estanteriaLlena() == true) {
                                                         GameObject.Find("Sonido Error").audio.Play();
                                                         Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosVentanaEmegenteObjetosEstanteriaIdiomas("No Tiene Espacio Estanteria", SeleccionDeIdiomas.indiceIdioma);
                                                         Jugabilidad.MostrarVentanaEmergente();
@@ -349,7 +346,7 @@ public class pulsaEnBotonPocion : MonoBehaviour {
                                                     ((pocionesEstanteria)GameObject.Find("Estanteria").GetComponent(typeof(pocionesEstanteria))).PonerObjetosBolsaEnEstanteria("Naranja");
                                                     elementosMenuBolsa[pocicionObjecto].image.sprite = texturaVacia;
                                                 }
-                                                else if (pocionesEstanteria.estanteriaLlena() == verdadero) {
+                                                else if (pocionesEstanteria.estanteriaLlena() == true) {
                                                     GameObject.Find("Sonido Error").audio.Play();
                                                     Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosVentanaEmegenteObjetosEstanteriaIdiomas("No Tiene Espacio Estanteria", SeleccionDeIdiomas.indiceIdioma);
                                                     Jugabilidad.MostrarVentanaEmergente();
@@ -361,7 +358,7 @@ public class pulsaEnBotonPocion : MonoBehaviour {
                                                 ((pocionesEstanteria)GameObject.Find("Estanteria").GetComponent(typeof(pocionesEstanteria))).PonerObjetosBolsaEnEstanteria("Platano");
                                                 elementosMenuBolsa[pocicionObjecto].image.sprite = texturaVacia;
                                             }
-                                            else if (pocionesEstanteria.estanteriaLlena() == verdadero) {
+                                            else if (pocionesEstanteria.estanteriaLlena() == true) {
                                                 GameObject.Find("Sonido Error").audio.Play();
                                                 Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosVentanaEmegenteObjetosEstanteriaIdiomas("No Tiene Espacio Estanteria", SeleccionDeIdiomas.indiceIdioma);
                                                 Jugabilidad.MostrarVentanaEmergente();
@@ -373,7 +370,7 @@ public class pulsaEnBotonPocion : MonoBehaviour {
                                             ((pocionesEstanteria)GameObject.Find("Estanteria").GetComponent(typeof(pocionesEstanteria))).PonerObjetosBolsaEnEstanteria("Pera");
                                             elementosMenuBolsa[pocicionObjecto].image.sprite = texturaVacia;
                                         }
-                                        else if (pocionesEstanteria.estanteriaLlena() == verdadero) {
+                                        else if (pocionesEstanteria.estanteriaLlena() == true) {
                                             GameObject.Find("Sonido Error").audio.Play();
                                             Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosVentanaEmegenteObjetosEstanteriaIdiomas("No Tiene Espacio Estanteria", SeleccionDeIdiomas.indiceIdioma);
                                             Jugabilidad.MostrarVentanaEmergente();
@@ -385,7 +382,7 @@ public class pulsaEnBotonPocion : MonoBehaviour {
                                         ((pocionesEstanteria)GameObject.Find("Estanteria").GetComponent(typeof(pocionesEstanteria))).PonerObjetosBolsaEnEstanteria("Manzana");
                                         elementosMenuBolsa[pocicionObjecto].image.sprite = texturaVacia;
                                     }
-                                    else if (pocionesEstanteria.estanteriaLlena() == verdadero) {
+                                    else if (pocionesEstanteria.estanteriaLlena() == true) {
                                         GameObject.Find("Sonido Error").audio.Play();
                                         Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosVentanaEmegenteObjetosEstanteriaIdiomas("No Tiene Espacio Estanteria", SeleccionDeIdiomas.indiceIdioma);
                                         Jugabilidad.MostrarVentanaEmergente();
@@ -397,7 +394,7 @@ public class pulsaEnBotonPocion : MonoBehaviour {
                                     ((pocionesEstanteria)GameObject.Find("Estanteria").GetComponent(typeof(pocionesEstanteria))).PonerObjetosBolsaEnEstanteria("Amarilla");
                                     elementosMenuBolsa[pocicionObjecto].image.sprite = texturaVacia;
                                 }
-                                else if (pocionesEstanteria.estanteriaLlena() == verdadero) {
+                                else if (pocionesEstanteria.estanteriaLlena() == true) {
                                     GameObject.Find("Sonido Error").audio.Play();
                                     Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosVentanaEmegenteObjetosEstanteriaIdiomas("No Tiene Espacio Estanteria", SeleccionDeIdiomas.indiceIdioma);
                                     Jugabilidad.MostrarVentanaEmergente();
@@ -409,7 +406,7 @@ public class pulsaEnBotonPocion : MonoBehaviour {
                                 ((pocionesEstanteria)GameObject.Find("Estanteria").GetComponent(typeof(pocionesEstanteria))).PonerObjetosBolsaEnEstanteria("Marron");
                                 elementosMenuBolsa[pocicionObjecto].image.sprite = texturaVacia;
                             }
-                            else if (pocionesEstanteria.estanteriaLlena() == verdadero) {
+                            else if (pocionesEstanteria.estanteriaLlena() == true) {
                                 GameObject.Find("Sonido Error").audio.Play();
                                 Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosVentanaEmegenteObjetosEstanteriaIdiomas("No Tiene Espacio Estanteria", SeleccionDeIdiomas.indiceIdioma);
                                 Jugabilidad.MostrarVentanaEmergente();
@@ -421,7 +418,7 @@ public class pulsaEnBotonPocion : MonoBehaviour {
                             ((pocionesEstanteria)GameObject.Find("Estanteria").GetComponent(typeof(pocionesEstanteria))).PonerObjetosBolsaEnEstanteria("Verde");
                             elementosMenuBolsa[pocicionObjecto].image.sprite = texturaVacia;
                         }
-                        else if (pocionesEstanteria.estanteriaLlena() == verdadero) {
+                        else if (pocionesEstanteria.estanteriaLlena() == true) {
                             GameObject.Find("Sonido Error").audio.Play();
                             Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosVentanaEmegenteObjetosEstanteriaIdiomas("No Tiene Espacio Estanteria", SeleccionDeIdiomas.indiceIdioma);
                             Jugabilidad.MostrarVentanaEmergente();
@@ -433,7 +430,7 @@ public class pulsaEnBotonPocion : MonoBehaviour {
                         ((pocionesEstanteria)GameObject.Find("Estanteria").GetComponent(typeof(pocionesEstanteria))).PonerObjetosBolsaEnEstanteria("Azul");
                         elementosMenuBolsa[pocicionObjecto].image.sprite = texturaVacia;
                     }
-                    else if (pocionesEstanteria.estanteriaLlena() == verdadero) {
+                    else if (pocionesEstanteria.estanteriaLlena() == true) {
                         GameObject.Find("Sonido Error").audio.Play();
                         Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosVentanaEmegenteObjetosEstanteriaIdiomas("No Tiene Espacio Estanteria", SeleccionDeIdiomas.indiceIdioma);
                         Jugabilidad.MostrarVentanaEmergente();
@@ -445,7 +442,7 @@ public class pulsaEnBotonPocion : MonoBehaviour {
                     ((pocionesEstanteria)GameObject.Find("Estanteria").GetComponent(typeof(pocionesEstanteria))).PonerObjetosBolsaEnEstanteria("Roja");
                     elementosMenuBolsa[pocicionObjecto].image.sprite = texturaVacia;
                 }
-                else if (pocionesEstanteria.estanteriaLlena() == verdadero) {
+                else if (pocionesEstanteria.estanteriaLlena() == true) {
                     GameObject.Find("Sonido Error").audio.Play();
                     Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosVentanaEmegenteObjetosEstanteriaIdiomas("No Tiene Espacio Estanteria", SeleccionDeIdiomas.indiceIdioma);
                     Jugabilidad.MostrarVentanaEmergente();
@@ -457,7 +454,7 @@ public class pulsaEnBotonPocion : MonoBehaviour {
                 // Selling is accepted only in the sell menu and only while
                 // permitirPulsarObjetoBolsa is true. The branch below clears that flag, so the bag
                 // ignores further sale taps until other code sets it back.
-                if (OperacionCompraPociones.estaEnMenuVender == verdadero && permitirPulsarObjetoBolsa == verdadero) {
+                if (OperacionCompraPociones.estaEnMenuVender == true && permitirPulsarObjetoBolsa == true) {
                     // The slot index and name are recorded before the slot is blanked, so the sale
                     // can be undone or completed from OperacionCompraPociones.
                     OperacionCompraPociones.posObjetoSeleccionadoVenta = pocicionObjecto;
@@ -637,8 +634,7 @@ public class pulsaEnBotonPocion : MonoBehaviour {
     /// second, so a +50 item takes about 2.5 seconds.
     /// </summary>
     public new void RegenerarVidaConObjeto() {
-        bool verdadero = true;
-        if (haTomadoObjeto == verdadero) {
+        if (haTomadoObjeto == true) {
             print("ha tomado Pocion");
             // The last frame's step can overshoot the target slightly, because the check is made
             // before the value is added.
@@ -682,10 +678,9 @@ public class pulsaEnBotonPocion : MonoBehaviour {
         permitirPulsarObjetoBolsa = true;
     }
     public new void Update() {
-        bool verdadero = true;
         // Closes the bag automatically once tiempoRecogerEquipoObjetos seconds have passed since
         // the panel opened or since the last item tap.
-        if (activarCronometro == verdadero && cronometro(tiempoRecogerEquipoObjetos) >= tiempoRecogerEquipoObjetos) {
+        if (activarCronometro == true && cronometro(tiempoRecogerEquipoObjetos) >= tiempoRecogerEquipoObjetos) {
             activarCronometro = false;
             // The timer is static and shared, so it is reset here to make the next opening count
             // from zero again.

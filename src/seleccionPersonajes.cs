@@ -312,7 +312,6 @@ public class seleccionPersonajes : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		bool confirmadoEsperado = true;
 		MonoBehaviour.print("puedeDisminuir" + this.puedeDisminuir);
 		// Until confirmation the music is raised toward 0.4 each frame; after it, it is lowered
 		// toward 0.
@@ -339,7 +338,7 @@ public class seleccionPersonajes : MonoBehaviour {
 		}
 		// Once confirmed this runs every frame, so the panel stays hidden and the camera animation
 		// is replayed each time.
-		if (this.haConfirmado == confirmadoEsperado) {
+		if (this.haConfirmado == true) {
 			this.conjuntoTablaPersonaje.SetActive(false);
 			this.moverCamaraCuandoListo();
 		}

@@ -179,8 +179,7 @@ public class tiendaArmas : MonoBehaviour {
 	/// category itself.
 	/// </summary>
 	public virtual void HaPulsadoEnEntrarComprarArmas(){
-		bool verdadero = true;
-		if (CollTiendaArmas.enCollTiendaArmas == verdadero) {
+		if (CollTiendaArmas.enCollTiendaArmas == true) {
 			estaEnMenuComprarArmas = true;
 			CollTiendaArmas.estaDentroCompraVentaArmas = false;
 			tuneles.menuComprarVenderArmas.animation.Play("Pincha En Comprar Armas");
@@ -193,8 +192,7 @@ public class tiendaArmas : MonoBehaviour {
 	/// bag slot is chosen, so no stale buy data shows.
 	/// </summary>
 	public virtual void HaPulsadoEnEntrarVenderArmas(){
-		bool verdadero = true;
-		if (CollTiendaArmas.enCollTiendaArmas == verdadero) {
+		if (CollTiendaArmas.enCollTiendaArmas == true) {
 			vendiendoArma = true;
 			CollTiendaArmas.estaDentroCompraVentaArmas = false;
 			fondoMenuComprarVender.sprite = (Sprite) texturaFondoVender;
@@ -225,8 +223,7 @@ public class tiendaArmas : MonoBehaviour {
 	/// trigger nothing happens.
 	/// </summary>
 	public virtual void HaPulsadoEnFlechaDerechaMenuArmas(){
-		bool verdadero = true;
-		if (CollTiendaArmas.enCollTiendaArmas == verdadero) 
+		if (CollTiendaArmas.enCollTiendaArmas == true) 
 		if (contArmas < numeroMaximoObjetoParaVender - 1) {
 			StartCoroutine(esperarAumentarIndiceFlechaDerecha());
 		} else {
@@ -238,8 +235,7 @@ public class tiendaArmas : MonoBehaviour {
 	/// At index 0 the left arrow wraps to the last item. For heavy weapons that is 0 → 3.
 	/// </summary>
 	public virtual void HaPulsadoEnFlechaIzquierdaMenuArmas(){
-		bool verdadero = true;
-		if (CollTiendaArmas.enCollTiendaArmas == verdadero) 
+		if (CollTiendaArmas.enCollTiendaArmas == true) 
 		if (contArmas > 0) {
 			StartCoroutine(esperarAumentarIndiceFlechaIzquierda());
 		} else {
@@ -286,14 +282,13 @@ public class tiendaArmas : MonoBehaviour {
 	/// are ignored.
 	/// </summary>
 	public virtual void HaPulsadoEnAtrasMenuArmas(){
-		bool verdadero = true;
-		if (CollTiendaArmas.estaDentroCompraVentaArmas == verdadero) {
+		if (CollTiendaArmas.estaDentroCompraVentaArmas == true) {
 			permiteMoverCamaraMenuCompra = false;
 			haPulsadoEnAtrasMenuArmas = true;
 			// The index is reset on every exit, so re-entering a category always starts at item 0.
 			sonidoAtras.audio.Play();
 			contArmas = 0;
-		} else if (estaEnMenuComprarArmas == verdadero && !tuneles.menuComprarVenderArmas.animation.isPlaying) {
+		} else if (estaEnMenuComprarArmas == true && !tuneles.menuComprarVenderArmas.animation.isPlaying) {
 			CollTiendaArmas.estaDentroCompraVentaArmas = true;
 			permiteMoverCamaraMenuCompra = false;
 			tuneles.menuComprarVenderArmas.animation.Play("Pincha En Atras Desde Tipo de Armas");
@@ -307,7 +302,7 @@ public class tiendaArmas : MonoBehaviour {
 			tarjetaCompraVentaArmas.SetActive(true);
 			sonidoAtras.audio.Play();
 			estaEnExaminarArma = false;
-		} else if (comprandoArma == verdadero && !tuneles.menuComprarVenderArmas.animation.isPlaying) {
+		} else if (comprandoArma == true && !tuneles.menuComprarVenderArmas.animation.isPlaying) {
 			haPulsadoBotonAtrasMenu = true;
 			estaEnMenuComprarArmas = true;
 			permiteMoverCamaraMenuCompra = false;
@@ -329,7 +324,7 @@ public class tiendaArmas : MonoBehaviour {
 			sonidoAtras.audio.Play();
 			contArmas = 0;
 			comprandoArma = false;
-		} else if (vendiendoArma == verdadero && !tuneles.menuComprarVenderArmas.animation.isPlaying) {
+		} else if (vendiendoArma == true && !tuneles.menuComprarVenderArmas.animation.isPlaying) {
 			haPulsadoBotonAtrasMenu = true;
 			CollTiendaArmas.estaDentroCompraVentaArmas = true;
 			permiteMoverCamaraMenuCompra = false;
@@ -351,10 +346,9 @@ public class tiendaArmas : MonoBehaviour {
 	/// (comprandoArma)", so selling is only reached when not buying.
 	/// </summary>
 	public virtual void HaPulsadoEnComprarVenderArmas(){
-		bool verdadero = true;
-		if (comprandoArma == verdadero) 
+		if (comprandoArma == true) 
 		if (!sincronizarEquipo.BolsaLlena()) {
-			if (estaEnComprarArmasLigeras == verdadero) 
+			if (estaEnComprarArmasLigeras == true) 
 			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture).name, "Compra")) {
 				sincronizarEquipo.PonerArmaBolsa(((Object) arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture).name);
 				// Each category adds the price to ControlTablaEstadisticas.dineroGastado as it takes it.
@@ -370,7 +364,7 @@ public class tiendaArmas : MonoBehaviour {
 				// case.
 				Jugabilidad.textoCuadroInformativo.text = (string) LibreriaTextos.DameTextosVentanaEmegenteArmasIdiomas("No Tiene Dinero", SeleccionDeIdiomas.indiceIdioma);
 				Jugabilidad.MostrarVentanaEmergente();
-			} else if (estaEnComprarArmasSemiPesadas == verdadero) 
+			} else if (estaEnComprarArmasSemiPesadas == true) 
 			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaSemiPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra")) {
 				sincronizarEquipo.PonerArmaBolsa(((Object) arrayArmaSemiPesadasCompra[contArmas].renderer.material.mainTexture).name);
 				ControlTablaEstadisticas.dineroGastado += DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaSemiPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
@@ -379,7 +373,7 @@ public class tiendaArmas : MonoBehaviour {
 			} else {
 				Jugabilidad.textoCuadroInformativo.text = (string) LibreriaTextos.DameTextosVentanaEmegenteArmasIdiomas("No Tiene Dinero", SeleccionDeIdiomas.indiceIdioma);
 				Jugabilidad.MostrarVentanaEmergente();
-			} else if (estaEnComprarArmasPesadas == verdadero) 
+			} else if (estaEnComprarArmasPesadas == true) 
 			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra")) {
 				sincronizarEquipo.PonerArmaBolsa(((Object) arrayArmaPesadasCompra[contArmas].renderer.material.mainTexture).name);
 				ControlTablaEstadisticas.dineroGastado += DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
@@ -393,7 +387,7 @@ public class tiendaArmas : MonoBehaviour {
 			// Shown when sincronizarEquipo reports the bag is full. No money moves.
 			Jugabilidad.textoCuadroInformativo.text = (string) LibreriaTextos.DameTextosVentanaEmegenteArmasIdiomas("No Tiene Espacio", SeleccionDeIdiomas.indiceIdioma);
 			Jugabilidad.MostrarVentanaEmergente();
-		} else if (vendiendoArma == verdadero) {
+		} else if (vendiendoArma == true) {
 			// The slot's durability bar is emptied and kept visible, marking the slot as sold.
 			sincronizarEquipo.vidaMenuArmas[(int) posObjetoSeleccionadoVenta].fillAmount = (float) 0;
 			sincronizarEquipo.vidaMenuArmas[(int) posObjetoSeleccionadoVenta].gameObject.SetActive(true);
@@ -834,8 +828,7 @@ public class tiendaArmas : MonoBehaviour {
 	/// semi-heavy, then heavy. It returns null when none is set.
 	/// </summary>
 	public virtual GameObject[] DameArrayArmasSegunDondeEsteComprando(){
-		bool verdadero = true;
-		return estaEnComprarArmasLigeras != verdadero ? estaEnComprarArmasSemiPesadas != verdadero ? estaEnComprarArmasPesadas != verdadero ? null : (GameObject[]) arrayArmaPesadasCompra : (GameObject[]) arrayArmaSemiPesadasCompra : (GameObject[]) arrayArmaLigerasCompra;
+		return estaEnComprarArmasLigeras != true ? estaEnComprarArmasSemiPesadas != true ? estaEnComprarArmasPesadas != true ? null : (GameObject[]) arrayArmaPesadasCompra : (GameObject[]) arrayArmaSemiPesadasCompra : (GameObject[]) arrayArmaLigerasCompra;
 	}
 	
 	/// <summary>
@@ -1485,15 +1478,14 @@ public class tiendaArmas : MonoBehaviour {
 	/// no extra calls. Everything is keyed on the name of that item's main texture.
 	/// </summary>
 	public virtual void Update(){
-		bool verdadero = true;
 		// With no braces, this check covers only the if/else-if chain below it. The colour block
 		// that starts at the second "if (comprandoArma)" is separate and always runs.
-		if (comprandoArma == verdadero) 
-		if (estaEnComprarArmasLigeras == verdadero) {
+		if (comprandoArma == true) 
+		if (estaEnComprarArmasLigeras == true) {
 			// The camera eases toward the examine point. Each frame it covers deltaTime*2 of the
 			// remaining distance, so at 60 fps about 3.3% of the gap is closed per frame. Rotation
 			// snaps instead of easing.
-			if (permiteMoverCamaraMenuCompra == verdadero) {
+			if (permiteMoverCamaraMenuCompra == true) {
 				Jugabilidad.camaraPersonaje.transform.localPosition = (Vector3) Vector3.Lerp(Jugabilidad.camaraPersonaje.transform.localPosition, transformExaminarArma.transform.position, Time.deltaTime * 2);
 				Jugabilidad.camaraPersonaje.transform.localRotation = (Quaternion) transformExaminarArma.transform.rotation;
 			}
@@ -1501,15 +1493,15 @@ public class tiendaArmas : MonoBehaviour {
 			// sprites alike. Renaming a texture in the project changes which case matches.
 			MostrarDatosSegunTipoArma(((Object) arrayArmaLigerasCompra[(int) contArmas].renderer.material.mainTexture).name, "Compra");
 			CambiarMeshTexturasArmasAExaminar(((Object) arrayArmaLigerasCompra[(int) contArmas].renderer.material.mainTexture).name, "Compra");
-		} else if (estaEnComprarArmasSemiPesadas == verdadero) {
-			if (permiteMoverCamaraMenuCompra == verdadero) {
+		} else if (estaEnComprarArmasSemiPesadas == true) {
+			if (permiteMoverCamaraMenuCompra == true) {
 				Jugabilidad.camaraPersonaje.transform.localPosition = (Vector3) Vector3.Lerp(Jugabilidad.camaraPersonaje.transform.localPosition, transformExaminarArma.transform.position, Time.deltaTime * 2);
 				Jugabilidad.camaraPersonaje.transform.localRotation = (Quaternion) transformExaminarArma.transform.rotation;
 			}
 			MostrarDatosSegunTipoArma(((Object) arrayArmaSemiPesadasCompra[(int) contArmas].renderer.material.mainTexture).name, "Compra");
 			CambiarMeshTexturasArmasAExaminar(((Object) arrayArmaSemiPesadasCompra[(int) contArmas].renderer.material.mainTexture).name, "Compra");
-		} else if (estaEnComprarArmasPesadas == verdadero) {
-			if (permiteMoverCamaraMenuCompra == verdadero) {
+		} else if (estaEnComprarArmasPesadas == true) {
+			if (permiteMoverCamaraMenuCompra == true) {
 				Jugabilidad.camaraPersonaje.transform.localPosition = (Vector3) Vector3.Lerp(Jugabilidad.camaraPersonaje.transform.localPosition, transformExaminarArma.transform.position, Time.deltaTime * 2);
 				Jugabilidad.camaraPersonaje.transform.localRotation = (Quaternion) transformExaminarArma.transform.rotation;
 			}
@@ -1522,17 +1514,17 @@ public class tiendaArmas : MonoBehaviour {
 		if (comprandoArma) {
 			// Each inner if/else pairs with its own category check. The "else if" that follows
 			// binds to the category test, not to the money test.
-			if (estaEnComprarArmasLigeras == verdadero) 
+			if (estaEnComprarArmasLigeras == true) 
 			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaLigerasCompra[(int) contArmas].renderer.material.mainTexture).name, "Compra")) {
 				fondoDineroActual.color = (Color32) Color.green;
 			} else {
 				fondoDineroActual.color = (Color32) Color.red;
-			} else if (estaEnComprarArmasSemiPesadas == verdadero) 
+			} else if (estaEnComprarArmasSemiPesadas == true) 
 			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaSemiPesadasCompra[(int) contArmas].renderer.material.mainTexture).name, "Compra")) {
 				fondoDineroActual.color = (Color32) Color.green;
 			} else {
 				fondoDineroActual.color = (Color32) Color.red;
-			} else if (estaEnComprarArmasPesadas == verdadero) 
+			} else if (estaEnComprarArmasPesadas == true) 
 			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaPesadasCompra[(int) contArmas].renderer.material.mainTexture).name, "Compra")) {
 				fondoDineroActual.color = (Color32) Color.green;
 			} else {

@@ -153,7 +153,6 @@ public class torsoZombiGordo1 : MonoBehaviour
     /// </summary>
     public virtual void animacionesGolpeZombiTorsoDelante(float porcentaVidaZombi, string nombreArma)
     {
-        bool verdadero = true;
         porcentaVidaActual = porcentaVidaZombi;
         if (!(porcentaVidaZombi > 100f) && !(porcentaVidaZombi <= 50f))
         {
@@ -281,7 +280,7 @@ public class torsoZombiGordo1 : MonoBehaviour
             {
                 // The vertical push is flipped depending on whether the zombie was walking (-11)
                 // or hunched (+11). This lets it fall the way it was leaning.
-                if (animZombie.GetBool("zombieAndar") == verdadero)
+                if (animZombie.GetBool("zombieAndar") == true)
                 {
                     CaidaMuerteTorso(nombreArma, 0f, -11f, 0f, 0f, 0f, 0f, spine_IK_01_int);
                 }
@@ -486,8 +485,7 @@ public class torsoZombiGordo1 : MonoBehaviour
     /// </summary>
     public virtual void quitarVidaEnGolpeTorsoDelante(float dano)
     {
-        bool verdadero = true;
-        if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == verdadero)
+        if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true)
         {
             vidaActualZombiGordo = animZombie.GetFloat("VidaActualZombie") - (dano * 3f);
             porcentaVidaActual = (float)damePoercentaVida(vidaActualZombiGordo);
@@ -525,8 +523,7 @@ public class torsoZombiGordo1 : MonoBehaviour
     /// </summary>
     public virtual void quitarVidaEnGolpeTorsoDetras(float dano)
     {
-        bool verdadero = true;
-        if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == verdadero)
+        if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true)
         {
             vidaActualZombiGordo = animZombie.GetFloat("VidaActualZombie") - (dano * 3f);
             porcentaVidaActual = (float)damePoercentaVida(vidaActualZombiGordo);
@@ -642,8 +639,7 @@ public class torsoZombiGordo1 : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider collArma)
     {
-        bool verdadero = true;
-        if (Jugabilidad.encajarGolpeDelPersonaje == verdadero && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == verdadero && ((Component)collArma).gameObject.tag == "Arma" && Jugabilidad.contGolpe == 0 && !muerto)
+        if (Jugabilidad.encajarGolpeDelPersonaje == true && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true && ((Component)collArma).gameObject.tag == "Arma" && Jugabilidad.contGolpe == 0 && !muerto)
         {
             // The impact sound is skipped on a dead zombie. A dead zombie takes no further hit
             // (damage, animation branch, experience, wear).
@@ -659,7 +655,7 @@ public class torsoZombiGordo1 : MonoBehaviour
             text = text.Substring(0, text.Length - 7);
             // personajeNoVisible on the zombie's animator is taken to mean the hit came from
             // behind. That selects the mirrored "Detras" handlers.
-            if (animZombie.GetBool("personajeNoVisible") == verdadero)
+            if (animZombie.GetBool("personajeNoVisible") == true)
             {
                 StartCoroutine(leHaDadoAlZombiePorDetras());
                 // Damage must be applied before the animation handler. The handler's percentage is
