@@ -186,7 +186,7 @@ public class collEntrada : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider collplayer)
 	{
-		if (((Component)collplayer).gameObject.tag == "Player")
+		if (collplayer.gameObject.tag == "Player")
 		{
 			CambiarFinalEscena(Application.loadedLevelName);
 			estaEnCollEntrada = true;
@@ -243,7 +243,7 @@ public class collEntrada : MonoBehaviour
 
 	public virtual void OnTriggerExit(Collider collplayer)
 	{
-		if (((Component)collplayer).gameObject.tag == "Player")
+		if (collplayer.gameObject.tag == "Player")
 		{
 			estaEnCollEntrada = false;
 		}

@@ -10,7 +10,7 @@ public class collEscaleras : MonoBehaviour
 {
 	public virtual void OnTriggerEnter(Collider objeto)
 	{
-		if (((Component)objeto).gameObject.tag == "Player")
+		if (objeto.gameObject.tag == "Player")
 		{
 			estaEnEscaleras = true;
 			Jugabilidad.animPersonaje.SetBool("estaEnEscaleras", estaEnEscaleras);
@@ -19,7 +19,7 @@ public class collEscaleras : MonoBehaviour
 
 	public virtual void OnTriggerExit(Collider objeto)
 	{
-		if (((Component)objeto).gameObject.tag == "Player")
+		if (objeto.gameObject.tag == "Player")
 		{
 			estaEnEscaleras = false;
 			Jugabilidad.animPersonaje.SetBool("estaEnEscaleras", estaEnEscaleras);

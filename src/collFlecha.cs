@@ -9,19 +9,19 @@ public class collFlecha : MonoBehaviour
 {
 	public virtual void OnTriggerEnter(Collider collEnemigo)
 	{
-		if (((Component)collEnemigo).gameObject.tag == "Enemigo")
+		if (collEnemigo.gameObject.tag == "Enemigo")
 		{
 			// Uses the object of the collider that was hit, so the projectile sticks to that limb.
-			estremidad = ((Component)collEnemigo).gameObject;
-			((Component)this).rigidbody.isKinematic = true;
-			((Component)this).transform.parent = estremidad.transform;
+			estremidad = collEnemigo.gameObject;
+			rigidbody.isKinematic = true;
+			transform.parent = estremidad.transform;
 			// Removes only this script. The object stays parented to the limb, and the kinematic
 			// body stops physics from pulling it off.
-			UnityEngine.Object.Destroy((UnityEngine.Object)this);
+			UnityEngine.Object.Destroy(this);
 			// Static, so one stuck projectile stops the spin of every other projectile.
 			estaEnUnColider = true;
 		}
-		if (((Component)collEnemigo).gameObject.tag == "Suelo")
+		if (collEnemigo.gameObject.tag == "Suelo")
 		{
 			UnityEngine.Object.Instantiate(particulaPolvo, puntaFlecha.position, Quaternion.identity);
 		}
@@ -36,7 +36,7 @@ public class collFlecha : MonoBehaviour
 	{
 		if (!estaEnUnColider)
 		{
-			((Component)this).transform.Rotate(new Vector3(0, 0, z * Time.deltaTime), Space.Self);
+			transform.Rotate(new Vector3(0, 0, z * Time.deltaTime), Space.Self);
 		}
 	}
 

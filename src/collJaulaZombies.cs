@@ -11,7 +11,7 @@ public class collJaulaZombies : MonoBehaviour
 {
 	public virtual void OnTriggerEnter(Collider collplayer)
 	{
-		if (((Component)collplayer).gameObject.tag == "Player")
+		if (collplayer.gameObject.tag == "Player")
 		{
 			enCollJaulaZombie = true;
 			// Leaving any zone clears the shared flag, even if the player is still inside another
@@ -22,7 +22,7 @@ public class collJaulaZombies : MonoBehaviour
 
 	public virtual void OnTriggerExit(Collider collplayer)
 	{
-		if (((Component)collplayer).gameObject.tag == "Player")
+		if (collplayer.gameObject.tag == "Player")
 		{
 			enCollJaulaZombie = false;
 			Jugabilidad.enAlgunCollider = false;

@@ -10,14 +10,14 @@ public class collLanza : MonoBehaviour
 {
 	public virtual void OnTriggerEnter(Collider collEnemigo)
 	{
-		if (((Component)collEnemigo).gameObject.tag == "Enemigo")
+		if (collEnemigo.gameObject.tag == "Enemigo")
 		{
-			estremidad = ((Component)collEnemigo).gameObject;
-			((Component)this).rigidbody.isKinematic = true;
-			((Component)this).transform.parent = estremidad.transform;
-			UnityEngine.Object.Destroy((UnityEngine.Object)this);
+			estremidad = collEnemigo.gameObject;
+			rigidbody.isKinematic = true;
+			transform.parent = estremidad.transform;
+			UnityEngine.Object.Destroy(this);
 		}
-		if (((Component)collEnemigo).gameObject.tag == "Suelo")
+		if (collEnemigo.gameObject.tag == "Suelo")
 		{
 			UnityEngine.Object.Instantiate(particulaPolvo, puntaLanza.position, Quaternion.identity);
 		}
@@ -32,7 +32,7 @@ public class collLanza : MonoBehaviour
 	{
 		if (!estaEnUnColider)
 		{
-			((Component)this).transform.Rotate(0, 0, -z * Time.deltaTime, Space.Self);
+			transform.Rotate(0, 0, -z * Time.deltaTime, Space.Self);
 		}
 	}
 

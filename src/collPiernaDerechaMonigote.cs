@@ -23,7 +23,7 @@ public class collPiernaDerechaMonigote : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider collArma)
 	{
-		if (Jugabilidad.encajarGolpeDelPersonaje == true && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true && ((Component)collArma).gameObject.tag == "Arma")
+		if (Jugabilidad.encajarGolpeDelPersonaje == true && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true && collArma.gameObject.tag == "Arma")
 		{
 			// The first weapon hit on any dummy part is reported only once, through the flag owned
 			// by the head script.

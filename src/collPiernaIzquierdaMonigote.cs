@@ -19,7 +19,7 @@ public class collPiernaIzquierdaMonigote : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider collArma)
 	{
-		if (Jugabilidad.encajarGolpeDelPersonaje == true && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true && ((Component)collArma).gameObject.tag == "Arma")
+		if (Jugabilidad.encajarGolpeDelPersonaje == true && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true && collArma.gameObject.tag == "Arma")
 		{
 			if (collCabezaMonigote.primeraVez2 == true)
 			{

@@ -105,14 +105,14 @@ public class collTutoGolpes : MonoBehaviour
                 Color colorBase = ((Graphic)cargarTutorial.joystickBaseTutorial).color;
                 colorBase.a = 0;
                 ((Graphic)cargarTutorial.joystickBaseTutorial).color = colorBase;
-                ((Component)cargarTutorial.pantallaTutorial).active = false;
+                cargarTutorial.pantallaTutorial.active = false;
                 ((Behaviour)((Selectable)cargarTutorial.botonInicio).image).enabled = false;
                 ((Behaviour)((Selectable)cargarTutorial.botonReinicio).image).enabled = false;
-                ((Component)cargarTutorial.textoInicioFin).active = false;
-                ((Component)cargarTutorial.textoTutorial).active = false;
-                ((Component)cargarTutorial.ManoIndicadora1).active = false;
-                ((Component)cargarTutorial.joystickBaseTutorial).active = false;
-                ((Component)cargarTutorial.joystickPalancaTutorial).active = false;
+                cargarTutorial.textoInicioFin.active = false;
+                cargarTutorial.textoTutorial.active = false;
+                cargarTutorial.ManoIndicadora1.active = false;
+                cargarTutorial.joystickBaseTutorial.active = false;
+                cargarTutorial.joystickPalancaTutorial.active = false;
                 // Restores the normal joystick sprite, since the hit step swaps it for the hit
                 // button.
                 cargarTutorial.joystickBaseTutorial.sprite = texturaNomalJoystickBaseTutorial;
@@ -125,8 +125,8 @@ public class collTutoGolpes : MonoBehaviour
                 ((Behaviour)Jugabilidad.baseJoystick).enabled = true;
                 ((Behaviour)Jugabilidad.palancaJoystick2).enabled = true;
                 ((Behaviour)Jugabilidad.baseJoystick2).enabled = true;
-                ((Component)Jugabilidad.baseGolpe).gameObject.SetActive(true);
-                ((Component)Jugabilidad.botonAccion).active = true;
+                Jugabilidad.baseGolpe.gameObject.SetActive(true);
+                Jugabilidad.botonAccion.active = true;
                 Jugabilidad.ponerJoystickGolpesATrue = true;
                 // activarMenu lets Update launch menuRealizarGolpe once
                 // Jugabilidad.primeraVezEstaEnGolpe is set.
@@ -153,20 +153,20 @@ public class collTutoGolpes : MonoBehaviour
             prepararGolpe = false;
             realizarGolpe = true;
             cargarTutorial.activarRotarCamara = false;
-            ((Component)cargarTutorial.baseGolpe).gameObject.SetActive(false);
+            cargarTutorial.baseGolpe.gameObject.SetActive(false);
             ((Behaviour)Jugabilidad.palancaJoystick).enabled = false;
             ((Behaviour)Jugabilidad.baseJoystick).enabled = false;
             ((Behaviour)Jugabilidad.palancaJoystick2).enabled = false;
             ((Behaviour)Jugabilidad.baseJoystick2).enabled = false;
-            ((Component)Jugabilidad.baseGolpe).gameObject.SetActive(false);
+            Jugabilidad.baseGolpe.gameObject.SetActive(false);
             ((Behaviour)((Selectable)Jugabilidad.botonMovimientosEspeciales).image).enabled = false;
-            ((Component)Jugabilidad.botonAccion).active = false;
+            Jugabilidad.botonAccion.active = false;
             Jugabilidad.ponerJoystickGolpesATrue = false;
-            ((Component)cargarTutorial.etiquetaInformativa).active = false;
-            ((Component)cargarTutorial.textoEtiqueta).active = false;
+            cargarTutorial.etiquetaInformativa.active = false;
+            cargarTutorial.textoEtiqueta.active = false;
             cargarTutorial.pantallaTutorial.sprite = texturaTutorialGolpe;
             cargarTutorial.abrirPergamino = true;
-            ((Component)cargarTutorial.pantallaTutorial).active = true;
+            cargarTutorial.pantallaTutorial.active = true;
             int idioma = SeleccionDeIdiomas.indiceIdioma;
             // Only indices 0 to 2 are handled. Any other value leaves the previous header and text
             // in place.
@@ -185,11 +185,11 @@ public class collTutoGolpes : MonoBehaviour
                 textoCabecera = "Tutoriel de Coups: Coup.";
                 textoTutorial = "Maintenaint aproches-toi de l´ennemi et utilises la partie droite de l´écran pour faire pivoter ton personnage afin de te placer face a lui. Quand tu seras bien positionné cliques le bouton C pour le frapper.";
             }
-            ((Component)cargarTutorial.textoInicioFin).active = true;
-            ((Component)cargarTutorial.textoTutorial).active = true;
+            cargarTutorial.textoInicioFin.active = true;
+            cargarTutorial.textoTutorial.active = true;
             cargarTutorial.textoInicioFin.text = textoCabecera;
-            ((Component)cargarTutorial.ManoIndicadora1).active = true;
-            ((Component)cargarTutorial.joystickBaseTutorial).active = true;
+            cargarTutorial.ManoIndicadora1.active = true;
+            cargarTutorial.joystickBaseTutorial.active = true;
             StartCoroutine_Auto(TextoProgresivo(cargarTutorial.textoTutorial, textoTutorial, 0.05f));
             // Cleared last, so the setup above runs only once even though the coroutine restarts
             // every frame.
@@ -213,24 +213,24 @@ public class collTutoGolpes : MonoBehaviour
             colorBase.a = 0;
             ((Graphic)cargarTutorial.joystickBaseTutorial).color = colorBase;
             realizarGolpe = false;
-            ((Component)cargarTutorial.pantallaTutorial).active = false;
+            cargarTutorial.pantallaTutorial.active = false;
             ((Behaviour)((Selectable)cargarTutorial.botonInicio).image).enabled = false;
-            ((Component)cargarTutorial.textoInicioFin).active = false;
-            ((Component)cargarTutorial.textoTutorial).active = false;
+            cargarTutorial.textoInicioFin.active = false;
+            cargarTutorial.textoTutorial.active = false;
             cargarTutorial.activarBotonInicio = false;
-            ((Component)cargarTutorial.ManoIndicadora1).active = false;
-            ((Component)cargarTutorial.joystickBaseTutorial).active = false;
+            cargarTutorial.ManoIndicadora1.active = false;
+            cargarTutorial.joystickBaseTutorial.active = false;
             yield return new WaitForSeconds(0.5f);
             cargarTutorial.activarRotarCamara = true;
             botonRotarCamara.animRotarCamara.Play("Animacion Esplicar Rotar Camara");
-            ((Component)cargarTutorial.baseGolpe).gameObject.SetActive(true);
+            cargarTutorial.baseGolpe.gameObject.SetActive(true);
             ((Behaviour)Jugabilidad.palancaJoystick).enabled = true;
             ((Behaviour)Jugabilidad.baseJoystick).enabled = true;
             ((Behaviour)Jugabilidad.palancaJoystick2).enabled = true;
             ((Behaviour)Jugabilidad.baseJoystick2).enabled = true;
-            ((Component)Jugabilidad.baseGolpe).gameObject.SetActive(true);
-            ((Component)Jugabilidad.botonAccion).active = true;
-            ((Component)cargarTutorial.joystickPalancaTutorial).active = false;
+            Jugabilidad.baseGolpe.gameObject.SetActive(true);
+            Jugabilidad.botonAccion.active = true;
+            cargarTutorial.joystickPalancaTutorial.active = false;
             // Lets the zombie trigger accept the hit. It also makes Update keep showing the "Hit
             // the Zombie" label until a hit lands.
             collPrimerGolpeZombie.puedeGolpearZombie = true;
@@ -259,12 +259,12 @@ public class collTutoGolpes : MonoBehaviour
             ((Behaviour)Jugabilidad.palancaJoystick2).enabled = false;
             ((Behaviour)Jugabilidad.baseJoystick2).enabled = false;
             ((Behaviour)((Selectable)Jugabilidad.botonMovimientosEspeciales).image).enabled = false;
-            ((Component)Jugabilidad.botonAccion).active = false;
-            ((Component)cargarTutorial.etiquetaInformativa).active = false;
-            ((Component)cargarTutorial.textoEtiqueta).active = false;
+            Jugabilidad.botonAccion.active = false;
+            cargarTutorial.etiquetaInformativa.active = false;
+            cargarTutorial.textoEtiqueta.active = false;
             cargarTutorial.pantallaTutorial.sprite = texturaTutorialEnGolpe;
             cargarTutorial.abrirPergamino = true;
-            ((Component)cargarTutorial.pantallaTutorial).active = true;
+            cargarTutorial.pantallaTutorial.active = true;
             int idioma = SeleccionDeIdiomas.indiceIdioma;
             if (idioma == 0)
             {
@@ -281,12 +281,12 @@ public class collTutoGolpes : MonoBehaviour
                 textoCabecera = "Tutoriel de Coups: Preparer le Coup.";
                 textoTutorial = "Deplaces le Joystick droit hors du cercle et laches le pour preparer un coup comme l´indique l´image.";
             }
-            ((Component)cargarTutorial.textoInicioFin).active = true;
-            ((Component)cargarTutorial.textoTutorial).active = true;
+            cargarTutorial.textoInicioFin.active = true;
+            cargarTutorial.textoTutorial.active = true;
             cargarTutorial.textoInicioFin.text = textoCabecera;
-            ((Component)cargarTutorial.ManoIndicadora1).active = true;
-            ((Component)cargarTutorial.joystickBaseTutorial).active = true;
-            ((Component)cargarTutorial.joystickPalancaTutorial).active = true;
+            cargarTutorial.ManoIndicadora1.active = true;
+            cargarTutorial.joystickBaseTutorial.active = true;
+            cargarTutorial.joystickPalancaTutorial.active = true;
             StartCoroutine_Auto(TextoProgresivo(cargarTutorial.textoTutorial, textoTutorial, 0.05f));
         }
     }
@@ -296,8 +296,8 @@ public class collTutoGolpes : MonoBehaviour
         string escena = nombreEscena;
         if (escena == "Tutorial Golpes 1")
         {
-            ((Component)cargarTutorial.etiquetaInformativa).active = true;
-            ((Component)cargarTutorial.textoEtiqueta).active = true;
+            cargarTutorial.etiquetaInformativa.active = true;
+            cargarTutorial.textoEtiqueta.active = true;
             int idioma = SeleccionDeIdiomas.indiceIdioma;
             if (idioma == 0)
                 cargarTutorial.textoEtiqueta.text = "¡ Pulsa el Boton 'A' !";
@@ -316,23 +316,23 @@ public class collTutoGolpes : MonoBehaviour
     public virtual void OnTriggerStay(Collider collplayer)
     {
         collDeBloqueo.gameObject.SetActive(true);
-        if (((Component)collplayer).gameObject.tag == "Player" && primeraVez == true && Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion") == true)
+        if (collplayer.gameObject.tag == "Player" && primeraVez == true && Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion") == true)
         {
             CambiarInicioEscena(Application.loadedLevelName);
             estaEnCollTutoGolpes = true;
             primeraVez = false;
         }
-        else if (((Component)collplayer).gameObject.tag == "Player" && primeraVez == true)
+        else if (collplayer.gameObject.tag == "Player" && primeraVez == true)
             MostrarEtiqueta(Application.loadedLevelName);
     }
 
     public virtual void OnTriggerExit(Collider collplayer)
     {
         // Hides the label only while the lesson hasn't started yet.
-        if (((Component)collplayer).gameObject.tag == "Player" && primeraVez == true)
+        if (collplayer.gameObject.tag == "Player" && primeraVez == true)
         {
-            ((Component)cargarTutorial.etiquetaInformativa).active = false;
-            ((Component)cargarTutorial.textoEtiqueta).active = false;
+            cargarTutorial.etiquetaInformativa.active = false;
+            cargarTutorial.textoEtiqueta.active = false;
         }
     }
 
@@ -428,8 +428,8 @@ public class collTutoGolpes : MonoBehaviour
             StartCoroutine_Auto(menuRealizarGolpe());
         if (collPrimerGolpeZombie.puedeGolpearZombie == true && !collPrimerGolpeZombie.haGolpeadoZombie)
         {
-            ((Component)cargarTutorial.etiquetaInformativa).active = true;
-            ((Component)cargarTutorial.textoEtiqueta).active = true;
+            cargarTutorial.etiquetaInformativa.active = true;
+            cargarTutorial.textoEtiqueta.active = true;
             int idioma = SeleccionDeIdiomas.indiceIdioma;
             if (idioma == 0)
                 cargarTutorial.textoEtiqueta.text = "¡ Golpea al Zombie !";

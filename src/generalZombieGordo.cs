@@ -17,7 +17,7 @@ public class generalZombieGordo : UnityEngine.MonoBehaviour
 	public virtual void Start()
 	{
 		animZombiGordo = (UnityEngine.Animator)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.Animator));
-		zombieGordo = ((UnityEngine.Component)this).gameObject;
+		zombieGordo = gameObject;
 	}
 
 	public virtual void Update()

@@ -26,7 +26,7 @@ public class mantiendiyeah : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        ((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, Quaternion.Euler(target.eulerAngles.x, target.eulerAngles.y, target.eulerAngles.z), Time.deltaTime * smoothTime);
+        transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(target.eulerAngles.x, target.eulerAngles.y, target.eulerAngles.z), Time.deltaTime * smoothTime);
     }
 
     public virtual void Main()

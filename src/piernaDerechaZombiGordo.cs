@@ -267,13 +267,13 @@ public class piernaDerechaZombiGordo : UnityEngine.MonoBehaviour
 					StartCoroutine_Auto(cabezaZombiGordo.leHaDadoAlZombiePorDetras());
 					// Damage must be deducted before the percentage is recomputed for the
 					// animations, otherwise the reaction reflects the previous life.
-					quitarVidaEnGolpePiernaDerechaDetras(queArmaHaGolpeado(((UnityEngine.Component)collArma).gameObject.name));
+					quitarVidaEnGolpePiernaDerechaDetras(queArmaHaGolpeado(collArma.gameObject.name));
 					animacionesGolpeZombiPiernaDerechaDetras((float)damePoercentaVida(cabezaZombiGordo.vidaActualZombiGordo));
 				}
 				else
 				{
 					StartCoroutine_Auto(cabezaZombiGordo.leHaDadoAlZombie());
-					quitarVidaEnGolpePiernaDerechaDelante(queArmaHaGolpeado(((UnityEngine.Component)collArma).gameObject.name));
+					quitarVidaEnGolpePiernaDerechaDelante(queArmaHaGolpeado(collArma.gameObject.name));
 					animacionesGolpeZombiPiernaDerechaDelante((float)damePoercentaVida(cabezaZombiGordo.vidaActualZombiGordo));
 				}
 			}

@@ -279,7 +279,7 @@ public class piernaDerechaZombiGordo1 : MonoBehaviour
         // All four gates must hold. The player must be able to land a hit and be mid-strike, the
         // collider must be tagged "Arma", and no hit may have been taken since contGolpe was last
         // cleared.
-        if (((Jugabilidad.encajarGolpeDelPersonaje == true && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true) && RuntimeServices.EqualityOperator(((Component)collArma).gameObject.tag, "Arma")) && Jugabilidad.contGolpe == 0)
+        if (((Jugabilidad.encajarGolpeDelPersonaje == true && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true) && RuntimeServices.EqualityOperator(collArma.gameObject.tag, "Arma")) && Jugabilidad.contGolpe == 0)
         {
             torso.audio.clip = sonidoGolpePiernas;
             torso.audio.Play();

@@ -639,7 +639,7 @@ public class torsoZombiGordo1 : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider collArma)
     {
-        if (Jugabilidad.encajarGolpeDelPersonaje == true && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true && ((Component)collArma).gameObject.tag == "Arma" && Jugabilidad.contGolpe == 0 && !muerto)
+        if (Jugabilidad.encajarGolpeDelPersonaje == true && SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true && collArma.gameObject.tag == "Arma" && Jugabilidad.contGolpe == 0 && !muerto)
         {
             // The impact sound is skipped on a dead zombie. A dead zombie takes no further hit
             // (damage, animation branch, experience, wear).
