@@ -258,8 +258,6 @@ public virtual IEnumerator ReposisionarCamaraTrasera(){
 	
 void LateUpdate () {
 
-	// akz is always true, so each "== akz" test is a plain truth check.
-	bool akz = true;
 
 
 
@@ -276,11 +274,11 @@ void LateUpdate () {
 	}
 
 	//Rotacion manual de la cámara
-	if (perseguirPersonaje == akz){
+	if (perseguirPersonaje == true){
 
 		// Without an active rotate-button drag, delta is zero, and the smoothed x and y decay
 		// toward zero.
-		if(botonRotarCamara.camaraMoviendose == akz  && botonRotarCamara.tocoBotonRotarCamara == akz){
+		if(botonRotarCamara.camaraMoviendose == true  && botonRotarCamara.tocoBotonRotarCamara == true){
 			if(botonRotarCamara.haTocadoConRaton){
 				// lastpos is updated only while following, so the first mouse delta after
 				// following resumes covers all movement since then.
@@ -318,7 +316,7 @@ void LateUpdate () {
 					alturaCamara = alturaCamaraNormal;
 					alturaLookAt = alturaLookAtPuertaPrincipal;
 				}else{
-					if(Jugabilidad.enAccion == akz){
+					if(Jugabilidad.enAccion == true){
 						distanciaCamaraActual = distanciaCamaraAccion;
 						alturaCamara = alturaCamaraNormal;
 						alturaLookAt = alturaLookAtNormal;		
@@ -391,7 +389,7 @@ void LateUpdate () {
 		if(!Jugabilidad.enAccion){
 
 			//Esto se ejecuta mientras el personaje se desplaza por el mapa
-			if(botonRotarCamara.rotandoCamara == akz){
+			if(botonRotarCamara.rotandoCamara == true){
 				// Rotating uses a shorter follow time, 0.1 instead of 0.2, so the camera keeps up
 				// with the drag.
 				suavidadAcercamiento = 0.1f;
@@ -458,7 +456,7 @@ void LateUpdate () {
 	}
 	// This runs even while not following, using the last delta. Turning blends over
 	// agilidadRotarSobreSiMismo (5 by default), and a zero delta blends over 0.7.
-	if(Jugabilidad.animPersonaje.GetBool ("MovimientoEnAccion") == akz){
+	if(Jugabilidad.animPersonaje.GetBool ("MovimientoEnAccion") == true){
 		if(delta.x != 0){
 			Jugabilidad.animPersonaje.SetFloat("GirarseSobreSiMismo",delta.x, agilidadRotarSobreSiMismo, Time.deltaTime);
 		}else{

@@ -144,9 +144,8 @@ public class CollPergaminoHabilidades : MonoBehaviour
 
 	public virtual void HaPulsadoEnFlechaDerechaVida()
 	{
-		bool dagger = true;
 		haPulsadoEnFlechaDerechaVida = true;
-		if (estaEnMenuHabilidades == dagger)
+		if (estaEnMenuHabilidades == true)
 		{
 			if (primeraVez)
 			{
@@ -172,9 +171,8 @@ public class CollPergaminoHabilidades : MonoBehaviour
 
 	public virtual void HaPulsadoEnFlechaIzquierdaVida()
 	{
-		bool dagger = true;
 		haPulsadoEnFlechaIzquierdaVida = true;
-		if (estaEnMenuHabilidades == dagger)
+		if (estaEnMenuHabilidades == true)
 		{
 			// Any left press allows the hide animation. ActivarAnimacionBotonConfirmar plays it
 			// only once all three stats are white again.
@@ -195,9 +193,8 @@ public class CollPergaminoHabilidades : MonoBehaviour
 
 	public virtual void HaPulsadoEnFlechaDerechaFuerza()
 	{
-		bool dagger = true;
 		haPulsadoEnFlechaDerechaFuerza = true;
-		if (estaEnMenuHabilidades == dagger)
+		if (estaEnMenuHabilidades == true)
 		{
 			if (primeraVez)
 			{
@@ -218,9 +215,8 @@ public class CollPergaminoHabilidades : MonoBehaviour
 
 	public virtual void HaPulsadoEnFlechaIzquierdaFuerza()
 	{
-		bool dagger = true;
 		haPulsadoEnFlechaIzquierdaFuerza = true;
-		if (estaEnMenuHabilidades == dagger)
+		if (estaEnMenuHabilidades == true)
 		{
 			PuedeRecogerBotonConfirmar = true;
 			GameObject.Find("Sonido Cambio").audio.Play();
@@ -237,7 +233,6 @@ public class CollPergaminoHabilidades : MonoBehaviour
 
 	public virtual void HaPulsadoEnFlechaDerechaAgilidad()
 	{
-		bool dagger = true;
 		// Unlike the vida and fuerza handlers, this arms the confirm button before checking
 		// estaEnMenuHabilidades, and no haPulsado flag is set.
 		if (primeraVez)
@@ -245,7 +240,7 @@ public class CollPergaminoHabilidades : MonoBehaviour
 			PuedeDesplegarBotonConfirmar = true;
 			primeraVez = false;
 		}
-		if (estaEnMenuHabilidades == dagger)
+		if (estaEnMenuHabilidades == true)
 		{
 			GameObject.Find("Sonido Cambio").audio.Play();
 			if (contAgilidad >= valorMinAgilidad && valorPuntosHabilidadObtenidos > 0)
@@ -261,9 +256,8 @@ public class CollPergaminoHabilidades : MonoBehaviour
 
 	public virtual void HaPulsadoEnFlechaIzquierdaAgilidad()
 	{
-		bool dagger = true;
 		haPulsadoEnFlechaIzquierdaAgilidad = true;
-		if (estaEnMenuHabilidades == dagger)
+		if (estaEnMenuHabilidades == true)
 		{
 			PuedeRecogerBotonConfirmar = true;
 			GameObject.Find("Sonido Cambio").audio.Play();
@@ -476,7 +470,6 @@ public class CollPergaminoHabilidades : MonoBehaviour
 
 	public virtual IEnumerator SalirDeMenuHabilidades()
 	{
-		bool dagger = true;
 		menuPrincipalPergaminoHabilidades.animation.Play("Recoger Menu Habilidades");
 		((Animator)(object)tuneles.canvasMenuHabilidades.GetComponent(typeof(Animator))).Play("Recoger Menu Tienda Armas");
 		((Animator)(object)cortinaMenuHabilidades.GetComponent(typeof(Animator))).Play("Cerrar Cortina Menus");
@@ -505,20 +498,20 @@ public class CollPergaminoHabilidades : MonoBehaviour
 		particulasEstatuaEntraEnCollider.SetActive(true);
 		posicionCamaraPergaminoHabilidades.animation.Stop();
 		Jugabilidad.botonAccion.gameObject.SetActive(true);
-		Jugabilidad.palancaJoystick.enabled = dagger;
-		Jugabilidad.baseJoystick.enabled = dagger;
-		Jugabilidad.botonMovimientosEspeciales.active = dagger;
+		Jugabilidad.palancaJoystick.enabled = true;
+		Jugabilidad.baseJoystick.enabled = true;
+		Jugabilidad.botonMovimientosEspeciales.active = true;
 		if (((Selectable)sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado]).image.sprite.name == "Arco")
 		{
-			sincronizarEquipo.flecha.active = dagger;
+			sincronizarEquipo.flecha.active = true;
 		}
 		moverCamaraAPergaminoHabilidades = false;
-		Jugabilidad.fondoCuadroInformativo.SetActive(dagger);
+		Jugabilidad.fondoCuadroInformativo.SetActive(true);
 		Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosNombreTiendasIdiomas("Puntos de Habilidad", SeleccionDeIdiomas.indiceIdioma);
 		((Animator)(object)Jugabilidad.fondoCuadroInformativo.gameObject.GetComponent(typeof(Animator))).Play("Desplegar Cuadro Informativo");
-		Jugabilidad.moverPersonaje = dagger;
+		Jugabilidad.moverPersonaje = true;
 		((sincronizarEquipo)(object)GameObject.Find("Botones Barra Vida").GetComponent(typeof(sincronizarEquipo))).renderizarArma(((Selectable)sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado]).image.sprite.name);
-		CamaraPersonaje.perseguirPersonaje = dagger;
+		CamaraPersonaje.perseguirPersonaje = true;
 	}
 
 	/// <summary>
@@ -651,8 +644,7 @@ public class CollPergaminoHabilidades : MonoBehaviour
 
 	public virtual void AsignacionPuntosMenuHabilidades()
 	{
-		bool dagger = true;
-		if (haPulsadoEnSiConfirmarAsignacionHabilidades == dagger)
+		if (haPulsadoEnSiConfirmarAsignacionHabilidades == true)
 		{
 			haPulsadoEnSiConfirmarAsignacionHabilidades = false;
 			menuConfirmarHabilidades.SetActive(false);
@@ -675,9 +667,9 @@ public class CollPergaminoHabilidades : MonoBehaviour
 			agilidad.text = RuntimeServices.op_Addition(string.Empty, contAgilidad);
 			// Tells Update to load saved values instead of character defaults on later entries in
 			// this session. Start resets it to false.
-			guardadoProHabilidades = dagger;
+			guardadoProHabilidades = true;
 		}
-		if (haPulsadoEnNoConfirmarAsignacionHabilidades == dagger)
+		if (haPulsadoEnNoConfirmarAsignacionHabilidades == true)
 		{
 			haPulsadoEnNoConfirmarAsignacionHabilidades = false;
 			menuConfirmarHabilidades.SetActive(false);
@@ -719,8 +711,7 @@ public class CollPergaminoHabilidades : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool dagger = true;
-		if (moverCamaraAPergaminoHabilidades == dagger)
+		if (moverCamaraAPergaminoHabilidades == true)
 		{
 			// Exponential ease toward the target at rate 2 per second. It assigns a world-space
 			// target to localPosition, so the camera should have no parent offset. Rotation eases
@@ -728,9 +719,9 @@ public class CollPergaminoHabilidades : MonoBehaviour
 			Jugabilidad.camaraPersonaje.transform.localPosition = Vector3.Lerp(Jugabilidad.camaraPersonaje.transform.localPosition, posicionCamaraPergaminoHabilidades.transform.position, Time.deltaTime * 2);
 			Jugabilidad.camaraPersonaje.transform.rotation = Quaternion.Slerp(Jugabilidad.camaraPersonaje.transform.rotation, Quaternion.LookRotation(lookAtPergaminoHabilidades.transform.position - Jugabilidad.camaraPersonaje.transform.position), Time.deltaTime * 1);
 		}
-		if (enCollPergaminoHabilidades == dagger)
+		if (enCollPergaminoHabilidades == true)
 		{
-			if (PulsarEnBotonAccion.haPulsadoEnBotonAccion == dagger)
+			if (PulsarEnBotonAccion.haPulsadoEnBotonAccion == true)
 			{
 				// The player is frozen before the menu opens. SalirDeMenuHabilidades releases it
 				// at the end of its delay.
@@ -740,7 +731,7 @@ public class CollPergaminoHabilidades : MonoBehaviour
 				// PlayerPrefs when juego_iniciado is 1, then the base stats of the spawned
 				// character when it is 0. Floors are set equal to the loaded values, so only
 				// points added in this visit can be removed.
-				if (guardadoProHabilidades == dagger)
+				if (guardadoProHabilidades == true)
 				{
 					contVida = PlayerPrefs.GetInt("vida");
 					contFuerza = PlayerPrefs.GetInt("fuerza");
@@ -785,11 +776,11 @@ public class CollPergaminoHabilidades : MonoBehaviour
 			}
 			// The Si and No flags are set by the button handlers and are acted on here on the next
 			// frame; each branch clears its own flag so it runs once.
-			if (enMenuConfirmarHabilidadesAsignadas == dagger)
+			if (enMenuConfirmarHabilidadesAsignadas == true)
 			{
 				AsignacionPuntosMenuHabilidades();
 			}
-			if (enMenuPergaminoHabilidades == dagger)
+			if (enMenuPergaminoHabilidades == true)
 			{
 				SubirBajarVida();
 				SubirBajarFuerza();

@@ -22,8 +22,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour {
 
 	void Update () 
 	{
-		// tosco is always true, so the checks below only ask whether the button is currently held.
-		bool tosco = true;
+		// The checks below only ask whether the button is currently held.
 		
 		foreach(Touch mijaroba in Input.touches){
 			if (mijaroba.phase == TouchPhase.Began && botonGolpe.HitTest (mijaroba.position))
@@ -32,11 +31,11 @@ public class PulsarEnBotonGolpe : MonoBehaviour {
 				tocaBotonGolpe = true;
 				
 			} 
-			if (mijaroba.phase == TouchPhase.Moved && tocaBotonGolpe == tosco) {
+			if (mijaroba.phase == TouchPhase.Moved && tocaBotonGolpe == true) {
 				botonGolpe.guiTexture.texture = botonGolpePulsado;
 
 			}
-			if (mijaroba.phase == TouchPhase.Ended && tocaBotonGolpe == tosco)  {
+			if (mijaroba.phase == TouchPhase.Ended && tocaBotonGolpe == true)  {
 				// Releasing over the camera-rotation control releases the button and restores its
 				// texture. Releasing over the button clears the flag but keeps the pressed
 				// texture.

@@ -445,7 +445,6 @@ public class accionesMenu : UnityEngine.MonoBehaviour
     //y el movimiento del rodillo.
     public virtual void actIndiceOpcYMovRodillo()
     {
-        bool alg = true;
         foreach (UnityEngine.Touch touch in UnityEngine.Input.touches)
         {
             UnityEngine.RaycastHit hit = new UnityEngine.RaycastHit();//cast a ray
@@ -458,7 +457,7 @@ public class accionesMenu : UnityEngine.MonoBehaviour
                 haTocadoEnElCilindro = true;
 
             }
-            if (touch.phase == UnityEngine.TouchPhase.Moved && (UnityEngine.Physics.Raycast(ray, out hit, 10000)) && haTocadoEnElCilindro == alg)
+            if (touch.phase == UnityEngine.TouchPhase.Moved && (UnityEngine.Physics.Raycast(ray, out hit, 10000)) && haTocadoEnElCilindro == true)
             {
                 indiceOpcOld = (int)indiceOpc;
                 // The rotation speed is taken from the vertical finger delta times
@@ -468,7 +467,7 @@ public class accionesMenu : UnityEngine.MonoBehaviour
                 manoIndicadora1.active = false;
                 haTocadoEnMano1 = false;
             }
-            if (touch.phase == UnityEngine.TouchPhase.Ended && haTocadoEnElCilindro == alg)
+            if (touch.phase == UnityEngine.TouchPhase.Ended && haTocadoEnElCilindro == true)
             {
                 anguloCilindro = 0;
                 haTocadoEnElCilindro = false;
@@ -542,12 +541,11 @@ public class accionesMenu : UnityEngine.MonoBehaviour
     // Update is called once per frame
     public virtual void Update()
     {
-        bool alg = true;
         if (enOpciones)
         {
-            caraAudio.SetActive(alg);
-            caraIdioma.SetActive(alg);
-            letrasTablon.gameObject.SetActive(alg);
+            caraAudio.SetActive(true);
+            caraIdioma.SetActive(true);
+            letrasTablon.gameObject.SetActive(true);
             //movimiento realizado en coesión con el trackBall
             UnityEngine.Vector3 fwd = cilindro.transform.forward;
             // Vector3.Angle is always 0..180, so the sign of the cross product's x component gives
@@ -605,16 +603,16 @@ public class accionesMenu : UnityEngine.MonoBehaviour
             if (this.transform.position.y >= 13.601f && this.transform.position.y <= 13.6176f)
             {
                 UnityEngine.MonoBehaviour.print("entra");
-                pulsaAtras.active = alg;
-                if (haTocadoEnMano1 == alg)
-                    manoIndicadora1.active = alg;
-                if (haTocadoEnMano2 == alg)
-                    manoIndicadora2.active = alg;
+                pulsaAtras.active = true;
+                if (haTocadoEnMano1 == true)
+                    manoIndicadora1.active = true;
+                if (haTocadoEnMano2 == true)
+                    manoIndicadora2.active = true;
             }
-            if (botonAtras.haTocadoEnBotonAtras == alg && pulsaAtras.active == alg)
+            if (botonAtras.haTocadoEnBotonAtras == true && pulsaAtras.active == true)
 
             {
-                ((aparicionMenu)UnityEngine.GameObject.Find("Main camera").GetComponent(typeof(aparicionMenu))).menuActivado = alg;
+                ((aparicionMenu)UnityEngine.GameObject.Find("Main camera").GetComponent(typeof(aparicionMenu))).menuActivado = true;
                 // Each component of the local rotation quaternion is zeroed in turn, and w is left
                 // as it is. This is not equivalent to setting an Euler angle. anguloRodillo and
                 // ultimoFwd are not reset here, so the next Update measures against the old
@@ -658,10 +656,10 @@ public class accionesMenu : UnityEngine.MonoBehaviour
             // The same test is used for the tutorial target height of 13.65. If posicionTutorial.y
             // changes, this band must change with it, or the back button never appears.
             if (this.transform.position.y >= 13.65f && this.transform.position.y <= 13.66642f)
-                pulsaAtras.active = alg;
-            if (botonAtras.haTocadoEnBotonAtras == alg && pulsaAtras.active == alg)
+                pulsaAtras.active = true;
+            if (botonAtras.haTocadoEnBotonAtras == true && pulsaAtras.active == true)
             {
-                ((aparicionMenu)UnityEngine.GameObject.Find("Main camera").GetComponent(typeof(aparicionMenu))).menuActivado = alg;
+                ((aparicionMenu)UnityEngine.GameObject.Find("Main camera").GetComponent(typeof(aparicionMenu))).menuActivado = true;
                 pulsaAtras.active = false;
                 letrasPergamino.active = false;
                 pergamino.renderer.material.color = color0;
@@ -682,16 +680,16 @@ public class accionesMenu : UnityEngine.MonoBehaviour
                     if (UnityEngine.Physics.Raycast(ray, out hit, 10000) && (hit.collider.gameObject.name == "Pergamino"))
                     {
 
-                        letrasPergamino.active = alg;
+                        letrasPergamino.active = true;
                         sonidoEntrar.audio.Play();
                     }
                 }
             }
         }
         // The hand animations are restarted on every frame while they are active.
-        if (manoIndicadora1.active == alg)
+        if (manoIndicadora1.active == true)
             manoIndicadora1.animation.Play();
-        if (manoIndicadora2.active == alg)
+        if (manoIndicadora2.active == true)
             manoIndicadora2.animation.Play();
     }
 }

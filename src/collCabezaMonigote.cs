@@ -137,7 +137,6 @@ public bool quitarTexto,estaEnTexto;
 	/// </summary>
 	public IEnumerator TextoProgresivo (Text Objecto, string texto, float tiempo)
 	{
-		bool estaTextoEnPantalla = true;
 		string message = texto;
 		Objecto.text = string.Empty;
 		yield return new WaitForSeconds(0.2f);
@@ -163,9 +162,9 @@ public bool quitarTexto,estaEnTexto;
 		}
 		estaEnTexto = false;
 		collSalida.contadorDeToques = 0;
-		// estaTextoEnPantalla is always true here, so this picks the Next button only when the
+		// This picks the Next button only when the
 		// final tutorial summary is showing.
-		if (estaEnTutoFinalFinalizado == estaTextoEnPantalla)
+		if (estaEnTutoFinalFinalizado == true)
 			cargarTutorial.activarBotonSiguiente = true;
 		else
 			cargarTutorial.activarBotonInicio = true;

@@ -38,7 +38,6 @@ public class piernaDerechaZombiGordo : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void animacionesGolpeZombiPiernaDerechaDelante(float porcentaVidaZombi)
 	{
-		bool flag = true;
 		cabezaZombiGordo.porcentaVidaActual = porcentaVidaZombi;
 		prueba.text = RuntimeServices.op_Addition(string.Empty, porcentaVidaZombi);
 		if (!(porcentaVidaZombi > 100f) && !(porcentaVidaZombi <= 50f))
@@ -87,7 +86,7 @@ public class piernaDerechaZombiGordo : UnityEngine.MonoBehaviour
 				if (SeltanixPersoanje.animPersonaje.GetCurrentAnimatorStateInfo(1).nameHash == UnityEngine.Animator.StringToHash("Locomotion2.Golpe Inferior Izquierdo")) generalZombieGordo.animZombiGordo.SetBool("muertePiernaDerechaInferiorIzquierdo", true);
 				else
 				{
-					if (SeltanixPersoanje.animPersonaje.GetBool("enGolpeInferiorDerecho") == flag) generalZombieGordo.animZombiGordo.SetBool("muertePiernaDerechaInferiorDerecho", true);
+					if (SeltanixPersoanje.animPersonaje.GetBool("enGolpeInferiorDerecho") == true) generalZombieGordo.animZombiGordo.SetBool("muertePiernaDerechaInferiorDerecho", true);
 				}
 			}
 		}
@@ -154,10 +153,9 @@ public class piernaDerechaZombiGordo : UnityEngine.MonoBehaviour
 
 	public virtual void quitarVidaEnGolpePiernaDerechaDelante(float dano)
 	{
-		bool flag = true;
 		// Damage is applied while the player's animator reports a one-handed or two-handed strike,
 		// matching what OnTriggerEnter accepts.
-		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == flag || SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpeADosManos") == flag)
+		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true || SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpeADosManos") == true)
 		{
 			// Leg hits count triple: a weapon with damage 10 removes 30 life.
 			cabezaZombiGordo.vidaActualZombiGordo -= dano * 3f;
@@ -186,8 +184,7 @@ public class piernaDerechaZombiGordo : UnityEngine.MonoBehaviour
 
 	public virtual void quitarVidaEnGolpePiernaDerechaDetras(float dano)
 	{
-		bool flag = true;
-		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == flag || SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpeADosManos") == flag)
+		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true || SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpeADosManos") == true)
 		{
 			cabezaZombiGordo.vidaActualZombiGordo -= dano * 3f;
 			cabezaZombiGordo.porcentaVidaActual = (float)damePoercentaVida(cabezaZombiGordo.vidaActualZombiGordo);
@@ -253,16 +250,15 @@ public class piernaDerechaZombiGordo : UnityEngine.MonoBehaviour
 
 	public virtual void OnTriggerEnter(UnityEngine.Collider collArma)
 	{
-		bool flag = true;
 		// The torso's playing sound acts as a debounce: while it is still playing, further leg
 		// contacts are ignored, so one swing cannot apply damage several times.
-		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == flag || SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpeADosManos") == flag) if (!torso.audio.isPlaying)
+		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true || SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpeADosManos") == true) if (!torso.audio.isPlaying)
 			{
 				torso.audio.Play();
 				// Sends the animator the value from before this hit, since damage is deducted only
 				// below.
 				generalZombieGordo.animZombiGordo.SetFloat("porcentaVidaZombie", cabezaZombiGordo.porcentaVidaZombi);
-				if (campoVisionZombieGordo.fueraCampoVisionZombie == flag)
+				if (campoVisionZombieGordo.fueraCampoVisionZombie == true)
 				{
 					StartCoroutine_Auto(cabezaZombiGordo.leHaDadoAlZombiePorDetras());
 					// Damage must be deducted before the percentage is recomputed for the

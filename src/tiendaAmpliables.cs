@@ -209,8 +209,7 @@ public class tiendaAmpliables : MonoBehaviour
 	/// </summary>
 	public virtual void HaPulsadoEnFlechaDerechaMenuAmpliables()
 	{
-		bool flag = true;
-		if (CollTiendaAmpliables.enCollTiendaAmpliables == flag)
+		if (CollTiendaAmpliables.enCollTiendaAmpliables == true)
 		{
 			// The index changes inside a coroutine after 0.12 s, so the arrow animation plays
 			// before the card content switches.
@@ -227,8 +226,7 @@ public class tiendaAmpliables : MonoBehaviour
 
 	public virtual void HaPulsadoEnFlechaIzquierdaMenuAmpliables()
 	{
-		bool flag = true;
-		if (CollTiendaAmpliables.enCollTiendaAmpliables == flag)
+		if (CollTiendaAmpliables.enCollTiendaAmpliables == true)
 		{
 			// Going left from the first item wraps to the last.
 			if (contAmpliables > 0)
@@ -577,7 +575,6 @@ public class tiendaAmpliables : MonoBehaviour
 
 	public virtual void MostrarDatosSegunTipoAmpliable(string tipoObjeto)
 	{
-		bool flag = true;
 		string text = tipoObjeto;
 		if (text == "Estanteria Mediana")
 		{
@@ -592,7 +589,7 @@ public class tiendaAmpliables : MonoBehaviour
 				descripcionElemento.text = LibreriaTextos.DameTextosDescripcionElementosTiendadaAmpliablesSegunIdiomas(SeleccionDeIdiomas.indiceIdioma, tipoObjeto);
 				numeroStockAmpliables.text = numeroStockSlotEstanteriaMediana + "/" + numeroMaxStockSlotEstanteriaMediana;
 			}
-			else if (!haCompradoEstanteriaMediana || haCompradoEstanteriaGrande == flag)
+			else if (!haCompradoEstanteriaMediana || haCompradoEstanteriaGrande == true)
 			{
 				imagenObjeto.sprite = dameTexturaElementosAmpliables(tipoObjeto, "Agotadas", SeleccionDeIdiomas.indiceIdioma);
 				precioCompraVenta.text = string.Empty;
@@ -600,7 +597,7 @@ public class tiendaAmpliables : MonoBehaviour
 				descripcionElemento.text = LibreriaTextos.DameTextosDescripcionElementosTiendadaAmpliablesSegunIdiomas(SeleccionDeIdiomas.indiceIdioma, tipoObjeto);
 				numeroStockAmpliables.text = numeroStockSlotEstanteriaGrande + "/" + numeroMaxStockSlotEstanteriaGrande;
 			}
-			else if (haCompradoEstanteriaMediana == flag || haCompradoEstanteriaGrande == flag)
+			else if (haCompradoEstanteriaMediana == true || haCompradoEstanteriaGrande == true)
 			{
 				imagenObjeto.sprite = dameTexturaElementosAmpliables(tipoObjeto, "Agotadas", SeleccionDeIdiomas.indiceIdioma);
 				precioCompraVenta.text = string.Empty;
@@ -620,7 +617,7 @@ public class tiendaAmpliables : MonoBehaviour
 				descripcionElemento.text = LibreriaTextos.DameTextosDescripcionElementosTiendadaAmpliablesSegunIdiomas(SeleccionDeIdiomas.indiceIdioma, tipoObjeto);
 				numeroStockAmpliables.text = numeroStockSlotEstanteriaGrande + "/" + numeroMaxStockSlotEstanteriaGrande;
 			}
-			else if (haCompradoEstanteriaGrande == flag)
+			else if (haCompradoEstanteriaGrande == true)
 			{
 				imagenObjeto.sprite = dameTexturaElementosAmpliables(tipoObjeto, "Agotadas", SeleccionDeIdiomas.indiceIdioma);
 				precioCompraVenta.text = string.Empty;
@@ -640,7 +637,7 @@ public class tiendaAmpliables : MonoBehaviour
 				descripcionElemento.text = LibreriaTextos.DameTextosDescripcionElementosTiendadaAmpliablesSegunIdiomas(SeleccionDeIdiomas.indiceIdioma, tipoObjeto);
 				numeroStockAmpliables.text = numeroStockSlotCamaMediana + "/" + numeroMaxStockSlotCamaMediana;
 			}
-			else if (!haCompradoCamaMediana || haCompradoCamaGrande == flag)
+			else if (!haCompradoCamaMediana || haCompradoCamaGrande == true)
 			{
 				imagenObjeto.sprite = dameTexturaElementosAmpliables(tipoObjeto, "Agotadas", SeleccionDeIdiomas.indiceIdioma);
 				precioCompraVenta.text = string.Empty;
@@ -648,7 +645,7 @@ public class tiendaAmpliables : MonoBehaviour
 				descripcionElemento.text = LibreriaTextos.DameTextosDescripcionElementosTiendadaAmpliablesSegunIdiomas(SeleccionDeIdiomas.indiceIdioma, tipoObjeto);
 				numeroStockAmpliables.text = numeroStockSlotCamaGrande + "/" + numeroMaxStockSlotCamaGrande;
 			}
-			else if (haCompradoCamaMediana == flag || haCompradoCamaGrande == flag)
+			else if (haCompradoCamaMediana == true || haCompradoCamaGrande == true)
 			{
 				imagenObjeto.sprite = dameTexturaElementosAmpliables(tipoObjeto, "Agotadas", SeleccionDeIdiomas.indiceIdioma);
 				precioCompraVenta.text = string.Empty;
@@ -668,7 +665,7 @@ public class tiendaAmpliables : MonoBehaviour
 				descripcionElemento.text = LibreriaTextos.DameTextosDescripcionElementosTiendadaAmpliablesSegunIdiomas(SeleccionDeIdiomas.indiceIdioma, tipoObjeto);
 				numeroStockAmpliables.text = numeroStockSlotCamaGrande + "/" + numeroMaxStockSlotCamaGrande;
 			}
-			else if (haCompradoCamaGrande == flag)
+			else if (haCompradoCamaGrande == true)
 			{
 				imagenObjeto.sprite = dameTexturaElementosAmpliables(tipoObjeto, "Agotadas", SeleccionDeIdiomas.indiceIdioma);
 				precioCompraVenta.text = string.Empty;
@@ -929,10 +926,9 @@ public class tiendaAmpliables : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (CollTiendaAmpliables.enCollTiendaAmpliables == flag)
+		if (CollTiendaAmpliables.enCollTiendaAmpliables == true)
 		{
-			if (permiteMoverCamaraObjetosAmpliables == flag)
+			if (permiteMoverCamaraObjetosAmpliables == true)
 			{
 				// Each frame the camera moves a fraction of the remaining distance (deltaTime ×
 				// 2), so it eases in and never quite arrives. At 60 fps that is about 3.3% per
@@ -943,7 +939,7 @@ public class tiendaAmpliables : MonoBehaviour
 			// The card is rebuilt every frame from the current index, so state changes show up
 			// without an explicit refresh.
 			MostrarDatosSegunTipoAmpliable(arrayAmpliables[contAmpliables]);
-			if (PermiteActivarComprar(arrayAmpliables[contAmpliables]) == flag)
+			if (PermiteActivarComprar(arrayAmpliables[contAmpliables]) == true)
 			{
 				// The price check needs money above zero as well as money covering the price.
 				if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraAmpliables(arrayAmpliables[contAmpliables]))

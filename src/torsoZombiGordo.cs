@@ -277,8 +277,7 @@ public class torsoZombiGordo : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void quitarVidaEnGolpeTorsoDelante(float dano)
 	{
-		bool flag = true;
-		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == flag)
+		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true)
 		{
 			cabezaZombiGordo.vidaActualZombiGordo -= dano * 3f;
 			cabezaZombiGordo.porcentaVidaActual = (float)damePoercentaVida(cabezaZombiGordo.vidaActualZombiGordo);
@@ -312,8 +311,7 @@ public class torsoZombiGordo : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void quitarVidaEnGolpeTorsoDetras(float dano)
 	{
-		bool flag = true;
-		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == flag)
+		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true)
 		{
 			cabezaZombiGordo.vidaActualZombiGordo -= dano * 3f;
 			cabezaZombiGordo.porcentaVidaActual = (float)damePoercentaVida(cabezaZombiGordo.vidaActualZombiGordo);
@@ -390,8 +388,7 @@ public class torsoZombiGordo : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(UnityEngine.Collider collArma)
 	{
-		bool flag = true;
-		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == flag && !torso.audio.isPlaying)
+		if (SeltanixPersoanje.animPersonaje.GetBool("enCualquierGolpe") == true && !torso.audio.isPlaying)
 		{
 			torso.audio.Play();
 			// This runs before any damage is subtracted, so the animator receives the percentage
@@ -400,7 +397,7 @@ public class torsoZombiGordo : UnityEngine.MonoBehaviour
 			// A hit counts as from behind when the zombie's field-of-vision flag says the player
 			// is outside it. Back hits go through the Detras methods, which swap left and right
 			// reactions.
-			if (campoVisionZombieGordo.fueraCampoVisionZombie == flag)
+			if (campoVisionZombieGordo.fueraCampoVisionZombie == true)
 			{
 				StartCoroutine_Auto(cabezaZombiGordo.leHaDadoAlZombiePorDetras());
 				// Order matters: health is reduced first, then the percentage is recomputed from
