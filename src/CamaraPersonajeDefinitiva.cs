@@ -286,10 +286,10 @@ void LateUpdate () {
 			}else{
 				// Only the finger that pressed the rotate button counts. If that finger is gone,
 				// delta keeps last frame's value.
-				foreach (var vidA in Input.touches) {
+				foreach (var touch in Input.touches) {
 					
-					if(botonRotarCamara.IdDedo == vidA.fingerId)
-						delta = vidA.deltaPosition;
+					if(botonRotarCamara.IdDedo == touch.fingerId)
+						delta = touch.deltaPosition;
 				}			
 			}
 		}else

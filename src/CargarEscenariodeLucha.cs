@@ -55,14 +55,14 @@ void Update () {
 
 	if(dentroPuerta){
 		//Transformar el raton en dedos en uno. 
-		foreach (Touch vidA in Input.touches) {
+		foreach (Touch touch in Input.touches) {
 
 			// A load needs a touch that began on the button and ended on it while the game is not
 			// paused.
-			if(vidA.phase == TouchPhase.Began && botonAccion.HitTest(vidA.position)){
+			if(touch.phase == TouchPhase.Began && botonAccion.HitTest(touch.position)){
 				haPulsadoEnBotonAccion = true;
 			}
-			if(vidA.phase == TouchPhase.Ended && botonAccion.HitTest(vidA.position) && haPulsadoEnBotonAccion == true && menuPausa.enPausa == false){
+			if(touch.phase == TouchPhase.Ended && botonAccion.HitTest(touch.position) && haPulsadoEnBotonAccion == true && menuPausa.enPausa == false){
 				StartCoroutine(SiguienteEscena());
 			}	
 		}					

@@ -24,26 +24,26 @@ public class PulsarEnBotonGolpe : MonoBehaviour {
 	{
 		// The checks below only ask whether the button is currently held.
 		
-		foreach(Touch mijaroba in Input.touches){
-			if (mijaroba.phase == TouchPhase.Began && botonGolpe.HitTest (mijaroba.position))
+		foreach(Touch touch in Input.touches){
+			if (touch.phase == TouchPhase.Began && botonGolpe.HitTest (touch.position))
 			{
 				botonGolpe.guiTexture.texture = botonGolpePulsado;
 				tocaBotonGolpe = true;
 				
 			} 
-			if (mijaroba.phase == TouchPhase.Moved && tocaBotonGolpe == true) {
+			if (touch.phase == TouchPhase.Moved && tocaBotonGolpe == true) {
 				botonGolpe.guiTexture.texture = botonGolpePulsado;
 
 			}
-			if (mijaroba.phase == TouchPhase.Ended && tocaBotonGolpe == true)  {
+			if (touch.phase == TouchPhase.Ended && tocaBotonGolpe == true)  {
 				// Releasing over the camera-rotation control releases the button and restores its
 				// texture. Releasing over the button clears the flag but keeps the pressed
 				// texture.
-				if (rotarCamara.HitTest (mijaroba.position)) {
+				if (rotarCamara.HitTest (touch.position)) {
 					tocaBotonGolpe = false;
 					botonGolpe.guiTexture.texture = botonGolpeSinPulsar;
 				}
-				if(botonGolpe.HitTest (mijaroba.position)){
+				if(botonGolpe.HitTest (touch.position)){
 					tocaBotonGolpe = false;
 				}
 			}

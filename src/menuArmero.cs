@@ -1862,9 +1862,9 @@ public class menuArmero : MonoBehaviour {
 	{
 		
 		//Recogemos el posible tocado del jugador
-		foreach (Touch uab in Input.touches) 
+		foreach (Touch touch in Input.touches) 
 		{
-			if (uab.phase == TouchPhase.Began)
+			if (touch.phase == TouchPhase.Began)
 			{
 				
 				//Comprobamos lo que ha tocado
@@ -1877,7 +1877,7 @@ public class menuArmero : MonoBehaviour {
 			}
 			
 			
-			if (uab.phase == TouchPhase.Ended)
+			if (touch.phase == TouchPhase.Ended)
 			{
 				// The raycast repeats for every shelf index, but each pass tests the same touch.
 				// At most one shelf name can match the hit.
@@ -1944,9 +1944,9 @@ public class menuArmero : MonoBehaviour {
 	{
 		
 		//Recogemos el posible tocado del jugador
-		foreach (Touch uab in Input.touches) 
+		foreach (Touch touch in Input.touches) 
 		{
-			if (uab.phase == TouchPhase.Began)
+			if (touch.phase == TouchPhase.Began)
 			{
 				
 				//Comprobamos lo que ha tocado
@@ -1958,7 +1958,7 @@ public class menuArmero : MonoBehaviour {
 			}
 			
 			
-			if (uab.phase == TouchPhase.Ended)
+			if (touch.phase == TouchPhase.Ended)
 			{
 				for(var i =0; i < armasSemiPesadasArmero.Length; i++)
 				{
@@ -2019,9 +2019,9 @@ public class menuArmero : MonoBehaviour {
 	{
 		
 		//Recogemos el posible tocado del jugador
-		foreach (Touch uab in Input.touches) 
+		foreach (Touch touch in Input.touches) 
 		{
-			if (uab.phase == TouchPhase.Began)
+			if (touch.phase == TouchPhase.Began)
 			{
 				
 				//Comprobamos lo que ha tocado
@@ -2033,7 +2033,7 @@ public class menuArmero : MonoBehaviour {
 			}
 			
 			
-			if (uab.phase == TouchPhase.Ended)
+			if (touch.phase == TouchPhase.Ended)
 			{
 				for(var i =0; i < armasPesadasArmero.Length; i++)
 				{
