@@ -1488,8 +1488,7 @@ public class JugabilidadMENTIENDOONO : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator NoTeMuevas()
 	{
-		bool value = true;
-		if (animator.GetBool("idlePerpetuen") == value)
+		if (animator.GetBool("idlePerpetuen") == true)
 		{
 			yield return new WaitForSeconds(1f);
 			animator.SetBool("idlePerpetuen", false);

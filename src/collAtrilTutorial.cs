@@ -116,10 +116,9 @@ public class collAtrilTutorial : MonoBehaviour {
 	/// as a camera pan.
 	/// </summary>
 	public virtual void ActivaDesactivarLupa () {
-		bool y=true;
 		foreach(var touch in Input.touches){
 			if(touch.phase == TouchPhase.Began){
-				if(botonLupa.HitTest(touch.position)&&botonLupa.active==y){
+				if(botonLupa.HitTest(touch.position)&&botonLupa.active==true){
 					botonLupa.texture=botonLupaPulsado;
 					haPulsadoEnLupa=true;
 				}
@@ -140,7 +139,7 @@ public class collAtrilTutorial : MonoBehaviour {
 			}
 			if(touch.phase == TouchPhase.Ended){
 				seEstaMoviendo=false;
-				if(botonLupa.HitTest(touch.position)&&botonLupa.active==y){
+				if(botonLupa.HitTest(touch.position)&&botonLupa.active==true){
 					// cont toggles between 0 and 1, so each tap released on the button switches
 					// zoom on or off.
 					if(cont==0){

@@ -96,11 +96,10 @@ public class collEntrada : MonoBehaviour
 	public virtual IEnumerator CambiarDeTutorialEscena(string nombreEscena)
 	{
 		// Flags are compared against this local true value rather than tested directly.
-		bool i = true;
 		switch (nombreEscena)
 		{
 		case "Tutorial Movimientos 1":
-			if (estaEnCollEntrada == i && cargarTutorial.botonSiguiente.image.enabled == i && PulsarEnBotonSiguiente.haPulsadoEnBotonSiguiente == i)
+			if (estaEnCollEntrada == true && cargarTutorial.botonSiguiente.image.enabled == true && PulsarEnBotonSiguiente.haPulsadoEnBotonSiguiente == true)
 			{
 				collSalida.puedeMostrarTextoTutoMovi2Reinicio = false;
 				collSalida.contadorDeToques = 0;
@@ -128,9 +127,9 @@ public class collEntrada : MonoBehaviour
 			}
 			break;
 		case "Tutorial Movimientos 2":
-			if (estaEnCollEntrada == i)
+			if (estaEnCollEntrada == true)
 			{
-				if (cargarTutorial.botonSiguiente.image.enabled == i && PulsarEnBotonSiguiente.haPulsadoEnBotonSiguiente == i)
+				if (cargarTutorial.botonSiguiente.image.enabled == true && PulsarEnBotonSiguiente.haPulsadoEnBotonSiguiente == true)
 				{
 					collSalida.puedeMostrarTextoTutoMovi2Reinicio = false;
 					collSalida.contadorDeToques = 0;
@@ -154,7 +153,7 @@ public class collEntrada : MonoBehaviour
 				}
 				// Restart resets the timer and the touched-box count and reloads the same practice
 				// scene after the shorter two-second curtain.
-				if (cargarTutorial.botonReinicio.image.enabled == i && PulsarEnBotonReinicio.haPulsadoEnBotonReinicio == i)
+				if (cargarTutorial.botonReinicio.image.enabled == true && PulsarEnBotonReinicio.haPulsadoEnBotonReinicio == true)
 				{
 					collSalida.timer = 0;
 					MovimientoCaja.contCajaTocadas = 0;
