@@ -51,12 +51,11 @@ public class EventosCortinasMenus : MonoBehaviour
 	/// </summary>
 	public virtual void ActivarMenus()
 	{
-		bool flag = true;
 		if (ControlTablaEstadisticas.estaEnEstadisticas) {
 			ControlTablaEstadisticas.conjuntoEstadisticas.SetActive(true);
 			ControlTablaEstadisticas.conjuntoEstadisticas.animation.Play("Mostrar Pergamino Estadisticas");
 		}
-		else if (((menuPausa.enPausa && flag) ? 1 : 0) != 0) {
+		else if (menuPausa.enPausa) {
 			menuPausa.aao.SetActive(true);
 			menuPausa.botonPausa.image.enabled = false;
 			Jugabilidad.palancaJoystick.enabled = false;
@@ -65,7 +64,7 @@ public class EventosCortinasMenus : MonoBehaviour
 			Jugabilidad.botonMovimientosEspeciales.gameObject.SetActive(false);
 			// The second joystick and the hit pad are hidden only while MovimientoEnAccion is set,
 			// matching the case where DesactivarMenus shows them again.
-			if (((Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion") && flag) ? 1 : 0) != 0) {
+			if (Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion")) {
 				Jugabilidad.palancaJoystick2.enabled = false;
 				Jugabilidad.baseJoystick2.enabled = false;
 				Jugabilidad.baseGolpe.gameObject.SetActive(false);
@@ -79,19 +78,18 @@ public class EventosCortinasMenus : MonoBehaviour
 	/// </summary>
 	public virtual void DesactivarMenus()
 	{
-		bool flag = true;
-		if (((!menuPausa.enPausa && (Application.loadedLevelName != "Tutorial Final")) ? 1 : 0) != 0) {
+		if (!menuPausa.enPausa && (Application.loadedLevelName != "Tutorial Final")) {
 			menuPausa.aao.SetActive(false);
 			menuPausa.botonPausa.image.enabled = true;
 			Jugabilidad.palancaJoystick.enabled = true;
 			Jugabilidad.baseJoystick.enabled = true;
 			// Being in the arena shows the action button even when DimeSiActivarBotonAcion returns
 			// false.
-			if ((DimeSiActivarBotonAcion() == flag && !tuneles.estaEnHabitacionTutorial) || Jugabilidad.estaEnArena) {
+			if ((DimeSiActivarBotonAcion() == true && !tuneles.estaEnHabitacionTutorial) || Jugabilidad.estaEnArena) {
 				Jugabilidad.botonAccion.gameObject.SetActive(true);
 			}
 			Jugabilidad.botonMovimientosEspeciales.gameObject.SetActive(true);
-			if (((Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion") && flag) ? 1 : 0) != 0) {
+			if (Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion")) {
 				Jugabilidad.palancaJoystick2.enabled = true;
 				Jugabilidad.baseJoystick2.enabled = true;
 				Jugabilidad.baseGolpe.gameObject.SetActive(true);
@@ -107,11 +105,11 @@ public class EventosCortinasMenus : MonoBehaviour
 	public virtual bool DimeSiActivarBotonAcion()
 	{
 		int result;
-		if (((((((Jugabilidad.enHabitacionPersonaje && !puedeActivarBotonAccion) || (Jugabilidad.enHabitacionExperiencia && !puedeActivarBotonAccion)) || (Jugabilidad.enHabitacionTiendaAmpliables && !puedeActivarBotonAccion)) || (Jugabilidad.enHabitacionTiendaArmas && !puedeActivarBotonAccion)) || (Jugabilidad.enHabitacionTiendaPociones && !puedeActivarBotonAccion)) ? 1 : 0) != 0) {
+		if (((((Jugabilidad.enHabitacionPersonaje && !puedeActivarBotonAccion) || (Jugabilidad.enHabitacionExperiencia && !puedeActivarBotonAccion)) || (Jugabilidad.enHabitacionTiendaAmpliables && !puedeActivarBotonAccion)) || (Jugabilidad.enHabitacionTiendaArmas && !puedeActivarBotonAccion)) || (Jugabilidad.enHabitacionTiendaPociones && !puedeActivarBotonAccion)) {
 			print("false");
 			result = 0;
 		}
-		else if (((Jugabilidad.enHabitacionTutorial || puedeActivarBotonAccion) ? 1 : 0) != 0) {
+		else if (Jugabilidad.enHabitacionTutorial || puedeActivarBotonAccion) {
 			print("true");
 			result = 1;
 		}
@@ -127,7 +125,7 @@ public class EventosCortinasMenus : MonoBehaviour
 		juegoIniciado = PlayerPrefs.GetInt("juego_iniciado");
 		// The menu curtain is only looked up in these scenes. In any other scene cortinaMenus
 		// and animCortinaMenus keep whatever they held before.
-		if (((((Application.loadedLevelName == "Tutorial Final" || Application.loadedLevelName == "Escenario de Combate Tutorial") || Application.loadedLevelName.StartsWith("Escenario de Combate Coliseo")) || Application.loadedLevelName == "Tuneles") ? 1 : 0) != 0) {
+		if (((Application.loadedLevelName == "Tutorial Final" || Application.loadedLevelName == "Escenario de Combate Tutorial") || Application.loadedLevelName.StartsWith("Escenario de Combate Coliseo")) || Application.loadedLevelName == "Tuneles") {
 			cortinaMenus = (Image)GameObject.Find("Cortina Menus").GetComponent(typeof(Image));
 			cortinaMenus.enabled = false;
 			animCortinaMenus = (Animator)GameObject.Find("Cortina Menus").GetComponent(typeof(Animator));

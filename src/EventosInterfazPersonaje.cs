@@ -141,7 +141,7 @@ public class EventosInterfazPersonaje : MonoBehaviour
 	{
 		// These sound objects are only looked up in these scenes, so the Sonido methods need
 		// one of them loaded.
-		if ((((((Application.loadedLevelName == "Tuneles" || Application.loadedLevelName == "Tutorial Final") || Application.loadedLevelName == "Escenario de Combate Tutorial") || Application.loadedLevelName.StartsWith("Escenario de Combate Coliseo")) ? 1 : 0) != 0)) {
+		if ((((Application.loadedLevelName == "Tuneles" || Application.loadedLevelName == "Tutorial Final") || Application.loadedLevelName == "Escenario de Combate Tutorial") || Application.loadedLevelName.StartsWith("Escenario de Combate Coliseo"))) {
 			sonidoMenuEquipoArmas = GameObject.Find("Sonido Menu Equipo Armas");
 			sonidoMenuEquipoObjetos = GameObject.Find("Sonido Menu Equipo Objetos");
 		}

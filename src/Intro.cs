@@ -186,7 +186,7 @@ public class Intro : MonoBehaviour
 	{
 		// On the first run of the intro, with a saved juego_iniciado_demo, that key is reset to 0
 		// so the intro plays in full.
-		if (((PlayerPrefs.GetInt("primeraVezIntro") == 0 && !primeraVez && PlayerPrefs.GetInt("juego_iniciado_demo") != 0) ? 1 : 0) != 0) {
+		if (PlayerPrefs.GetInt("primeraVezIntro") == 0 && !primeraVez && PlayerPrefs.GetInt("juego_iniciado_demo") != 0) {
 			PlayerPrefs.SetInt("juego_iniciado_demo", 0);
 			primeraVez = true;
 		}
@@ -213,8 +213,7 @@ public class Intro : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (((intro && flag) ? 1 : 0) != 0) {
+		if (intro) {
 			animCamaraPrincipal.Play("Ojos Camara");
 		    int i = 0;
 		    Touch[] touches = Input.touches;
@@ -227,7 +226,7 @@ public class Intro : MonoBehaviour
 		    }
 		    // The intro can only be skipped by touch when juego_iniciado is 1. Otherwise
 		    // quitarIntro stays set and the intro plays out.
-		    if (juego_iniciado == 1 && quitarIntro == flag) {
+		    if (juego_iniciado == 1 && quitarIntro == true) {
 				print("entra en quitar intro");
 		    	desactivarElementosIntro2();
 				franjaNegra1.animation.Play("Animacion Franja Negra 1 Cerrar");
@@ -243,7 +242,7 @@ public class Intro : MonoBehaviour
 				camaraPrincipal.transform.rotation = posicionTitulo.transform.rotation;
 			}
 		}
-		if (((enTitulo && flag) ? 1 : 0) != 0) {
+		if (enTitulo) {
 			// This starts a new renderizar coroutine every frame while on the title screen.
 			StartCoroutine_Auto(renderizar());
 			int j = 0;
@@ -251,7 +250,7 @@ public class Intro : MonoBehaviour
 		    for (int l = touches2.Length; j < l; j++) {
 		    	// Taps are ignored until "touch here" has appeared and while the spear animation
 		    	// is playing, so gotoMenu cannot start twice mid-throw.
-		    	if ((((touches2[j].phase == TouchPhase.Ended && tocaAqui.enabled == flag && !lanza.animation.IsPlaying("Animacion Lanza"))) ? 1 : 0) != 0) {
+		    	if ((touches2[j].phase == TouchPhase.Ended && tocaAqui.enabled == true && !lanza.animation.IsPlaying("Animacion Lanza"))) {
 					gotoMenu();
 				}
 		    }

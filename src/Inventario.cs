@@ -60,14 +60,14 @@ public class Inventario : MonoBehaviour
 		if (GUI.Button(new Rect(((float)Screen.width) - posicionBotonBolsa.x, ((float)Screen.height) - posicionBotonBolsa.y, sizeSlot, sizeSlot), nombreBotonBolsa)) {
 			CambiarBolsa();
 		}
-		if (((mostrarBolsa) ? 1 : 0) != 0) {
+		if (mostrarBolsa) {
 			Bolsa(posicionBolsa.x, posicionBolsa.y, (float)255, (float)240);
 		}
 	}
 
 	public virtual void CambiarBolsa()
 	{
-		if (((mostrarBolsa) ? 1 : 0) != 0) {
+		if (mostrarBolsa) {
 			OcultarBolsa();
 		}
 		else {
