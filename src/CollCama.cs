@@ -168,13 +168,13 @@ public class CollCama : MonoBehaviour
         Jugabilidad.baseJoystick.enabled = false;
         Jugabilidad.botonMovimientosEspeciales.active = false;
         // When the bow is selected its arrow is hidden during sleep and shown again on waking.
-        if (((Selectable) sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado]).image.sprite.name == "Arco")
+        if (sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite.name == "Arco")
         {
             sincronizarEquipo.flecha.active = false;
         }
         // The spawned weapon instance is found by its sprite name plus "(Clone)" and destroyed. It
         // is spawned again by renderizarArma after the wait.
-        Object.Destroy(GameObject.Find(((Selectable) sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado]).image.sprite.name + "(Clone)"));
+        Object.Destroy(GameObject.Find(sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite.name + "(Clone)"));
         // Play resumes after this fixed six-second wait.
         yield return new UnityEngine.WaitForSeconds(6);
         Jugabilidad.canvasInterfazPersonaje.animation.Play("Desplegar Interfaz");
@@ -183,14 +183,14 @@ public class CollCama : MonoBehaviour
         Jugabilidad.palancaJoystick.enabled = true;
         Jugabilidad.baseJoystick.enabled = true;
         Jugabilidad.botonMovimientosEspeciales.active = true;
-        if (((Selectable) sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado]).image.sprite.name == "Arco")
+        if (sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite.name == "Arco")
         {
             sincronizarEquipo.flecha.active = true;
         }
         Jugabilidad.fondoCuadroInformativo.SetActive(true);
         Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosNombreTiendasIdiomas("Recuperar Vida", SeleccionDeIdiomas.indiceIdioma);
         ((Animator) Jugabilidad.fondoCuadroInformativo.gameObject.GetComponent(typeof(Animator))).Play("Desplegar Cuadro Informativo");
-        ((sincronizarEquipo) GameObject.Find("Botones Barra Vida").GetComponent(typeof(sincronizarEquipo))).renderizarArma(((Selectable) sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado]).image.sprite.name);
+        ((sincronizarEquipo) GameObject.Find("Botones Barra Vida").GetComponent(typeof(sincronizarEquipo))).renderizarArma(sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite.name);
         this.hePulsado = false;
         Jugabilidad.moverPersonaje = true;
         this.moverCamaraACama = false;

@@ -389,7 +389,7 @@ public class CollPergaminoHabilidades : MonoBehaviour
 		{
 			Jugabilidad.fondoCuadroInformativo.SetActive(true);
 			Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosNombreTiendasIdiomas("Puntos de Habilidad", SeleccionDeIdiomas.indiceIdioma);
-			((Animator)(object)Jugabilidad.fondoCuadroInformativo.gameObject.GetComponent(typeof(Animator))).Play("Desplegar Cuadro Informativo");
+			((Animator)Jugabilidad.fondoCuadroInformativo.gameObject.GetComponent(typeof(Animator))).Play("Desplegar Cuadro Informativo");
 			enCollPergaminoHabilidades = true;
 			Jugabilidad.enAlgunCollider = true;
 			Jugabilidad.botonAccion.gameObject.SetActive(true);
@@ -403,7 +403,7 @@ public class CollPergaminoHabilidades : MonoBehaviour
 	{
 		if (collplayer.gameObject.tag == "Player")
 		{
-			((Animator)(object)Jugabilidad.fondoCuadroInformativo.gameObject.GetComponent(typeof(Animator))).Play("Recoger Cuadro Informativo");
+			((Animator)Jugabilidad.fondoCuadroInformativo.gameObject.GetComponent(typeof(Animator))).Play("Recoger Cuadro Informativo");
 			enCollPergaminoHabilidades = false;
 			Jugabilidad.enAlgunCollider = false;
 			Jugabilidad.botonAccion.gameObject.SetActive(false);
@@ -431,11 +431,11 @@ public class CollPergaminoHabilidades : MonoBehaviour
 		// The bow's arrow object is hidden separately. Then the instantiated weapon model, named
 		// after its sprite plus "(Clone)", is destroyed so it is not seen during the camera shot.
 		// On exit it is rebuilt through renderizarArma.
-		if (((Selectable)sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado]).image.sprite.name == "Arco")
+		if (sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite.name == "Arco")
 		{
 			sincronizarEquipo.flecha.active = false;
 		}
-		UnityEngine.Object.Destroy(GameObject.Find(RuntimeServices.op_Addition(((Selectable)sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado]).image.sprite.name, "(Clone)")));
+		UnityEngine.Object.Destroy(GameObject.Find(RuntimeServices.op_Addition(sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite.name, "(Clone)")));
 		enMenuPergaminoHabilidades = true;
 		tuneles.canvasMenuHabilidades.SetActive(true);
 		tuneles.menuHabilidades.SetActive(true);
@@ -457,13 +457,13 @@ public class CollPergaminoHabilidades : MonoBehaviour
 		pulsaEnBotonPocion.timer = 0;
 		sincronizarEquipo.activarCronometro = false;
 		sincronizarEquipo.timer2 = 0;
-		((Animator)(object)Jugabilidad.fondoCuadroInformativo.gameObject.GetComponent(typeof(Animator))).Play("Recoger Cuadro Informativo");
+		((Animator)Jugabilidad.fondoCuadroInformativo.gameObject.GetComponent(typeof(Animator))).Play("Recoger Cuadro Informativo");
 		Jugabilidad.canvasInterfazPersonaje.animation.Play("Recoger Interfaz");
-		((Animator)(object)tuneles.canvasMenuHabilidades.GetComponent(typeof(Animator))).Play("Desplegar Menu Tienda Armas");
+		((Animator)tuneles.canvasMenuHabilidades.GetComponent(typeof(Animator))).Play("Desplegar Menu Tienda Armas");
 		// The waits pace the canvas slide-in (1.2 s) and then the curtain opening (0.5 s) before
 		// the menu panel unfolds.
 		yield return new WaitForSeconds(1.2f);
-		((Animator)(object)cortinaMenuHabilidades.GetComponent(typeof(Animator))).Play("Abrir Cortina Menus");
+		((Animator)cortinaMenuHabilidades.GetComponent(typeof(Animator))).Play("Abrir Cortina Menus");
 		yield return new WaitForSeconds(0.5f);
 		menuPrincipalPergaminoHabilidades.animation.Play("Desplegar Menu Habilidades");
 	}
@@ -471,8 +471,8 @@ public class CollPergaminoHabilidades : MonoBehaviour
 	public virtual IEnumerator SalirDeMenuHabilidades()
 	{
 		menuPrincipalPergaminoHabilidades.animation.Play("Recoger Menu Habilidades");
-		((Animator)(object)tuneles.canvasMenuHabilidades.GetComponent(typeof(Animator))).Play("Recoger Menu Tienda Armas");
-		((Animator)(object)cortinaMenuHabilidades.GetComponent(typeof(Animator))).Play("Cerrar Cortina Menus");
+		((Animator)tuneles.canvasMenuHabilidades.GetComponent(typeof(Animator))).Play("Recoger Menu Tienda Armas");
+		((Animator)cortinaMenuHabilidades.GetComponent(typeof(Animator))).Play("Cerrar Cortina Menus");
 		// Hides the confirm button when points were spent and unconfirmed. By C# precedence this
 		// reads as (points != 0 AND vida tinted) OR fuerza tinted OR agilidad tinted, so a tinted
 		// fuerza or agilidad hides it even with zero points left.
@@ -501,16 +501,16 @@ public class CollPergaminoHabilidades : MonoBehaviour
 		Jugabilidad.palancaJoystick.enabled = true;
 		Jugabilidad.baseJoystick.enabled = true;
 		Jugabilidad.botonMovimientosEspeciales.active = true;
-		if (((Selectable)sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado]).image.sprite.name == "Arco")
+		if (sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite.name == "Arco")
 		{
 			sincronizarEquipo.flecha.active = true;
 		}
 		moverCamaraAPergaminoHabilidades = false;
 		Jugabilidad.fondoCuadroInformativo.SetActive(true);
 		Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosNombreTiendasIdiomas("Puntos de Habilidad", SeleccionDeIdiomas.indiceIdioma);
-		((Animator)(object)Jugabilidad.fondoCuadroInformativo.gameObject.GetComponent(typeof(Animator))).Play("Desplegar Cuadro Informativo");
+		((Animator)Jugabilidad.fondoCuadroInformativo.gameObject.GetComponent(typeof(Animator))).Play("Desplegar Cuadro Informativo");
 		Jugabilidad.moverPersonaje = true;
-		((sincronizarEquipo)(object)GameObject.Find("Botones Barra Vida").GetComponent(typeof(sincronizarEquipo))).renderizarArma(((Selectable)sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado]).image.sprite.name);
+		((sincronizarEquipo)GameObject.Find("Botones Barra Vida").GetComponent(typeof(sincronizarEquipo))).renderizarArma(sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite.name);
 		CamaraPersonaje.perseguirPersonaje = true;
 	}
 
@@ -528,26 +528,26 @@ public class CollPergaminoHabilidades : MonoBehaviour
 		{
 			if (contVida == valorMinVida)
 			{
-				((Behaviour)flechaDerechaVida.image).enabled = true;
-				((Behaviour)flechaIzquierdaVida.image).enabled = false;
+				flechaDerechaVida.image.enabled = true;
+				flechaIzquierdaVida.image.enabled = false;
 			}
 			else if (contVida > valorMinVida)
 			{
-				((Behaviour)flechaDerechaVida.image).enabled = true;
-				((Behaviour)flechaIzquierdaVida.image).enabled = true;
+				flechaDerechaVida.image.enabled = true;
+				flechaIzquierdaVida.image.enabled = true;
 			}
 		}
 		else if (valorPuntosHabilidadObtenidos == 0)
 		{
 			if (contVida == valorMinVida)
 			{
-				((Behaviour)flechaIzquierdaVida.image).enabled = false;
+				flechaIzquierdaVida.image.enabled = false;
 			}
 			else if (contVida > valorMinVida)
 			{
-				((Behaviour)flechaIzquierdaVida.image).enabled = true;
+				flechaIzquierdaVida.image.enabled = true;
 			}
-			((Behaviour)flechaDerechaVida.image).enabled = false;
+			flechaDerechaVida.image.enabled = false;
 		}
 	}
 
@@ -561,26 +561,26 @@ public class CollPergaminoHabilidades : MonoBehaviour
 		{
 			if (contFuerza == valorMinFuerza)
 			{
-				((Behaviour)flechaDerechaFuerza.image).enabled = true;
-				((Behaviour)flechaIzquierdaFuerza.image).enabled = false;
+				flechaDerechaFuerza.image.enabled = true;
+				flechaIzquierdaFuerza.image.enabled = false;
 			}
 			else if (contFuerza > valorMinFuerza)
 			{
-				((Behaviour)flechaDerechaFuerza.image).enabled = true;
-				((Behaviour)flechaIzquierdaFuerza.image).enabled = true;
+				flechaDerechaFuerza.image.enabled = true;
+				flechaIzquierdaFuerza.image.enabled = true;
 			}
 		}
 		else if (valorPuntosHabilidadObtenidos == 0)
 		{
 			if (contFuerza == valorMinFuerza)
 			{
-				((Behaviour)flechaIzquierdaFuerza.image).enabled = false;
+				flechaIzquierdaFuerza.image.enabled = false;
 			}
 			else if (contFuerza > valorMinFuerza)
 			{
-				((Behaviour)flechaIzquierdaFuerza.image).enabled = true;
+				flechaIzquierdaFuerza.image.enabled = true;
 			}
-			((Behaviour)flechaDerechaFuerza.image).enabled = false;
+			flechaDerechaFuerza.image.enabled = false;
 		}
 	}
 
@@ -594,26 +594,26 @@ public class CollPergaminoHabilidades : MonoBehaviour
 		{
 			if (contAgilidad == valorMinAgilidad)
 			{
-				((Behaviour)flechaDerechaAgilidad.image).enabled = true;
-				((Behaviour)flechaIzquierdaAgilidad.image).enabled = false;
+				flechaDerechaAgilidad.image.enabled = true;
+				flechaIzquierdaAgilidad.image.enabled = false;
 			}
 			else if (contAgilidad > valorMinAgilidad)
 			{
-				((Behaviour)flechaDerechaAgilidad.image).enabled = true;
-				((Behaviour)flechaIzquierdaAgilidad.image).enabled = true;
+				flechaDerechaAgilidad.image.enabled = true;
+				flechaIzquierdaAgilidad.image.enabled = true;
 			}
 		}
 		else if (valorPuntosHabilidadObtenidos == 0)
 		{
 			if (contAgilidad == valorMinAgilidad)
 			{
-				((Behaviour)flechaIzquierdaAgilidad.image).enabled = false;
+				flechaIzquierdaAgilidad.image.enabled = false;
 			}
 			else if (contAgilidad > valorMinAgilidad)
 			{
-				((Behaviour)flechaIzquierdaAgilidad.image).enabled = true;
+				flechaIzquierdaAgilidad.image.enabled = true;
 			}
-			((Behaviour)flechaDerechaAgilidad.image).enabled = false;
+			flechaDerechaAgilidad.image.enabled = false;
 		}
 	}
 

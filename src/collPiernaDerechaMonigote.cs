@@ -76,7 +76,7 @@ public class collPiernaDerechaMonigote : MonoBehaviour
 			sincronizarEquipo.expTotal += 10;
 			sincronizarEquipo.porcentajeExperiencia.text = "+10";
 			((Animator)((Component)sincronizarEquipo.porcentajeExperiencia).gameObject.GetComponent(typeof(Animator))).Play("Mostrar Porcentaje Experiencia");
-			if (!sincronizarEquipo.dimeSiEsArmaPrincipal(((UnityEngine.Object)sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite).name))
+			if (!sincronizarEquipo.dimeSiEsArmaPrincipal(sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite.name))
 			{
 				// A weapon that is not the main weapon loses 3 durability on each hit.
 				sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] -= 3;

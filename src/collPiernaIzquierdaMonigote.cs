@@ -65,7 +65,7 @@ public class collPiernaIzquierdaMonigote : MonoBehaviour
 			sincronizarEquipo.expTotal += 10;
 			sincronizarEquipo.porcentajeExperiencia.text = "+10";
 			((Animator)((Component)sincronizarEquipo.porcentajeExperiencia).gameObject.GetComponent(typeof(Animator))).Play("Mostrar Porcentaje Experiencia");
-			if (!sincronizarEquipo.dimeSiEsArmaPrincipal(((UnityEngine.Object)sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite).name))
+			if (!sincronizarEquipo.dimeSiEsArmaPrincipal(sincronizarEquipo.armasMenuBolsa[sincronizarEquipo.armaSeleccionado].image.sprite.name))
 			{
 				sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] -= 3;
 			}

@@ -23,7 +23,7 @@ public class moniturydesalutant : MonoBehaviour
         int indice = 0;
         Touch[] toques = Input.touches;
         for (int cantidad = ((Array)toques).Length; indice < cantidad; indice++)
-            if (toques[indice].phase == TouchPhase.Ended && ((GUIElement)botonMonitury).HitTest(toques[indice].position))
+            if (toques[indice].phase == TouchPhase.Ended && botonMonitury.HitTest(toques[indice].position))
                 Instantiate(zombie, posZombie.position, posZombie.rotation);
     }
 

@@ -349,13 +349,13 @@ public class tiendaArmas : MonoBehaviour {
 		if (comprandoArma == true) 
 		if (!sincronizarEquipo.BolsaLlena()) {
 			if (estaEnComprarArmasLigeras == true) 
-			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture).name, "Compra")) {
-				sincronizarEquipo.PonerArmaBolsa(((Object) arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture).name);
+			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture.name, "Compra")) {
+				sincronizarEquipo.PonerArmaBolsa(arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture.name);
 				// Each category adds the price to ControlTablaEstadisticas.dineroGastado as it takes it.
-				ControlTablaEstadisticas.dineroGastado += DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
+				ControlTablaEstadisticas.dineroGastado += DamePrecioCompraVentaArmasBolsa(arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture.name, "Compra");
 				// Money is taken from the working total right away. The on-screen figure only
 				// catches up through the coroutine below, which counts down from aux.
-				dineroActualEnCompraVenta -= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
+				dineroActualEnCompraVenta -= DamePrecioCompraVentaArmasBolsa(arrayArmaLigerasCompra[contArmas].renderer.material.mainTexture.name, "Compra");
 				// The target total is passed by value. Each purchase starts a new countdown from
 				// wherever aux currently stands.
 				StartCoroutine(SubirOBajarProgresivoDineroDisponible("Restar", dineroActual, dineroActualEnCompraVenta));
@@ -365,19 +365,19 @@ public class tiendaArmas : MonoBehaviour {
 				Jugabilidad.textoCuadroInformativo.text = (string) LibreriaTextos.DameTextosVentanaEmegenteArmasIdiomas("No Tiene Dinero", SeleccionDeIdiomas.indiceIdioma);
 				Jugabilidad.MostrarVentanaEmergente();
 			} else if (estaEnComprarArmasSemiPesadas == true) 
-			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaSemiPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra")) {
-				sincronizarEquipo.PonerArmaBolsa(((Object) arrayArmaSemiPesadasCompra[contArmas].renderer.material.mainTexture).name);
-				ControlTablaEstadisticas.dineroGastado += DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaSemiPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
-				dineroActualEnCompraVenta -= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaSemiPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
+			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(arrayArmaSemiPesadasCompra[contArmas].renderer.material.mainTexture.name, "Compra")) {
+				sincronizarEquipo.PonerArmaBolsa(arrayArmaSemiPesadasCompra[contArmas].renderer.material.mainTexture.name);
+				ControlTablaEstadisticas.dineroGastado += DamePrecioCompraVentaArmasBolsa(arrayArmaSemiPesadasCompra[contArmas].renderer.material.mainTexture.name, "Compra");
+				dineroActualEnCompraVenta -= DamePrecioCompraVentaArmasBolsa(arrayArmaSemiPesadasCompra[contArmas].renderer.material.mainTexture.name, "Compra");
 				StartCoroutine(SubirOBajarProgresivoDineroDisponible("Restar", dineroActual, dineroActualEnCompraVenta));
 			} else {
 				Jugabilidad.textoCuadroInformativo.text = (string) LibreriaTextos.DameTextosVentanaEmegenteArmasIdiomas("No Tiene Dinero", SeleccionDeIdiomas.indiceIdioma);
 				Jugabilidad.MostrarVentanaEmergente();
 			} else if (estaEnComprarArmasPesadas == true) 
-			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra")) {
-				sincronizarEquipo.PonerArmaBolsa(((Object) arrayArmaPesadasCompra[contArmas].renderer.material.mainTexture).name);
-				ControlTablaEstadisticas.dineroGastado += DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
-				dineroActualEnCompraVenta -= DamePrecioCompraVentaArmasBolsa(((Object) arrayArmaPesadasCompra[contArmas].renderer.material.mainTexture).name, "Compra");
+			if (dineroActualEnCompraVenta > 0 && dineroActualEnCompraVenta >= DamePrecioCompraVentaArmasBolsa(arrayArmaPesadasCompra[contArmas].renderer.material.mainTexture.name, "Compra")) {
+				sincronizarEquipo.PonerArmaBolsa(arrayArmaPesadasCompra[contArmas].renderer.material.mainTexture.name);
+				ControlTablaEstadisticas.dineroGastado += DamePrecioCompraVentaArmasBolsa(arrayArmaPesadasCompra[contArmas].renderer.material.mainTexture.name, "Compra");
+				dineroActualEnCompraVenta -= DamePrecioCompraVentaArmasBolsa(arrayArmaPesadasCompra[contArmas].renderer.material.mainTexture.name, "Compra");
 				StartCoroutine(SubirOBajarProgresivoDineroDisponible("Restar", dineroActual, dineroActualEnCompraVenta));
 			} else {
 				Jugabilidad.textoCuadroInformativo.text = (string) LibreriaTextos.DameTextosVentanaEmegenteArmasIdiomas("No Tiene Dinero", SeleccionDeIdiomas.indiceIdioma);
@@ -540,7 +540,7 @@ public class tiendaArmas : MonoBehaviour {
 	/// </summary>
 	public static Sprite dameTexturaArmaVenta(string nombre){
 		for (int i = 0; i < texturasObjetosVenta.Length; i++) {
-			if (((Object) texturasObjetosVenta[i]).name == nombre) {
+			if (texturasObjetosVenta[i].name == nombre) {
 				return (Sprite) texturasObjetosVenta[i];
 			}
 		}
@@ -837,7 +837,7 @@ public class tiendaArmas : MonoBehaviour {
 	/// </summary>
 	public virtual Mesh DameMeshArmasArmeroLigeras(string nombre){
 		for (int i = 0; i < meshArmasArmeroLigeras.Length; i++) {
-			if (((Object) meshArmasArmeroLigeras[i]).name == nombre) {
+			if (meshArmasArmeroLigeras[i].name == nombre) {
 				return (Mesh) meshArmasArmeroLigeras[i];
 			}
 		}
@@ -846,7 +846,7 @@ public class tiendaArmas : MonoBehaviour {
 	
 	public virtual Mesh DameMeshArmasArmeroSemiPesadas(string nombre){
 		for (int i = 0; i < meshArmasArmeroSemiPesadas.Length; i++) {
-			if (((Object) meshArmasArmeroSemiPesadas[i]).name == nombre) {
+			if (meshArmasArmeroSemiPesadas[i].name == nombre) {
 				return (Mesh) meshArmasArmeroSemiPesadas[i];
 			}
 		}
@@ -855,7 +855,7 @@ public class tiendaArmas : MonoBehaviour {
 	
 	public virtual Mesh DameMeshArmasArmeroPesadas(string nombre){
 		for (int i = 0; i < meshArmasArmeroPesadas.Length; i++) {
-			if (((Object) meshArmasArmeroPesadas[i]).name == nombre) {
+			if (meshArmasArmeroPesadas[i].name == nombre) {
 				return (Mesh) meshArmasArmeroPesadas[i];
 			}
 		}
@@ -867,7 +867,7 @@ public class tiendaArmas : MonoBehaviour {
 	/// </summary>
 	public virtual Texture DameTexturaDeLasArmasArmero(string nombre){
 		for (int i = 0; i < texturasDeLasArmasArmeros.Length; i++) {
-			if (((Object) texturasDeLasArmasArmeros[i]).name == nombre) {
+			if (texturasDeLasArmasArmeros[i].name == nombre) {
 				return (Texture) texturasDeLasArmasArmeros[i];
 			}
 		}
@@ -1546,7 +1546,7 @@ public class tiendaArmas : MonoBehaviour {
 		while(true){
 			// The "else" with no braces applies only to i++. An empty slot sets the exit flag
 			// without advancing the index.
-			if (((Object) sincronizarEquipo.armasMenuBolsa[i].image.sprite).name == "Vacio") {
+			if (sincronizarEquipo.armasMenuBolsa[i].image.sprite.name == "Vacio") {
 				salir = (bool) true;
 				existe = (bool) true;
 			} else 
