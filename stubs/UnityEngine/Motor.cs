@@ -110,9 +110,8 @@ namespace UnityEngine
             Reanudar();
             // A paused game (timeScale 0) does not advance the animators, so they move nothing.
             if (Time.deltaTime > 0)
-                foreach (MonoBehaviour m in Vivos()) if (m.iniciado && m.enabled && m.GetComponent<Animator>() != null) Llamar(m, "OnAnimatorMove");
-            if (Time.deltaTime > 0)
-                foreach (MonoBehaviour m in Vivos()) if (m.iniciado && m.enabled && m.GetComponent<Animator>() != null) Llamar(m, "OnAnimatorIK", 0);
+                foreach (MonoBehaviour m in Vivos())
+                    if (m.iniciado && m.enabled && m.GetComponent<Animator>() != null) { Llamar(m, "OnAnimatorMove"); Llamar(m, "OnAnimatorIK", 0); }
             foreach (MonoBehaviour m in Vivos()) if (m.iniciado && m.enabled) Llamar(m, "LateUpdate");
             foreach (MonoBehaviour m in Vivos()) if (m.iniciado && m.enabled) Llamar(m, "OnGUI");
             foreach (var p in porDestruir.ToArray())
