@@ -730,25 +730,25 @@ public class tiendaArmas : MonoBehaviour {
 				}
 			}
 		} else if (nombreAccion == "Venta") {
-			// Sale values are independent of buy prices. Several light items sell above their buy
-			// price, such as "Baston Ligero": buy 10, sell 100.
+			// Sale values are independent of buy prices, but none is above its buy price, so buying
+			// and selling back never gains money.
 			switch (tipoObjecto)
 			{
 				case "Baston Ligero":
 				{
-					return (int) 100;
+					return (int) 10;
 				}
 				case "Cuchillo Corto Ligero":
 				{
-					return (int) 200;
+					return (int) 50;
 				}
 				case "Cuchillo Largo Ligero":
 				{
-					return (int) 500;
+					return (int) 100;
 				}
 				case "Hoz Ligera":
 				{
-					return (int) 1000;
+					return (int) 200;
 				}
 				case "Hacha Corta Ligera":
 				{

@@ -145,7 +145,13 @@ public class TiendasTests : PruebaTuneles
         Emergente(SinEspacio);
         Assert.Equal(100, tiendaArmas.dineroActualEnCompraVenta);
 
-        // Selling: the character's own weapon is not taken; the staff sells for 100.
+        // Selling: the character's own weapon is not taken; the staff sells for 10, what it costs,
+        // and no weapon of the shop sells for more than it costs.
+        foreach (GameObject arma in tiendaArmas.arrayArmaLigerasCompra.Concat(tiendaArmas.arrayArmaSemiPesadasCompra).Concat(tiendaArmas.arrayArmaPesadasCompra))
+        {
+            string nombre = arma.renderer.material.mainTexture.name;
+            Assert.True(tiendaArmas.DamePrecioCompraVentaArmasBolsa(nombre, "Venta") <= tiendaArmas.DamePrecioCompraVentaArmasBolsa(nombre, "Compra"), nombre);
+        }
         Tocar(armas, "HaPulsadoEnAtrasMenuArmas");
         Tocar(armas, "HaPulsadoEnAtrasMenuArmas");
         Tocar(armas, "HaPulsadoEnEntrarVenderArmas");
@@ -153,7 +159,7 @@ public class TiendasTests : PruebaTuneles
         Assert.Equal("Vacio Bolsa", tiendaArmas.imagenObjeto.sprite.name);
         TocarBolsa("PulsaEnArma1");
         Assert.Equal("Baston Ligero", tiendaArmas.imagenObjeto.sprite.name);
-        Assert.Equal("100", tiendaArmas.precioCompraVenta.text);
+        Assert.Equal("10", tiendaArmas.precioCompraVenta.text);
         Tocar(armas, "HaPulsadoEnComprarVenderArmas");
         Assert.Equal(new[] { "Llave Tubular", "Vacio Bolsa", "Acero Doble SemiPesado" }, BolsaArmas());
         Assert.Equal(0f, sincronizarEquipo.vidaMenuArmas[1].fillAmount);
@@ -167,7 +173,7 @@ public class TiendasTests : PruebaTuneles
 
         Tocar(armas, "HaPulsadoEnAtrasMenuArmas");
         Salir(armas, "HaPulsadoEnAtrasMenuArmas");
-        Assert.Equal(200, Jugabilidad.ValorDineroDisponible);
+        Assert.Equal(110, Jugabilidad.ValorDineroDisponible);
         Assert.Equal(new[] { "Llave Tubular", "Arco", "Acero Doble SemiPesado" }, BolsaArmas());
     }
 
