@@ -65,13 +65,13 @@ public class Libreria : MonoBehaviour {
 	// ===========================================================
 	//FUNCION PARA FUNDIR UN OBJETO
 	// ===========================================================
+	// velocity is kept between calls and each call starts from the current alpha, so calling it
+	// every frame carries the fade on toward 0.
+	static float velocity = 0.0f;
 	public static void AparecerObjeto(Component objeto,float tiempo){
-	  	// velocity starts at zero on every call and is not kept, so each call computes a single
-	  	// SmoothDamp step from 1 toward 0 rather than continuing an earlier fade.
-	  	float velocity = 0.0f;
 	  	if (objeto is Light){
 	  		print("Esto es Una luz");
-	  		 var a = Mathf.SmoothDamp(1, 0, ref velocity, tiempo);
+	  		 var a = Mathf.SmoothDamp(objeto.light.color.a, 0, ref velocity, tiempo);
 	  		 var color = objeto.light.color;
 	  		 color.a = a;
 	  		 objeto.light.color = color;
@@ -79,20 +79,20 @@ public class Libreria : MonoBehaviour {
 	  	else if (objeto is GUITexture)
 	  	{
 	  		print("Esto es Un Guitexture");
-	  		 var b = Mathf.SmoothDamp(1, 0, ref velocity, tiempo);
+	  		 var b = Mathf.SmoothDamp(objeto.guiTexture.color.a, 0, ref velocity, tiempo);
 	  		 var color2 = objeto.guiTexture.color;
 	  		 color2.a = b;
 	  		 objeto.guiTexture.color = color2;
 	  	}
 	  	else if (objeto is GUIText){
 	  		print("Esto es Un Guitext");
-	  		var c = Mathf.SmoothDamp(1, 0, ref velocity, tiempo);
+	  		var c = Mathf.SmoothDamp(objeto.guiText.color.a, 0, ref velocity, tiempo);
 	  		var color3 = objeto.guiText.color;
 	  		color3.a = c;
 	  		objeto.guiText.color = color3;
 	  	}
 	  	else if (objeto is Renderer){
-	  		var d = Mathf.SmoothDamp(1, 0, ref velocity, tiempo);
+	  		var d = Mathf.SmoothDamp(objeto.renderer.material.color.a, 0, ref velocity, tiempo);
 	  		var color4 = objeto.renderer.material.color;
 	  		color4.a = d;
 	  		objeto.renderer.material.color = color4;

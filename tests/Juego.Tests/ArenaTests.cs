@@ -490,6 +490,10 @@ public class ArenaTests : Juego
             Assert.Equal(new Vector3(800, 480, 0), ui.position);
             Assert.Equal(new Vector3(2, 2, 1), ui.localScale);
             Assert.Equal((60f).ToString("f2"), GameObject.Find("FPS").GetComponent<Text>().text);
+
+            // Libreria's fade, called every frame, carries the text's alpha on toward 0.
+            for (int i = 0; i < 60; i++) { Libreria.AparecerObjeto(texto, 0.3f); Motor.Fotograma(); }
+            Assert.InRange(texto.color.a, 0f, 0.1f);
         }
         finally { Motor.Pantalla(1280, 720); }
     }
