@@ -20,11 +20,11 @@ public class TexturaAResolucion : MonoBehaviour
     // Update is called once per frame
     public virtual void Update()
     {
-        // Dividing by 0.5 doubles the screen size, so the offsets must be large to bring the 64 by
-        // 64 texture on screen; the negative default width offset pushes it further right.
-        botonCamara.pixelInset = new Rect(Screen.width / 0.5f - anchoBotonCamara, Screen.height / 0.5f - altoBotonCamara, 64, 64);
+        // The offsets are taken from the middle of the screen; the negative default width offset
+        // pushes it to the right of the middle.
+        botonCamara.pixelInset = new Rect(Screen.width * 0.5f - anchoBotonCamara, Screen.height * 0.5f - altoBotonCamara, 64, 64);
 
         // Placed every frame so it follows resolution or orientation changes.
-        botonBaseJoystick.pixelInset = new Rect(Screen.width / 0.5f - anchoBotonBaseJoystick, Screen.height / 0.5f - altoBotonBaseJoystick, 64, 64);
+        botonBaseJoystick.pixelInset = new Rect(Screen.width * 0.5f - anchoBotonBaseJoystick, Screen.height * 0.5f - altoBotonBaseJoystick, 64, 64);
     }
 }
