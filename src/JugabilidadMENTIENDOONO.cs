@@ -490,10 +490,10 @@ public class JugabilidadMENTIENDOONO : MonoBehaviour
 		joystick = GameObject.Find("JoystickMovimiento");
 		palancaJoystick = GameObject.Find("Palanca Joystick").GetComponent(typeof(UnityEngine.UI.Image)) as UnityEngine.UI.Image;
 		baseJoystick = GameObject.Find("Joystick Base").GetComponent(typeof(UnityEngine.UI.Image)) as UnityEngine.UI.Image;
-		// The second joystick exists only in the strike tutorials and the tutorial combat scene.
-		// Everywhere else palancaJoystick2 and baseJoystick2 stay null, and code that reads
+		// The second joystick exists in the strike tutorials, the tunnels, the coliseums and the
+		// tutorial combat scene, the places where action mode can be entered; code that reads
 		// baseJoystick2.active while in action mode depends on it being present.
-		if (Application.loadedLevelName == "Tutorial Golpes 1" || Application.loadedLevelName == "Tutorial Golpes 2" || Application.loadedLevelName == "Tutorial Final")
+		if (Application.loadedLevelName == "Tutorial Golpes 1" || Application.loadedLevelName == "Tutorial Golpes 2" || Application.loadedLevelName == "Tutorial Final" || Application.loadedLevelName == "Tuneles" || Application.loadedLevelName.StartsWith("Escenario de Combate Coliseo"))
 		{
 			palancaJoystick2 = GameObject.Find("Palanca Joystick 2").GetComponent(typeof(UnityEngine.UI.Image)) as UnityEngine.UI.Image;
 			baseJoystick2 = GameObject.Find("Joystick Base 2").GetComponent(typeof(UnityEngine.UI.Image)) as UnityEngine.UI.Image;
